@@ -1,0 +1,14 @@
+namespace BRADEBEX.Droid.Helpers
+{
+    public class LocalSetting
+    {
+
+        public int userid
+        {
+            get
+            {
+                return Settings.UserID;
+            }
+        }
+    }
+}
