@@ -32,7 +32,7 @@ namespace BRADEBEX.Droid
         /// Chosen once, when the type is first used. Changing GlobalVariable.Mode or UATip after
         /// that has no effect on ip, so every request keeps going to the host picked at startup.
         /// </summary>
-        public static string ip = (Class.GlobalVariable.Mode == GlobalVariable.mode.UAT) ? UATip : Prodip;
+        public static string ip = (Class.GlobalVariable.Mode == eMode.UAT) ? UATip : Prodip;
 
         private HttpClient client;
 

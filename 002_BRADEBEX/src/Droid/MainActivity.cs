@@ -30,7 +30,7 @@ using System.Linq;
 using BRADEBEX.Droid.Helpers;
 using BRADEBEX.Droid.Activities;
 using BRADEBEX.Droid.Adapter;
-using BRADEBEX.Droid.Model.eNum;
+using static BRADEBEX.Droid.Model.eNum;
 using BRADEBEX.Core.PaymentGateway;
 using Android.Icu.Util;
 using static Android.Support.Design.Widget.NavigationView;
@@ -355,6 +355,9 @@ namespace BRADEBEX.Droid
 					}
 				}
 				#endregion
+
+				if (Settings.OnlineBanking)
+					GetBankList();
 			}
 			catch (Exception e)
 			{

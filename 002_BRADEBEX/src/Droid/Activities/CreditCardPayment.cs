@@ -13,7 +13,7 @@ using BRADEBEX.Droid.Model;
 using Newtonsoft.Json;
 using CreditCardValidator;
 using BRADEBEX.Droid.Helpers;
-using BRADEBEX.Droid.Helpers;
+using eCardType = BRADEBEX.Core.PaymentGateway.eCardType;
 using Android.Text;
 using System.Timers;
 using System.Linq;
@@ -664,6 +664,12 @@ Label = "@string/Activity_CreditCardPayment")]
             tabCreditCard.SetText("Credit / Debit Card");
             tab.AddTab(tabCreditCard);
             tab.Visibility = Android.Views.ViewStates.Gone;
+            if (Helpers.Settings.OnlineBanking && GlobalVariable.BankList != null)
+            {
+                tab.AddTab(tab.NewTab().SetText("FPX"));
+                tab.Visibility = Android.Views.ViewStates.Visible;
+                SetFPXBank();
+            }
             tab.SetOnTabSelectedListener(this);
            
         }

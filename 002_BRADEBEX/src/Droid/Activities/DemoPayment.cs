@@ -211,7 +211,7 @@ namespace BRADEBEX.Droid.Activities
             info.Cvv = etCVV.Text;
             info.expiryMonth = MonthList[spnMM.SelectedItemPosition];
             info.expiryYear = YearList[spnYY.SelectedItemPosition];
-            info.cardType = toCardType(ccDetector.Brand);
+            info.cardType = (BRADEBEX.Core.PaymentGateway.eCardType)toCardType(ccDetector.Brand);
 
             var intent = new Intent(this, typeof(ProcessPayment));
             intent.PutExtra("PaymentDetail", JsonConvert.SerializeObject(request));

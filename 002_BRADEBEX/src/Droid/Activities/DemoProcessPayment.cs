@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 
 namespace BRADEBEX.Droid.Activities
 {
+    using Helpers = BRADEBEX.Core.PaymentGateway;
     [Activity(Label = "DemoProcessPayment")]
     public class DemoProcessPayment : BRADEBEX.Droid.BaseActivity
     {
@@ -31,13 +32,13 @@ namespace BRADEBEX.Droid.Activities
         string returnURL = "https://payments.example:4431/api_uat/rallevia/api/rallevia/bind/paymentresponse";
 
 
-        private BRADEBEX.Droid.Helpers.PaymentDirectRequest request;
+        private Helpers.PaymentDirectRequest request;
 
         private MyWebViewClient webViewClient;
 
         private cTxReservationPaymentInput param;
 
-        private BRADEBEX.Droid.Helpers.PaymentWindowResponse PWR;
+        private Helpers.PaymentWindowResponse PWR;
 
         protected override int LayoutResource
         {

@@ -21,7 +21,7 @@ namespace BRADEBEX.Droid.Activities
     /// The login form; the network call runs on its own thread and cancelling the progress dialog
     /// aborts that thread.
     /// </summary>
-    [Activity(Label = "@string/Activity_Login", NoHistory = false, ScreenOrientation = Android.Content.PM.ScreenOrientation.Nosensor)]
+    [Activity(Label = "@string/Activity_Login", MainLauncher = true, NoHistory = false, ScreenOrientation = Android.Content.PM.ScreenOrientation.Nosensor)]
     public class LoginActivity : Activity, IDialogInterfaceOnCancelListener
     {
         MaterialEditText etEmail, etPassword;

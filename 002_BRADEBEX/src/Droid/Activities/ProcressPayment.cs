@@ -14,7 +14,7 @@ using Android.Support.V7.App;
 using Newtonsoft.Json;
 using Android.Util;
 using System.Threading.Tasks;
-using BRADEBEX.Droid.Helpers;
+using BRADEBEX.Core.PaymentGateway;
 using BRADEBEX.Droid.Class;
 using Android.Net.Http;
 using Android.Content;

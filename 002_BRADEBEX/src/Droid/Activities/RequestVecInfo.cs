@@ -874,7 +874,7 @@ namespace BRADEBEX.Droid.Activities
                         BodyType = fragVecInfo.BodyType.ListText,
                         Category = fragVecInfo.Category.ListText,
                         Usage = fragVecInfo.Usage.ListText,
-                        Reason = fragInspectionSelection.SelectedReasonList.Select(x => x.ListName).ToArray(),
+                        Reason = fragInspectionSelection.SelectedReasonList.Select(x => x.ListText).ToArray(),
                         FuelTypeName = fragVecInfo.FuelType.ListText,
                         MakerName = fragVecInfo.Maker.ListText,
                         OwnerStateName = fragVecInfo.State.ListText

@@ -7,7 +7,7 @@ using Android.Views;
 using Android.Widget;
 using BRADEBEX.Droid.Activities;
 using BRADEBEX.Droid.Model;
-using BRADEBEX.Droid.Model.eNum;
+using static BRADEBEX.Droid.Model.eNum;
 using Elretia.Iconics;
 using Elretia.Iconics.Typeface;
 

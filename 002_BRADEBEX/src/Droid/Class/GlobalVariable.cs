@@ -11,7 +11,7 @@ using BRADEBEX.Droid.Helpers;
 using BRADEBEX.Droid.Model;
 using BRADEBEX.Droid.Models;
 using System.IO;
-using BRADEBEX.Droid.Model.eNum;
+using static BRADEBEX.Droid.Model.eNum;
 using BRADEBEX.Droid.Model.Database;
 using BRADEBEX.Droid.Activities;
 using BRADEBEX.Droid.Services;

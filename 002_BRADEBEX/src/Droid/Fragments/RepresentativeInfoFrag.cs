@@ -214,7 +214,7 @@ namespace BRADEBEX.Droid.Fragments
             View.ClearFocus();
 
             //Hide Keyboard if any active
-            Android.Views.InputMethods.InputMethodManager inputManager = (Android.Views.InputMethods.InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
+            Android.Views.InputMethods.InputMethodManager inputManager = (Android.Views.InputMethods.InputMethodManager)Activity.GetSystemService(Android.Content.Context.InputMethodService);
             View v = Activity.CurrentFocus;
 
             if (v != null)

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using BRADEBEX.Core.PaymentGateway;
 
 namespace BRADEBEX.Droid.Helpers
 {

@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using Android.Views;
+using Android.Widget;
+using Android.Support.V7.Widget;
+using Com.Tubb.Smrv;
+using BRADEBEX.Droid.Model;
+
+namespace BRADEBEX.Droid.Activities
+{
+    /// <summary>
+    /// The cart's vehicles, newest first. Each row's swipe menu raises DetailClick or DeleteClick
+    /// with the vehicle's index in the backing list.
+    /// </summary>
+    public class ReceiptApadter : RecyclerView.Adapter
+    {
+        public event EventHandler<int> DeleteClick;
+        public event EventHandler<int> DetailClick;
+
+        public class MyView : RecyclerView.ViewHolder
+        {
+            public SwipeHorizontalMenuLayout Sml { get; set; }
+            public TextView tvVecRegNo { get; set; }
+            public TextView tvChassicNo { get; set; }
+            public LinearLayout llRegNo { get; set; }
+            public LinearLayout llChassicNo { get; set; }
+            public TextView tvPrice { get; set; }
+            public TextView tvInspectionSelected { get; set; }
+            public TextView tvBranch { get; set; }
+            public TextView tvDate { get; set; }
+            public TextView tvTime { get; set; }
+            public TextView tvRepensatieve { get; set; }
+
+            public MyView(View view) : base(view) { }
+        }
+
+        MyList<cReservationForSum> mRecervation;
+
+        public ReceiptApadter(MyList<cReservationForSum> reservation, SwipeMenuRecyclerView recyclerView)
+        {
+            mRecervation = reservation;
+        }
+
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        {
+            View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.rowReceipt, parent, false);
+            var vh = new MyView(itemView)
+            {
+                Sml = itemView.FindViewById<SwipeHorizontalMenuLayout>(Resource.Id.smlCancel),
+                tvVecRegNo = itemView.FindViewById<TextView>(Resource.Id.tvVehicleRegisrationNo),
+                tvChassicNo = itemView.FindViewById<TextView>(Resource.Id.tvChassiNo),
+                llRegNo = itemView.FindViewById<LinearLayout>(Resource.Id.llRegNo),
+                llChassicNo = itemView.FindViewById<LinearLayout>(Resource.Id.llChassicNo),
+                tvPrice = itemView.FindViewById<TextView>(Resource.Id.tvPrice),
+                tvInspectionSelected = itemView.FindViewById<TextView>(Resource.Id.tvInspectionPerformed),
+                tvBranch = itemView.FindViewById<TextView>(Resource.Id.tvInspectionBranch),
+                tvDate = itemView.FindViewById<TextView>(Resource.Id.tvReservationDate),
+                tvTime = itemView.FindViewById<TextView>(Resource.Id.tvReservationTime),
+                tvRepensatieve = itemView.FindViewById<TextView>(Resource.Id.tvRepresentative)
+            };
+            itemView.FindViewById<ImageButton>(Resource.Id.btnView).Click += (s, e) => RaiseFor(DetailClick, vh);
+            itemView.FindViewById<ImageButton>(Resource.Id.btnBookingDelete).Click += (s, e) => RaiseFor(DeleteClick, vh);
+            return vh;
+        }
+
+        void RaiseFor(EventHandler<int> handler, MyView vh)
+        {
+            vh.Sml.SmoothCloseEndMenu();
+            handler?.Invoke(this, mRecervation.Count - 1 - vh.AdapterPosition);
+        }
+
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+        {
+            var vh = holder as MyView;
+            var item = mRecervation[mRecervation.Count - 1 - position];
+            var detail = item.basicdata.TxReservationDetail;
+
+            bool hasRegNo = !string.IsNullOrEmpty(detail.RegistrationNo);
+            vh.llRegNo.Visibility = hasRegNo ? ViewStates.Visible : ViewStates.Gone;
+            vh.llChassicNo.Visibility = hasRegNo ? ViewStates.Gone : ViewStates.Visible;
+            vh.tvVecRegNo.Text = detail.RegistrationNo;
+            vh.tvChassicNo.Text = detail.ChassisNo;
+            vh.tvPrice.Text = detail.ReservationInspections.Sum(x => x.InspectionPrice).ToString("RM 0.00");
+            vh.tvInspectionSelected.Text = string.Join(",", item.Inspection);
+            vh.tvBranch.Text = item.BranchName;
+            vh.tvDate.Text = item.reservatioSlot.ToString("MMM dd yyyy (ddd)");
+            vh.tvTime.Text = item.reservatioSlot.ToString("hh:mmtt").ToLower();
+            vh.tvRepensatieve.Text = detail.AttendeeName;
+
+            if (vh.Sml.IsMenuOpen)
+                vh.Sml.SmoothCloseEndMenu();
+        }
+
+        public override int ItemCount => mRecervation.Count;
+    }
+}
