@@ -53,6 +53,7 @@ namespace BRADEBEX.Stubs.Server
             Host.Map("api/Account/UserInfo", r => Authorized(r, UserInfo));
             Api("GetSystemValue2", (b, u) => b.Select(x => (string)x["SettingName"]).Where(n => n != null && system.ContainsKey(n))
                                                .Select(n => new { SettingName = n, SettingValue = system[n] }).ToList());
+            Api("GetInspectionReason", (b, u) => ListItems("InspectionReason"));
             Api("GetLists", GetLists);
             Api("GetVehicleClass", GetVehicleClass);
             MapReservations();
@@ -175,13 +176,8 @@ namespace BRADEBEX.Stubs.Server
             return Profile(user, new { IsModified = true });
         }
 
-        /// <summary>ListName is taken as the client sends it: a list name or its number in the app's list enum; echoed back as sent.</summary>
-        static string ListNameOf(JToken name)
-        {
-            if (name == null) return null;
-            if (int.TryParse((string)name, out var n)) return n >= 0 && n < ListNames.Length ? ListNames[n] : null;
-            return ListNames.FirstOrDefault(x => string.Equals(x, (string)name, StringComparison.OrdinalIgnoreCase));
-        }
+        /// <summary>ListName is the list's number in the app's list enum, echoed back as sent.</summary>
+        static string ListNameOf(JToken name) => name?.Type == JTokenType.Integer && (int)name is int n && n >= 0 && n < ListNames.Length ? ListNames[n] : null;
 
         object GetLists(JToken b, Account user) =>
             b.Select(x => (Input: x, Name: ListNameOf(x["ListName"])))
@@ -190,14 +186,27 @@ namespace BRADEBEX.Stubs.Server
 
         object ListItems(string name) => data["Lists"][name]["Items"].Select(i => new
         {
-            ListId = (int)i["ListId"], ListValue = (string)i["ListValue"], ListText = (string)i["ListText"], ListName = name, ParentId = (int?)i["ParentId"] ?? 0
+            ListId = (int)i["ListId"], ListValue = (string)i["ListValue"], ListText = (string)i["ListText"], ParentId = (int?)i["ParentId"] ?? 0
         }).ToList();
 
-        /// <summary>VehicleClasses is null when the client's checksum is current.</summary>
+        /// <summary>
+        /// The classes as list entries (ListValue and ListText join the codes and names of category, type, body type and usage class;
+        /// ParentId is the category); null when the client's checksum is current.
+        /// </summary>
         object GetVehicleClass(JToken b, Account user)
         {
             var checkSum = (string)data["VehicleClass"]["CheckSum"];
-            return new { ListName = b["ListName"], CheckSum = checkSum, VehicleClasses = checkSum == (string)b["CheckSum"] ? null : data["VehicleClass"]["Items"] };
+            if (checkSum == (string)b["CheckSum"]) return null;
+            var lists = new[] { "VehicleCategory", "VehicleType", "BodyType", "UsageClass" };
+            return new
+            {
+                CheckSum = checkSum,
+                Items = data["VehicleClass"]["Items"].Select((c, i) => new
+                {
+                    ListId = i + 1, ListValue = string.Join("|", lists.Select(l => Value(l, (int)c[l + "Id"]))),
+                    ListText = string.Join(", ", lists.Select(l => Text(l, (int)c[l + "Id"]))), ParentId = (int)c["VehicleCategoryId"]
+                }).ToList()
+            };
         }
 
         JToken ListItem(string list, int id) => data["Lists"][list]["Items"].FirstOrDefault(i => (int)i["ListId"] == id);
