@@ -261,7 +261,7 @@ namespace Bindings.FabricSdk {
 		static IntPtr id_isDebuggable;
 		public static bool IsDebuggable {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='isDebuggable' and count(parameter)=0]"
-			[Register ("isDebuggable", "()Z", "GetIsDebuggableHandler")]
+			[Register ("isDebuggable", "()Z", "")]
 			get {
 				if (id_isDebuggable == IntPtr.Zero)
 					id_isDebuggable = JNIEnv.GetStaticMethodID (class_ref, "isDebuggable", "()Z");
@@ -280,7 +280,7 @@ namespace Bindings.FabricSdk {
 		/// </summary>
 		public static bool IsInitialized {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='isInitialized' and count(parameter)=0]"
-			[Register ("isInitialized", "()Z", "GetIsInitializedHandler")]
+			[Register ("isInitialized", "()Z", "")]
 			get {
 				if (id_isInitialized == IntPtr.Zero)
 					id_isInitialized = JNIEnv.GetStaticMethodID (class_ref, "isInitialized", "()Z");
@@ -329,10 +329,25 @@ namespace Bindings.FabricSdk {
 
 		static IntPtr id_getKit_Ljava_lang_Class_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='getKit' and count(parameter)=1 and parameter[1][@type='java.lang.Class&lt;T&gt;']]"
+		[Register ("getKit", "(Ljava/lang/Class;)Lio/fabric/sdk/android/Kit;", "")]
+		public static unsafe global::Bindings.FabricSdk.Kit GetKit (global::Java.Lang.Class kitClass)
+		{
+			if (id_getKit_Ljava_lang_Class_ == IntPtr.Zero)
+				id_getKit_Ljava_lang_Class_ = JNIEnv.GetStaticMethodID (class_ref, "getKit", "(Ljava/lang/Class;)Lio/fabric/sdk/android/Kit;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (kitClass);
+				return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Kit> (JNIEnv.CallStaticObjectMethod (class_ref, id_getKit_Ljava_lang_Class_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::System.GC.KeepAlive (kitClass);
+			}
+		}
+
 		static IntPtr id_getLogger;
 		public static global::Bindings.FabricSdk.ILogger Logger {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='getLogger' and count(parameter)=0]"
-			[Register ("getLogger", "()Lio/fabric/sdk/android/Logger;", "GetGetLoggerHandler")]
+			[Register ("getLogger", "()Lio/fabric/sdk/android/Logger;", "")]
 			get {
 				if (id_getLogger == IntPtr.Zero)
 					id_getLogger = JNIEnv.GetStaticMethodID (class_ref, "getLogger", "()Lio/fabric/sdk/android/Logger;");
@@ -433,9 +448,63 @@ namespace Bindings.FabricSdk {
 
 		static IntPtr id_setCurrentActivity_Landroid_app_Activity_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='setCurrentActivity' and count(parameter)=1 and parameter[1][@type='android.app.Activity']]"
+		[Register ("setCurrentActivity", "(Landroid/app/Activity;)Lio/fabric/sdk/android/Fabric;", "GetSetCurrentActivity_Landroid_app_Activity_Handler")]
+		public virtual unsafe global::Bindings.FabricSdk.Fabric SetCurrentActivity (global::Android.App.Activity activity)
+		{
+			if (id_setCurrentActivity_Landroid_app_Activity_ == IntPtr.Zero)
+				id_setCurrentActivity_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "setCurrentActivity", "(Landroid/app/Activity;)Lio/fabric/sdk/android/Fabric;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (activity);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric> (JNIEnv.CallObjectMethod (Handle, id_setCurrentActivity_Landroid_app_Activity_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCurrentActivity", "(Landroid/app/Activity;)Lio/fabric/sdk/android/Fabric;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::System.GC.KeepAlive (activity);
+			}
+		}
+
 		static IntPtr id_with_Landroid_content_Context_arrayLio_fabric_sdk_android_Kit_;
 
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='with' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='io.fabric.sdk.android.Kit...']]"
+		[Register ("with", "(Landroid/content/Context;[Lio/fabric/sdk/android/Kit;)Lio/fabric/sdk/android/Fabric;", "")]
+		public static unsafe global::Bindings.FabricSdk.Fabric With (global::Android.Content.Context context, params global::Bindings.FabricSdk.Kit[] kits)
+		{
+			if (id_with_Landroid_content_Context_arrayLio_fabric_sdk_android_Kit_ == IntPtr.Zero)
+				id_with_Landroid_content_Context_arrayLio_fabric_sdk_android_Kit_ = JNIEnv.GetStaticMethodID (class_ref, "with", "(Landroid/content/Context;[Lio/fabric/sdk/android/Kit;)Lio/fabric/sdk/android/Fabric;");
+			IntPtr native_kits = JNIEnv.NewArray (kits);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (context);
+				__args [1] = new JValue (native_kits);
+				return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric> (JNIEnv.CallStaticObjectMethod (class_ref, id_with_Landroid_content_Context_arrayLio_fabric_sdk_android_Kit_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				if (kits != null)
+					JNIEnv.DeleteLocalRef (native_kits);
+				global::System.GC.KeepAlive (context);
+				global::System.GC.KeepAlive (kits);
+			}
+		}
+
 		static IntPtr id_with_Lio_fabric_sdk_android_Fabric_;
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='with' and count(parameter)=1 and parameter[1][@type='io.fabric.sdk.android.Fabric']]"
+		[Register ("with", "(Lio/fabric/sdk/android/Fabric;)Lio/fabric/sdk/android/Fabric;", "")]
+		public static unsafe global::Bindings.FabricSdk.Fabric With (global::Bindings.FabricSdk.Fabric fabric)
+		{
+			if (id_with_Lio_fabric_sdk_android_Fabric_ == IntPtr.Zero)
+				id_with_Lio_fabric_sdk_android_Fabric_ = JNIEnv.GetStaticMethodID (class_ref, "with", "(Lio/fabric/sdk/android/Fabric;)Lio/fabric/sdk/android/Fabric;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (fabric);
+				return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric> (JNIEnv.CallStaticObjectMethod (class_ref, id_with_Lio_fabric_sdk_android_Fabric_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::System.GC.KeepAlive (fabric);
+			}
+		}
 
 		[global::Android.Runtime.Register ("io/fabric/sdk/android/Fabric$Builder", DoNotGenerateAcw=true)]
 		public partial class Builder : global::Java.Lang.Object {
@@ -469,6 +538,36 @@ namespace Bindings.FabricSdk {
 
 			static IntPtr id_ctor_Landroid_content_Context_;
 
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/constructor[@name='Fabric.Builder' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+			[Register (".ctor", "(Landroid/content/Context;)V", "")]
+			public unsafe Builder (global::Android.Content.Context context)
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (context);
+					if (GetType () != typeof (Builder)) {
+						SetHandle (
+								global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args),
+								JniHandleOwnership.TransferLocalRef);
+						global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+						return;
+					}
+
+					if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+						id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+					SetHandle (
+							global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
+							JniHandleOwnership.TransferLocalRef);
+					global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+				} finally {
+					global::System.GC.KeepAlive (context);
+				}
+			}
+
 			static Delegate cb_appIdentifier_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetAppIdentifier_Ljava_lang_String_Handler ()
@@ -496,6 +595,26 @@ namespace Bindings.FabricSdk {
 
 			static IntPtr id_appIdentifier_Ljava_lang_String_;
 
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='appIdentifier' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[Register ("appIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;", "GetAppIdentifier_Ljava_lang_String_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder AppIdentifier (string appIdentifier)
+			{
+				if (id_appIdentifier_Ljava_lang_String_ == IntPtr.Zero)
+					id_appIdentifier_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "appIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;");
+				IntPtr native_appIdentifier = JNIEnv.NewString (appIdentifier);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_appIdentifier);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_appIdentifier_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "appIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_appIdentifier);
+				}
+			}
+
 			static Delegate cb_appInstallIdentifier_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetAppInstallIdentifier_Ljava_lang_String_Handler ()
@@ -519,6 +638,26 @@ namespace Bindings.FabricSdk {
 #pragma warning restore 0169
 
 			static IntPtr id_appInstallIdentifier_Ljava_lang_String_;
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='appInstallIdentifier' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[Register ("appInstallIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;", "GetAppInstallIdentifier_Ljava_lang_String_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder AppInstallIdentifier (string appInstallIdentifier)
+			{
+				if (id_appInstallIdentifier_Ljava_lang_String_ == IntPtr.Zero)
+					id_appInstallIdentifier_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "appInstallIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;");
+				IntPtr native_appInstallIdentifier = JNIEnv.NewString (appInstallIdentifier);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_appInstallIdentifier);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_appInstallIdentifier_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "appInstallIdentifier", "(Ljava/lang/String;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_appInstallIdentifier);
+				}
+			}
 
 			static Delegate cb_build;
 			static Delegate GetBuildHandler ()
@@ -581,6 +720,24 @@ namespace Bindings.FabricSdk {
 
 			static IntPtr id_debuggable_Z;
 
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='debuggable' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			[Register ("debuggable", "(Z)Lio/fabric/sdk/android/Fabric$Builder;", "GetDebuggable_ZHandler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder Debuggable (bool enabled)
+			{
+				if (id_debuggable_Z == IntPtr.Zero)
+					id_debuggable_Z = JNIEnv.GetMethodID (class_ref, "debuggable", "(Z)Lio/fabric/sdk/android/Fabric$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (enabled);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_debuggable_Z, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "debuggable", "(Z)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
 			static Delegate cb_initializationCallback_Lio_fabric_sdk_android_InitializationCallback_;
 #pragma warning disable 0169
 			static Delegate GetInitializationCallback_Lio_fabric_sdk_android_InitializationCallback_Handler ()
@@ -602,6 +759,25 @@ namespace Bindings.FabricSdk {
 #pragma warning restore 0169
 
 			static IntPtr id_initializationCallback_Lio_fabric_sdk_android_InitializationCallback_;
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='initializationCallback' and count(parameter)=1 and parameter[1][@type='io.fabric.sdk.android.InitializationCallback&lt;io.fabric.sdk.android.Fabric&gt;']]"
+			[Register ("initializationCallback", "(Lio/fabric/sdk/android/InitializationCallback;)Lio/fabric/sdk/android/Fabric$Builder;", "GetInitializationCallback_Lio_fabric_sdk_android_InitializationCallback_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder InitializationCallback (global::Bindings.FabricSdk.IInitializationCallback initializationCallback)
+			{
+				if (id_initializationCallback_Lio_fabric_sdk_android_InitializationCallback_ == IntPtr.Zero)
+					id_initializationCallback_Lio_fabric_sdk_android_InitializationCallback_ = JNIEnv.GetMethodID (class_ref, "initializationCallback", "(Lio/fabric/sdk/android/InitializationCallback;)Lio/fabric/sdk/android/Fabric$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (initializationCallback);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_initializationCallback_Lio_fabric_sdk_android_InitializationCallback_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initializationCallback", "(Lio/fabric/sdk/android/InitializationCallback;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					global::System.GC.KeepAlive (initializationCallback);
+				}
+			}
 
 			static Delegate cb_kits_arrayLio_fabric_sdk_android_Kit_;
 #pragma warning disable 0169
@@ -630,6 +806,28 @@ namespace Bindings.FabricSdk {
 
 			static IntPtr id_kits_arrayLio_fabric_sdk_android_Kit_;
 
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='kits' and count(parameter)=1 and parameter[1][@type='io.fabric.sdk.android.Kit...']]"
+			[Register ("kits", "([Lio/fabric/sdk/android/Kit;)Lio/fabric/sdk/android/Fabric$Builder;", "GetKits_arrayLio_fabric_sdk_android_Kit_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder Kits (params global::Bindings.FabricSdk.Kit[] kits)
+			{
+				if (id_kits_arrayLio_fabric_sdk_android_Kit_ == IntPtr.Zero)
+					id_kits_arrayLio_fabric_sdk_android_Kit_ = JNIEnv.GetMethodID (class_ref, "kits", "([Lio/fabric/sdk/android/Kit;)Lio/fabric/sdk/android/Fabric$Builder;");
+				IntPtr native_kits = JNIEnv.NewArray (kits);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_kits);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_kits_arrayLio_fabric_sdk_android_Kit_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "kits", "([Lio/fabric/sdk/android/Kit;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					if (kits != null)
+						JNIEnv.DeleteLocalRef (native_kits);
+					global::System.GC.KeepAlive (kits);
+				}
+			}
+
 			static Delegate cb_logger_Lio_fabric_sdk_android_Logger_;
 #pragma warning disable 0169
 			static Delegate GetLogger_Lio_fabric_sdk_android_Logger_Handler ()
@@ -651,6 +849,25 @@ namespace Bindings.FabricSdk {
 #pragma warning restore 0169
 
 			static IntPtr id_logger_Lio_fabric_sdk_android_Logger_;
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='logger' and count(parameter)=1 and parameter[1][@type='io.fabric.sdk.android.Logger']]"
+			[Register ("logger", "(Lio/fabric/sdk/android/Logger;)Lio/fabric/sdk/android/Fabric$Builder;", "GetLogger_Lio_fabric_sdk_android_Logger_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder Logger (global::Bindings.FabricSdk.ILogger logger)
+			{
+				if (id_logger_Lio_fabric_sdk_android_Logger_ == IntPtr.Zero)
+					id_logger_Lio_fabric_sdk_android_Logger_ = JNIEnv.GetMethodID (class_ref, "logger", "(Lio/fabric/sdk/android/Logger;)Lio/fabric/sdk/android/Fabric$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (logger);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_logger_Lio_fabric_sdk_android_Logger_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "logger", "(Lio/fabric/sdk/android/Logger;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					global::System.GC.KeepAlive (logger);
+				}
+			}
 
 			static Delegate cb_threadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_;
 #pragma warning disable 0169
@@ -675,6 +892,25 @@ namespace Bindings.FabricSdk {
 #pragma warning restore 0169
 
 			static IntPtr id_threadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_;
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric.Builder']/method[@name='threadPoolExecutor' and count(parameter)=1 and parameter[1][@type='io.fabric.sdk.android.services.concurrency.PriorityThreadPoolExecutor']]"
+			[Register ("threadPoolExecutor", "(Lio/fabric/sdk/android/services/concurrency/PriorityThreadPoolExecutor;)Lio/fabric/sdk/android/Fabric$Builder;", "GetThreadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_Handler")]
+			public virtual unsafe global::Bindings.FabricSdk.Fabric.Builder ThreadPoolExecutor (global::Bindings.FabricSdk.Services.Concurrency.PriorityThreadPoolExecutor threadPoolExecutor)
+			{
+				if (id_threadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_ == IntPtr.Zero)
+					id_threadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_ = JNIEnv.GetMethodID (class_ref, "threadPoolExecutor", "(Lio/fabric/sdk/android/services/concurrency/PriorityThreadPoolExecutor;)Lio/fabric/sdk/android/Fabric$Builder;");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (threadPoolExecutor);
+
+					if (GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallObjectMethod (Handle, id_threadPoolExecutor_Lio_fabric_sdk_android_services_concurrency_PriorityThreadPoolExecutor_, __args), JniHandleOwnership.TransferLocalRef);
+					else
+						return global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "threadPoolExecutor", "(Lio/fabric/sdk/android/services/concurrency/PriorityThreadPoolExecutor;)Lio/fabric/sdk/android/Fabric$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+					global::System.GC.KeepAlive (threadPoolExecutor);
+				}
+			}
 		}
 	}
 }

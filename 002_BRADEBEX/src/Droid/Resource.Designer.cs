@@ -420,6 +420,9 @@ namespace BRADEBEX.Droid
 			// aapt resource value: 0x7F07006F
 			public const int spnYY = 2131165295;
 
+			// aapt resource value: 0x7F0700C4
+			public const int spOwnerState = 2131165380;
+
 			// aapt resource value: 0x7F070070
 			public const int spState = 2131165296;
 

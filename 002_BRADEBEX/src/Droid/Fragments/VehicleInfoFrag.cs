@@ -68,7 +68,7 @@ namespace BRADEBEX.Droid.Fragments
             spUsage = SetList(view, Resource.Id.spUsage, lUsage = GlobalVariable.lUsageClass);
             spMaker = SetList(view, Resource.Id.spMaker, lMaker = GlobalVariable.lBrand);
             spFuelType = SetList(view, Resource.Id.spFuelType, lFuelType = GlobalVariable.lFuelType);
-            spState = SetList(view, Resource.Id.spState, lState = GlobalVariable.lState);
+            spState = SetList(view, Resource.Id.spOwnerState, lState = GlobalVariable.lState);
             // Years run from this year back 50 years; the year itself is the entry's ListId.
             spYear = SetList(view, Resource.Id.spYear, lYear = Enumerable.Range(0, 50).Select(i => DateTime.Now.Year - i).Select(y => new cList { ListId = y, ListText = y.ToString() }).ToList());
 

@@ -70,6 +70,45 @@ namespace Bindings.FabricSdk.Services.Common
         {
         }
 
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='io.fabric.sdk.android.services.common']/class[@name='IdManager']/constructor[@name='IdManager' and count(parameter)=4 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.util.Collection&lt;io.fabric.sdk.android.Kit&gt;']]"
+        [global::Android.Runtime.Register (".ctor", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;)V", "")]
+        public unsafe IdManager(global::Android.Content.Context appContext, string appIdentifier, string appInstallIdentifier, global::System.Collections.Generic.ICollection<global::Bindings.FabricSdk.Kit> kits) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            IntPtr native_appIdentifier = JNIEnv.NewString (appIdentifier);
+            IntPtr native_appInstallIdentifier = JNIEnv.NewString (appInstallIdentifier);
+            IntPtr native_kits = global::Android.Runtime.JavaCollection<global::Bindings.FabricSdk.Kit>.ToLocalJniHandle (kits);
+            try {
+                JValue* __args = stackalloc JValue [4];
+                __args [0] = new JValue (appContext);
+                __args [1] = new JValue (native_appIdentifier);
+                __args [2] = new JValue (native_appInstallIdentifier);
+                __args [3] = new JValue (native_kits);
+                if (GetType () != typeof (IdManager)) {
+                    SetHandle (
+                            global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;)V", __args),
+                            JniHandleOwnership.TransferLocalRef);
+                    global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;)V", __args);
+                    return;
+                }
+
+                if (id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Collection_ == IntPtr.Zero)
+                    id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Collection_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Collection;)V");
+                SetHandle (
+                        global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Collection_, __args),
+                        JniHandleOwnership.TransferLocalRef);
+                global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Collection_, __args);
+            } finally {
+                JNIEnv.DeleteLocalRef (native_appIdentifier);
+                JNIEnv.DeleteLocalRef (native_appInstallIdentifier);
+                JNIEnv.DeleteLocalRef (native_kits);
+                global::System.GC.KeepAlive (appContext);
+                global::System.GC.KeepAlive (kits);
+            }
+        }
+
         /// <summary>
         /// ThresholdClass and ThresholdType mark where Java dispatch ends and managed overrides
         /// begin. The getters compare GetType() with ThresholdType to pick virtual or nonvirtual

@@ -120,6 +120,11 @@ namespace Bindings.FabricSdk.Services.Concurrency
 				// ownership to the wrapper.
 				return global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (JNIEnv.CallObjectMethod  (Handle, id_getError), JniHandleOwnership.TransferLocalRef);
 			}
+			set {
+				if (id_setError_Ljava_lang_Throwable_ == IntPtr.Zero)
+					id_setError_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "setError", "(Ljava/lang/Throwable;)V");
+				JNIEnv.CallVoidMethod (Handle, id_setError_Ljava_lang_Throwable_, new JValue [] { new JValue (value) });
+			}
 		}
 
 		static Delegate cb_setError_Ljava_lang_Throwable_;
@@ -137,9 +142,6 @@ namespace Bindings.FabricSdk.Services.Concurrency
 			__this.Error = throwable;
 		}
 
-		/// <summary>
-		/// This ID is declared, but the invoker shown has no Error setter that would fill it.
-		/// </summary>
 		IntPtr id_setError_Ljava_lang_Throwable_;
 
 		static Delegate cb_isFinished;
@@ -163,6 +165,11 @@ namespace Bindings.FabricSdk.Services.Concurrency
 					id_isFinished = JNIEnv.GetMethodID (class_ref, "isFinished", "()Z");
 				return JNIEnv.CallBooleanMethod (Handle, id_isFinished);
 			}
+			set {
+				if (id_setFinished_Z == IntPtr.Zero)
+					id_setFinished_Z = JNIEnv.GetMethodID (class_ref, "setFinished", "(Z)V");
+				JNIEnv.CallVoidMethod (Handle, id_setFinished_Z, new JValue [] { new JValue (value) });
+			}
 		}
 
 		static Delegate cb_setFinished_Z;
@@ -179,9 +186,6 @@ namespace Bindings.FabricSdk.Services.Concurrency
 			__this.Finished = boolean;
 		}
 
-		/// <summary>
-		/// Same as id_setError: declared, but no setter uses it.
-		/// </summary>
 		IntPtr id_setFinished_Z;
 	}
 

@@ -1,0 +1,72 @@
+// Stand-in for android.os: build info of the device, Bundle, Environment, a Handler posting to the device's UI
+// thread, and the uptime clock.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading.Tasks;
+using Android.Runtime;
+
+namespace Android.OS
+{
+    public enum BuildVersionCodes { M = 23 }
+
+    public static class Build
+    {
+        public static string Model => Host.Device.Current.Model;
+        public static string Display => Host.Device.Current.Model + " " + VERSION.Release;
+
+        public static class VERSION
+        {
+            public static BuildVersionCodes SdkInt => (BuildVersionCodes)Host.Device.Current.SdkInt;
+            public static string Sdk => Host.Device.Current.SdkInt.ToString();
+            public static string Release => Host.Device.Current.Release;
+            public static string Incremental => "1";
+        }
+    }
+
+    [Register("android/os/Bundle", DoNotGenerateAcw = true)]
+    public class Bundle : Java.Lang.Object
+    {
+        readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+
+        public Bundle() { }
+        protected Bundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public void PutString(string key, string value) => strings[key] = value;
+        public string GetString(string key) => strings.TryGetValue(key, out var v) ? v : null;
+        public IEnumerable<string> KeySet() => strings.Keys;
+    }
+
+    public static class Environment
+    {
+        public static string DirectoryDownloads => "Download";
+    }
+
+    public interface IBinder : IJavaObject { }
+
+    [Register("android/os/Handler", DoNotGenerateAcw = true)]
+    public class Handler : Java.Lang.Object
+    {
+        public Handler() { }
+        protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public bool Post(Action action)
+        {
+            Host.Device.Current.Post(action);
+            return true;
+        }
+
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            var device = Host.Device.Current;
+            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => device.Post(action));
+            return true;
+        }
+    }
+
+    public static class SystemClock
+    {
+        static readonly Stopwatch uptime = Stopwatch.StartNew();
+        public static long ElapsedRealtime() => uptime.ElapsedMilliseconds;
+    }
+}
