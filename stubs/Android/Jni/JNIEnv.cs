@@ -171,13 +171,10 @@ namespace Android.Runtime
             => Construct(instance, CtorOf(instance, jniCtorSignature), constructorParameters);
 
         public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) => L(JavaClasses.Member(jfieldID).Get(null));
-        public static int GetStaticIntField(IntPtr jclass, IntPtr jfieldID) => I(JavaClasses.Member(jfieldID).Get(null));
         public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) => L(JavaClasses.Member(jfieldID).Get(Target(jobject)));
         public static int GetIntField(IntPtr jobject, IntPtr jfieldID) => I(JavaClasses.Member(jfieldID).Get(Target(jobject)));
-        public static bool GetBooleanField(IntPtr jobject, IntPtr jfieldID) => Z(JavaClasses.Member(jfieldID).Get(Target(jobject)));
         public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr val) => JavaClasses.Member(jfieldID).Set(Target(jobject), JniHandles.JavaObjectOf(val));
         public static void SetField(IntPtr jobject, IntPtr jfieldID, int val) => JavaClasses.Member(jfieldID).Set(Target(jobject), val);
-        public static void SetField(IntPtr jobject, IntPtr jfieldID, bool val) => JavaClasses.Member(jfieldID).Set(Target(jobject), val);
 
         public static IntPtr NewString(string text) => JniHandles.NewHandle(text);
 

@@ -240,8 +240,32 @@ namespace Android.Runtime
             return Find("java/lang/Object", true);
         }
 
+        /// By the Java class chain, or by the C# type of the object's peer (a C#-made peer, or a managed subclass).
         internal static bool IsInstance(object o, JavaClassInfo cls)
-            => o != null && (ClassOf(o).IsAssignableTo(cls) || (o is IJavaObject && cls.ManagedTypes.Any(t => t.IsInstanceOfType(o))));
+        {
+            if (o == null)
+                return false;
+            var peer = o as IJavaObject ?? JniHandles.PeerOfJavaObject(o);
+            return ClassOf(o).IsAssignableTo(cls) || (peer != null && cls.ManagedTypes.Any(t => t.IsInstanceOfType(peer)));
+        }
+
+        /// The class of a C# type: its registered Java class, or for a managed subclass a class of its own whose
+        /// superclass is the nearest registered base.
+        internal static JavaClassInfo ForType(Type type)
+        {
+            if (RegisteredName(type) is string registered)
+                return Find(registered, false);
+            lock (sync) {
+                var name = type.FullName.Replace('.', '/');
+                if (!classes.TryGetValue(name, out var info)) {
+                    info = new JavaClassInfo(name, null);
+                    info.ManagedTypes.Add(type);
+                    info.Handle = JniHandles.NewPermanentHandle(info);
+                    classes.Add(name, info);
+                }
+                return info;
+            }
+        }
 
         /// The Java class a managed subclass is created from: the nearest registered base with a Java side.
         internal static JavaClassInfo ForManagedType(Type type)

@@ -139,7 +139,12 @@ namespace Android.Runtime
         }
 
         public IEnumerator<KeyValuePair<K, V>> GetEnumerator()
-            => Map.Cast<DictionaryEntry>().Select(e => new KeyValuePair<K, V>(JavaElement.From<K>(e.Key), JavaElement.From<V>(e.Value))).ToList().GetEnumerator();
+        {
+            var pairs = new List<KeyValuePair<K, V>>();
+            foreach (DictionaryEntry e in Map)
+                pairs.Add(new KeyValuePair<K, V>(JavaElement.From<K>(e.Key), JavaElement.From<V>(e.Value)));
+            return pairs.GetEnumerator();
+        }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

@@ -63,7 +63,7 @@ namespace Java.Lang
     public sealed class Class : Object
     {
         Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        public string Name => ((JavaClassInfo)JniHandles.JavaObjectOf(Handle)).Name.Replace('/', '.');
+        public static Class FromType(Type type) => JniHandles.GetObject<Class>(JavaClasses.ForType(type).Handle);
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]

@@ -13,7 +13,7 @@ namespace Java.Util
         public Date() : this(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) { }
         public Date(long milliseconds) { Time = milliseconds; }
 
-        public long Time { get; set; }
+        public long Time { get; }
 
         DateTime Utc => DateTimeOffset.FromUnixTimeMilliseconds(Time).UtcDateTime;
 
@@ -24,7 +24,6 @@ namespace Java.Util
     [Register("java/util/Calendar", DoNotGenerateAcw = true)]
     public partial class Calendar : Java.Lang.Object
     {
-        public static Calendar Instance => new Calendar { TimeInMillis = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() };
         public long TimeInMillis { get; set; }
     }
 
@@ -61,6 +60,20 @@ namespace Java.Util.Concurrent
     public partial class ThreadPoolExecutor : Java.Lang.Object, IExecutorService
     {
         protected ThreadPoolExecutor(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// The executor's own Java class (a subclass) answers these, so their IDs come from the object's class.
+        unsafe void Invoke(string name, string signature, JValue* args)
+            => JNIEnv.CallVoidMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), name, signature), args);
+
+        public virtual unsafe void Execute(Java.Lang.IRunnable command)
+        {
+            JValue* args = stackalloc JValue[1];
+            args[0] = new JValue(command);
+            Invoke("execute", "(Ljava/lang/Runnable;)V", args);
+            GC.KeepAlive(command);
+        }
+
+        public virtual unsafe void Shutdown() => Invoke("shutdown", "()V", null);
     }
 }
 

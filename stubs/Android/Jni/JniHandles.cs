@@ -81,6 +81,12 @@ namespace Android.Runtime
 
         public static Java.Lang.Object PeerOf(IntPtr handle) => handle == IntPtr.Zero ? null : Lookup(handle).Peer as Java.Lang.Object;
 
+        internal static IJavaObject PeerOfJavaObject(object javaObject)
+        {
+            lock (sync)
+                return handles.TryGetValue(javaObject, out var h) ? entries[h].Peer : null;
+        }
+
         public static object JavaObjectOf(IntPtr handle) => handle == IntPtr.Zero ? null : Lookup(handle).Java;
 
         /// The C# peer of a Java-side object as T: the registered one, or one made through T's activation constructor.
@@ -137,11 +143,7 @@ namespace Android.Runtime
 
         internal static object CallVirtual(object target, JavaMember member, string name, string signature, object[] args)
         {
-            var peer = target as IJavaObject;
-            if (peer == null)
-                lock (sync)
-                    if (handles.TryGetValue(target, out var h))
-                        peer = entries[h].Peer;
+            var peer = target as IJavaObject ?? PeerOfJavaObject(target);
             if (peer != null && ManagedMember.Find(peer.GetType(), name, signature) is ManagedMember m
                 && (target is IJavaObject || m.IsOverriddenBy(peer.GetType())))
                 return m.Invoke(peer, args);
@@ -194,17 +196,20 @@ namespace Android.Runtime
         /// True when the most derived implementation in the peer's type is not generated binding code.
         internal bool IsOverriddenBy(Type type)
         {
-            if (method.DeclaringType.IsInterface)
-                return true;
             lock (overrides) {
                 if (!overrides.TryGetValue(type, out bool found)) {
-                    var root = method.GetBaseDefinition();
-                    var impl = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                        .FirstOrDefault(mi => mi.GetBaseDefinition() == root);
+                    var impl = method.DeclaringType.IsInterface ? Implementation(type) : type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                        .FirstOrDefault(mi => mi.GetBaseDefinition() == method.GetBaseDefinition());
                     overrides[type] = found = impl != null && !impl.IsAbstract && !JavaClasses.IsBound(impl.DeclaringType);
                 }
                 return found;
             }
+        }
+
+        MethodInfo Implementation(Type type)
+        {
+            var map = type.GetInterfaceMap(method.DeclaringType);
+            return map.TargetMethods[Array.IndexOf(map.InterfaceMethods, method)];
         }
 
         internal object Invoke(IJavaObject peer, object[] args)
