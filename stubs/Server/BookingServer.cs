@@ -65,6 +65,13 @@ namespace BRADEBEX.Stubs.Server
         partial void StartFpx();
         partial void StopFpx();
 
+        /// <summary>Hands the fixed gateway hosts the app names, each with the local stand-in it goes to, to the device's host map.</summary>
+        public void MapGatewayHosts(Action<string, string> map)
+        {
+            foreach (var host in new[] { "https://ebpg.maybank.com", "https://ebpgcards.maybank.com" }) map(host, Gateway.BaseUrl);
+            foreach (var host in new[] { "https://www.mepsfpx.com.my", "https://uat.mepsfpx.com.my" }) map(host, Fpx.BaseUrl);
+        }
+
         public bool MaintenanceMode { get => SystemValue("MaintenanceMode") == "1"; set => SetSystemValue("MaintenanceMode", value ? "1" : "0"); }
         public int MobileMinVersion { get => int.Parse(SystemValue("MobileMinVersion")); set => SetSystemValue("MobileMinVersion", value.ToString(Inv)); }
         public string SystemValue(string name) { lock (gate) return system.TryGetValue(name, out var v) ? v : null; }

@@ -22,6 +22,13 @@ namespace Android.Host
                 map.RemoveAll(p => p.Key.Equals(from.TrimEnd('/'), StringComparison.OrdinalIgnoreCase));
                 map.Add(new KeyValuePair<string, string>(from.TrimEnd('/'), to.TrimEnd('/')));
             }
+            // The app's own WebRequest/WebClient posts (FPX's bank list and status enquiry) use the same map.
+            WebRequest.RegisterPrefix(from.TrimEnd('/') + "/", new MappedCreator());
+        }
+
+        sealed class MappedCreator : IWebRequestCreate
+        {
+            public WebRequest Create(Uri uri) => WebRequest.CreateDefault(Resolve(uri.ToString()));
         }
 
         public static void Clear() { lock (map) map.Clear(); }
