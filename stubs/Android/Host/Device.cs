@@ -43,7 +43,7 @@ namespace Android.Host
         internal readonly List<Dialog> Dialogs = new List<Dialog>();
         readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         readonly Thread ui;
-        int pending;
+        int pending, baseline;
 
         Device(string appRoot, Assembly app, string dataDir)
         {
@@ -68,7 +68,7 @@ namespace Android.Host
         public static Device Start(string appRoot, Type launcher, string dataDir = null)
         {
             Current?.Dispose();
-            var device = Current = new Device(appRoot, launcher.Assembly, dataDir);
+            var device = Current = new Device(appRoot, launcher.Assembly, dataDir) { baseline = BusyPoolThreads() };
             device.Post(() => device.Launch(new Intent(device.App, launcher), null, -1));
             device.WaitIdle();
             return device;
@@ -143,9 +143,15 @@ namespace Android.Host
             if (Volatile.Read(ref pending) > 0) return false;
             lock (Dialogs) if (Dialogs.Any(d => d is ProgressDialog)) return false;
             lock (Downloads) if (Downloads.Any(d => d.Status == "running")) return false;
+            return BusyPoolThreads() <= baseline;
+        }
+
+        /// <summary>Pool threads at work besides the caller; those of the host program busy before the app started are the baseline.</summary>
+        static int BusyPoolThreads()
+        {
             ThreadPool.GetMaxThreads(out int max, out _);
             ThreadPool.GetAvailableThreads(out int free, out _);
-            return max - free - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0) <= 0;
+            return max - free - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
         }
 
         internal void Crash(Exception e) { lock (Crashes) Crashes.Add(e); }
