@@ -61,7 +61,7 @@ namespace Android.Host
                     break;
                 case "menu": Act(() => Menu(Arg(1))); break;
                 case "nav": Act(() => Nav(Arg(1))); break;
-                case "dialog": Act(() => Press(Arg(1))); break;
+                case "dialog": Act(() => Press(Arg(1) + (parts.Length > 2 ? " " + parts[2] : ""))); break;
                 case "back": Act(Back); break;
                 case "scroll": Act(() => Find<RecyclerView>(Arg(1)).ScrollToEnd()); break;
                 case "wait": break;
@@ -120,6 +120,7 @@ namespace Android.Host
         {
             if (!view.Enabled) throw new DeviceException("the field is disabled");
             view.RequestFocus();
+            view.Error = null;
             view.Text = "";
             foreach (var c in text) view.Text += c;
         }
@@ -181,7 +182,7 @@ namespace Android.Host
             var dialog = OpenDialog ?? throw new DeviceException("no dialog is open");
             int item = Array.FindIndex(dialog.Items, i => string.Equals(i, button, StringComparison.OrdinalIgnoreCase));
             var which = button.ToLowerInvariant() == "positive" ? -1 : button.ToLowerInvariant() == "negative" ? -2 : button.ToLowerInvariant() == "neutral" ? -3
-                : dialog.Buttons.FirstOrDefault(b => string.Equals(b.Item2, button, StringComparison.OrdinalIgnoreCase))?.Item1 ?? item;
+                : dialog.Buttons.FirstOrDefault(b => string.Equals(b.Item2, button, StringComparison.OrdinalIgnoreCase))?.Item1 ?? (item >= 0 ? item : int.MinValue);
             if (which < 0 ? dialog.Buttons.All(b => b.Item1 != which) : which >= dialog.Items.Length)
                 throw new DeviceException($"the dialog has no button or item '{button}'");
             dialog.Press(which);
