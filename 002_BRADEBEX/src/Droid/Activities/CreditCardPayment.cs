@@ -576,8 +576,8 @@ Label = "@string/Activity_CreditCardPayment")]
                 }
 
 
-                // A CVV of 3 or 4 characters must parse as a whole number.
-                if (etCVV.Text.Length == 3 || etCVV.Text.Length == 4) {
+                // A CVV that is empty or of 3 or 4 characters must parse as a whole number.
+                if (etCVV.Text.Length == 0 || etCVV.Text.Length == 3 || etCVV.Text.Length == 4) {
                     try
                     {
                         int x = int.Parse(etCVV.Text);

@@ -1,0 +1,100 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Android.Host;
+using BRADEBEX.Droid;
+using BRADEBEX.Stubs.Server;
+using Xunit;
+
+namespace BRADEBEX.Tests.App
+{
+    public class CardPaymentTests : DeviceTest
+    {
+        /// <summary>Books one vehicle through the wizard and agrees to the terms: the card screen.</summary>
+        string BookToCardScreen()
+        {
+            LogIn();
+            Do("click fab_addVec");
+            foreach (var (id, text) in new[] { ("etRegNo", "WXY1234"), ("etChassisNo", "CH12345"), ("etEngineNo", "EN999"), ("etModel", "Vios"),
+                         ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etOwnerName", "Ali Bin Abu"), ("etOwnerIC", "900101145678"),
+                         ("etOwnerPhone", "0123456789"), ("etAddress1", "1 Jalan Satu"), ("etPostCode", "50000"), ("etCity", "Kuala Lumpur") })
+                Do($"type {id} {text}");
+            foreach (var command in new[] { "click fabNext", "item lvInspectionType 0", "item lvReason 0", "click fabNext", "click fabNext", "click fabNext",
+                         "dialog Proceed", "item lvTimeSlot 0", "click fabNext", "check radio1", "click fabNext", "click btnConfirmation", "click fabPayment" })
+                Do(command);
+            return Do("dialog Agree");
+        }
+
+        string Pay()
+        {
+            Do("type etNameOnCard Ali Bin Abu");
+            Do("type etCardNumber 4111111111111111");
+            Do("select spnMM 12");
+            Do("select spnYY 2");
+            Do("type etCVV 123");
+            return Do("click btnPayment");
+        }
+
+        [Fact]
+        public void ADeclinedPaymentShowsTheGatewaysMessageOnTheCardScreen()
+        {
+            Assert.Contains("tvTotalAmount TextView \"RM 35.51\"", BookToCardScreen());
+            var screen = Pay();
+            Assert.Contains("== CreditCardPayment", screen);
+            Assert.Contains("\"(1) Not approved\"", screen);
+        }
+
+        [Fact]
+        public void AnApprovedPaymentEndsOnTheReceiptWithThePaidVehicles()
+        {
+            BookToCardScreen();
+            CardGateway.ApproveNext = true;
+            var screen = Pay();
+            Assert.Contains("== DisplayReceiptActivity", screen);
+            Assert.Contains("tvVehicleRegisrationNo TextView \"WXY1234\"", screen);
+            Assert.Contains("tvMasderCardNumber TextView \"411111xxxxxx1111\"", screen);
+            Assert.Contains("Payment successful", string.Join("|", Device.Toasts));
+            Assert.Contains("item_ic_calender_tv_date TextView \"WXY1234\"", Do("back"));
+        }
+
+        [Fact]
+        public void TheCardScreenStopsAWrongCardBeforeAnyPayment()
+        {
+            BookToCardScreen();
+            void Stopped(string expected)
+            {
+                var screen = Do("click btnPayment");
+                Assert.Contains(expected, screen);
+                Assert.DoesNotContain("-- dialog", screen);
+            }
+            Stopped("etCardNumber MaterialEditText \"\" error \"This field is required\"");
+            Do("type etCardNumber 6011111111111117");
+            Stopped("etCardNumber MaterialEditText \"6011111111111117\" error \"Card type not supported\"");
+            Do("type etCardNumber 4111111111111112");
+            Stopped("etCardNumber MaterialEditText \"4111111111111112\" error \"This field is required\"");
+            Do("type etCardNumber 4111111111111111");
+            Stopped("-- toast \"Expiry date is not valid\"");
+            Do("select spnMM 12");
+            Do("select spnYY 2");
+            Stopped("etCVV MaterialEditText \"\" error \"Expiry date is not valid\"");
+            Do("type etCVV 12a");
+            Stopped("etCVV MaterialEditText \"12a\" error \"Expiry date is not valid\"");
+        }
+
+        [Fact]
+        public void AnAnswerWhoseSecondSignatureDoesNotMatchIsRefused()
+        {
+            string page = LocalWeb.ip + "bind/paymentresponse";
+            using (var relay = new HttpHost())
+            {
+                relay.Map("bind/paymentresponse", r => HttpReply.Html(new WebClient { Headers = { [HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded" } }
+                    .UploadString(page, Regex.Replace(r.Body, "TXN_SIGNATURE2=.", "TXN_SIGNATURE2=Z"))));
+                Network.Map(page, relay.BaseUrl + "bind/paymentresponse");
+                BookToCardScreen();
+                CardGateway.ApproveNext = true;
+                var screen = Pay();
+                Assert.Contains("== CreditCardPayment", screen);
+                Assert.Contains("\"(0) Approved\"", screen);
+            }
+        }
+    }
+}
