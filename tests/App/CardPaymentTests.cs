@@ -52,7 +52,7 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("== DisplayReceiptActivity", screen);
             Assert.Contains("tvVehicleRegisrationNo TextView \"WXY1234\"", screen);
             Assert.Contains("tvMasderCardNumber TextView \"411111xxxxxx1111\"", screen);
-            Assert.Contains("Payment successful", string.Join("|", Device.Toasts));
+            Assert.Contains("-- toast \"Payment successful\"", screen);
             Assert.Contains("item_ic_calender_tv_date TextView \"WXY1234\"", Do("back"));
         }
 
@@ -80,6 +80,7 @@ namespace BRADEBEX.Tests.App
             Stopped("etCVV MaterialEditText \"12a\" error \"Expiry date is not valid\"");
         }
 
+        /// <summary>The gateway's approved answer reaches the return page through a relay that alters its TXN_SIGNATURE2.</summary>
         [Fact]
         public void AnAnswerWhoseSecondSignatureDoesNotMatchIsRefused()
         {
