@@ -656,8 +656,8 @@ Label = "@string/Activity_CreditCardPayment")]
 
         public void SetTapAdapter()
         {
-            // Only one tab is added, and the tab bar is hidden, so the card layout is the one that
-            // stays visible.
+            // The card tab alone is added with the tab bar hidden, unless online banking is on and the
+            // bank list loaded: then the FPX tab and its bank list join and the tab bar shows.
             TabLayout tab = FindViewById<TabLayout>(Resource.Id.tab);
             TabLayout.Tab tabCreditCard = tab.NewTab();
 
