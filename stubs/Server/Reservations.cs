@@ -318,14 +318,15 @@ namespace BRADEBEX.Stubs.Server
             return Done;
         }
 
-        /// <summary>Approved when the bank's debit authorisation code is "00" with an authorisation number.</summary>
+        /// <summary>Approved when the bank's debit authorisation code is "00" with an authorisation number, as FPX's status enquiry confirms.</summary>
         object SubmitFpxPayment(JToken b, Account u)
         {
             var item = b["ReservationPayments"]?.FirstOrDefault();
             string reference = (string)item?["ReferenceName"];
             var attempt = OwnTx(b, u)?.Payments.FirstOrDefault(p => p.Kind == "fpx" && p.Reference == Field(reference, "sellerExOrderNo"));
             if (attempt == null) return Failed("NotFound", "The online banking payment was not registered.");
-            attempt.Approved = ((bool?)b["IsApproved"] ?? false) && (string)item["ReferenceCode"] == "00" && !string.IsNullOrEmpty(Field(reference, "debitAuthNo"));
+            attempt.Approved = ((bool?)b["IsApproved"] ?? false) && (string)item["ReferenceCode"] == "00" && !string.IsNullOrEmpty(Field(reference, "debitAuthNo"))
+                && Fpx.Query(attempt.Reference)?.fpx_debitAuthCode == "00";
             return attempt.Approved ? Done : Failed("Declined", "The online banking payment was not approved.");
         }
 

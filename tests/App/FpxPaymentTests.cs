@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using BRADEBEX.Stubs.Server;
 using Xunit;
 
@@ -53,6 +55,39 @@ namespace BRADEBEX.Tests.App
             var screen = Do("dialog Pay");
             Assert.Contains("== DisplayReceiptActivity", screen);
             Assert.Contains("SBI BANK A", screen);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Theory]
+        [InlineData("0", 5, "Transaction Amount is Lower than the Minimum Limit RM1.00 for B2C")]
+        [InlineData("30000", 0, "Maximum Transaction Limit Exceeded RM30000 for B2C")]
+        public void AmountOutsideTheFpxLimitsIsRefused(string processingFee, int inspection, string toast)
+        {
+            Server.SetSystemValue("ProcessingFee", processingFee);
+            Server.SetSystemValue("FreeVVIEnable", "1");
+            Server.SetSystemValue("FreeVVIDateFrom", DateTime.Today.ToString("yyyy-MM-dd"));
+            Server.SetSystemValue("FreeVVIDateTo", DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"));
+            BookAndOpenFpx(inspection);
+            var screen = Do("item lvFpxBank 3");
+            Assert.Contains("-- toast \"" + toast + "\"", screen);
+            Assert.DoesNotContain("[Pay]", screen);
+        }
+
+        [Fact]
+        public void AnswerWhoseChecksumDoesNotVerifyIsRefused()
+        {
+            BookAndOpenFpx();
+            Server.Host.Map("bind/paymentresponse", r =>
+            {
+                var f = r.Form;
+                f["fpx_debitAuthCode"] = "00";
+                f["fpx_debitAuthNo"] = "12345678";
+                return HttpReply.Html("<script>BRADEBEX.paymentResponse('" + string.Join(",", f.AllKeys.Select(k => k + ":" + f[k])) + "');</script>");
+            });
+            Do("item lvFpxBank 3");
+            Assert.Contains("== FPXPaymentActivity", Do("dialog Pay"));
+            Assert.Contains("== CreditCardPayment", Do("back"));
+            Assert.DoesNotContain("Payment successful", Device.Toasts);
             Assert.Empty(Device.Crashes);
         }
     }
