@@ -54,7 +54,9 @@ namespace BRADEBEX.Tests.App
             Do("item lvFpxBank 3");
             var screen = Do("dialog Pay");
             Assert.Contains("== DisplayReceiptActivity", screen);
-            Assert.Contains("SBI BANK A", screen);
+            Assert.Contains("tvPaidBy TextView \"FPX Online Banking\"", screen);
+            Assert.Contains("tvFPX_BankBranch TextView \"SBI BANK A\"", screen);
+            Assert.Contains("WXY1234", Do("back"));
             Assert.Empty(Device.Crashes);
         }
 
