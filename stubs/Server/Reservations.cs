@@ -260,13 +260,30 @@ namespace BRADEBEX.Stubs.Server
             if (t.ReservationNo == null)
             {
                 nextTxId++;
-                var letters = new string(Text("Branch", line.Get("BranchId")).Where(char.IsLetter).Take(2).ToArray()).ToUpperInvariant();
-                t.ReservationNo = letters + (nextReservation++).ToString("X6");
+                t.ReservationNo = NewReservationNo(line);
                 txs.Add(t);
             }
             line.TxDetailId = nextDetailId++;
             t.Lines.Add(line);
             return TxDone(t);
+        }
+
+        string NewReservationNo(Line line) =>
+            new string(Text("Branch", line.Get("BranchId")).Where(char.IsLetter).Take(2).ToArray()).ToUpperInvariant() + (nextReservation++).ToString("X6");
+
+        /// <summary>Only tests call this: holds a paid reservation of one vehicle (detail as NewReservation2 sends it; its slot may be past), made and paid at txDate.</summary>
+        public int AddPaidReservation(string email, JObject detail, DateTime txDate)
+        {
+            lock (gate)
+            {
+                var line = new Line { TxDetailId = nextDetailId++, Lane = I(detail, "LaneCategoryId"), Detail = detail,
+                    Slot = DateTime.ParseExact((string)detail["ReservationSlot"], "yyyy-MM-dd HH:mm:ss", Inv),
+                    Inspections = detail["ReservationInspections"].Select(i => (I(i, "InspectionTypeId"), Dec(i, "InspectionPrice"))).ToList() };
+                var t = new Tx { TxId = nextTxId++, UserId = FindAccount(email).UserId, ReservationNo = NewReservationNo(line), Status = 'P', TxDate = txDate, PaidAt = txDate, Lines = { line } };
+                (t.InspectionAmount, t.ProcessingFee, t.GSTRate, t.GSTAmount, t.TotalAmount) = Totals(t.Lines);
+                txs.Add(t);
+                return t.TxId;
+            }
         }
 
         /// <summary>Matches the vehicle by registration number (spaces and case ignored) and/or chassis number, whichever are given.</summary>

@@ -61,7 +61,7 @@ namespace Android.Host
                     break;
                 case "menu": Act(() => Menu(Arg(1))); break;
                 case "nav": Act(() => Nav(Arg(1))); break;
-                case "dialog": Act(() => Press(Arg(1))); break;
+                case "dialog": Act(() => Press(parts.Length > 2 ? Arg(1) + " " + parts[2] : Arg(1))); break;
                 case "back": Act(Back); break;
                 case "scroll": Act(() => Find<RecyclerView>(Arg(1)).ScrollToEnd()); break;
                 case "wait": break;

@@ -36,7 +36,7 @@ namespace BRADEBEX.Droid.Activities
         string Activity = "ReservationDetailActivity";
         cTxReservationList reservationDetail;
         cBarCodeText Barcodetext;
-        string key = "KEY_PLACEHOLDER";
+        string key = Helpers.Settings.BarcodeKey;
         protected override int LayoutResource => Resource.Layout.activity_reservation_detail;
 
         protected override void OnCreate(Bundle savedInstanceState)
