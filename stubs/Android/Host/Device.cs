@@ -143,10 +143,12 @@ namespace Android.Host
             if (Volatile.Read(ref pending) > 0) return false;
             lock (Dialogs) if (Dialogs.Any(d => d is ProgressDialog)) return false;
             lock (Downloads) if (Downloads.Any(d => d.Status == "running")) return false;
-            return BusyPoolThreads() <= baseline;
+            int busy = BusyPoolThreads();
+            if (busy < baseline) baseline = busy;
+            return busy <= baseline;
         }
 
-        /// <summary>Pool threads at work besides the caller; those of the host program busy before the app started are the baseline.</summary>
+        /// <summary>Pool threads at work besides the caller; those of the host program busy before the app started are the baseline, lowered as they end.</summary>
         static int BusyPoolThreads()
         {
             ThreadPool.GetMaxThreads(out int max, out _);
