@@ -120,6 +120,7 @@ namespace Android.Host
         {
             if (!view.Enabled) throw new DeviceException("the field is disabled");
             view.RequestFocus();
+            view.Error = null;
             view.Text = "";
             foreach (var c in text) view.Text += c;
         }
