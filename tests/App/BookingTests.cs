@@ -35,23 +35,19 @@ namespace BRADEBEX.Tests.App
             return Do("click fabNext");
         }
 
-        /// <summary>The n-th day from three days ahead that the calendar lets the user pick.</summary>
-        DateTime Day(int n)
+        /// <summary>The n-th open day from three days ahead, as the server offers days to the app.</summary>
+        DateTime Day(int n) => new LocalWeb(GlobalVariable.Token.AccessToken).FetchReservationDate(new cReservationDateInput
         {
-            for (var day = DateTime.Today.AddDays(3); ; day = day.AddDays(1))
-            {
-                try { Do("date cvDate " + day.ToString("yyyy-MM-dd")); }
-                catch (DeviceException) { continue; }
-                if (n-- == 0) return day;
-            }
-        }
+            VehicleCategoryId = 102, VehicleTypeId = 111, BodyTypeId = 121, UsageClassId = 136, BranchId = 4, InspectionTypeId = 162,
+            DateFrom = DateTime.Today.AddDays(3).ToString("yyyy-MM-dd")
+        }).Result[n].ReservationDate;
 
         /// <summary>Steps 1 to 7 for one vehicle: the inspection row, the n-th open day, the slot row; the owner attends.</summary>
         string Book(string regNo, string chassis, int inspection, int day, int slot)
         {
             Assert.Contains("Step 2 of 7", Vehicle(regNo, chassis));
             Assert.Contains("Step 4 of 7", Do(Inspection(inspection).Contains("Step 3 of 7") ? "click fabNext" : "back"));
-            Day(day);
+            Do("date cvDate " + Day(day).ToString("yyyy-MM-dd"));
             Do("click fabNext");
             Do("item lvTimeSlot " + slot);
             Do("click fabNext");
@@ -114,6 +110,121 @@ namespace BRADEBEX.Tests.App
             var pay = Do("dialog Agree");
             Assert.Contains("== CreditCardPayment", pay);
             Assert.Contains("tvTotalAmount TextView \"RM 51.41\"", pay);
+        }
+
+        [Fact]
+        public void ADeleteTakesTheVehiclesPricesOffAndFreesItsPrivatePlace()
+        {
+            OpenCart();
+            Book("AAA 1", "C1", 0, 0, 0);
+            Do("click fabAdd");
+            Book("AAA 2", "C2", 5, 0, 1);
+            Do("click fabAdd");
+            Assert.Contains("textViewReserveTotal TextView \"RM 159.53\"", Book("AAA 3", "C3", 6, 0, 2));
+
+            Do("click btnBookingDelete#1");
+            var cart = Do("dialog Confirm");
+            Assert.Contains("-- toast \"AAA 2 deleted.\"", cart);
+            Assert.Contains("textViewReserveSubTotal TextView \"RM 95.00\"", cart);
+            Assert.Contains("textViewReserveGst TextView \"RM 6.12\"", cart);
+            Assert.Contains("textViewReserveTotal TextView \"RM 108.12\"", cart);
+
+            Do("click fabAdd");
+            Assert.Contains("Step 2 of 7", Vehicle("AAA 4", "C4"));
+        }
+
+        [Fact]
+        public void StepsOneAndTwoStopOnWrongInput()
+        {
+            OpenCart();
+            var step = Do("click fabNext");
+            Assert.Contains("etRegNo MaterialEditText \"\" hint \"Registration no.\" error \"Please enter a valid value\"", step);
+            step = Vehicle("WXY 1234", "CH1234567", "type etPostCode 4010");
+            Assert.Contains("Step 1 of 7", step);
+            Assert.Contains("etPostCode MaterialEditText \"4010\" error \"Please enter a valid value\"", step);
+
+            Assert.Contains("Step 2 of 7", Do("type etPostCode 40100") + Do("click fabNext"));
+            Assert.Contains("-- toast \"Please choose an inspection type\"", Do("click fabNext"));
+            Do("item lvInspectionType 0");
+            Assert.Contains("-- toast \"Please choose a reason\"", Do("click fabNext"));
+            Do("item lvReason 0");
+            Assert.Contains("Step 3 of 7", Do("click fabNext"));
+
+            Hold(Day(0).AddHours(8.5), 3, priv: true);
+            Do("back");
+            step = Do("back");
+            Assert.Contains("Step 1 of 7", step);
+            step = Do("click fabNext");
+            Assert.Contains("Step 1 of 7", step);
+            Assert.Contains("-- toast \"No more than 3 private vehicles can be booked a day by one user.\"", step);
+            Assert.Contains("Step 2 of 7", Do("select spCategory 1") + Do("select spUsage 5") + Do("click fabNext"));
+        }
+
+        [Fact]
+        public void BranchesFollowTheVehicleTypeAndTheInspection()
+        {
+            OpenCart();
+            Vehicle("WXY 1234", "CH1234567");
+            Assert.Contains("(0 of 3: Shah Alam (light vehicles)|Banting|Subang 2)", Inspection(0));
+            Do("back");
+            Do("back");
+            Vehicle("BLK 9", "CH99", "select spCategory 1", "select spVehicleType 1", "select spBodyType 3", "select spUsage 1");
+            Assert.Contains("(0 of 2: Shah Alam (heavy vehicles)|Subang 2)", Inspection(0));
+            Do("back");
+            Do("item lvInspectionType 0");
+            Assert.Contains("(0 of 3: Shah Alam (heavy vehicles)|Banting|Subang 2)", Inspection(2));
+        }
+
+        [Fact]
+        public void AFullDayCannotBePickedAndAFullSlotIsRefused()
+        {
+            OpenCart();
+            DateTime full = Day(0), day = Day(1);
+            foreach (var hour in new[] { 8.5, 9.5, 10.5, 11.5, 14, 15, 16 }) Hold(full.AddHours(hour), 3);
+            Hold(full.AddHours(17), 2);
+            Hold(day.AddHours(8.5), 3);
+            Hold(day.AddHours(9.5), 2);
+            Vehicle("WXY 1234", "CH1234567");
+            Inspection(0);
+            Do("click fabNext");
+            Assert.Contains("is disabled", Assert.Throws<DeviceException>(() => Do("date cvDate " + full.ToString("yyyy-MM-dd"))).Message);
+
+            Do("date cvDate " + day.ToString("yyyy-MM-dd"));
+            Assert.Contains("tvTime TextView \"08:30\"\n          tvStatus TextView \"Full\"", Do("click fabNext"));
+            Do("item lvTimeSlot 0");
+            Assert.Contains("Please choose a time slot.", Do("click fabNext"));
+            Do("dialog OK");
+            Do("item lvTimeSlot 1");
+            Do("click fabNext");
+            Do("check radio1");
+            Do("click fabNext");
+            Hold(day.AddHours(9.5), 1);
+            var screen = Do("click btnConfirmation");
+            Assert.Contains("-- toast \"The selected time slot is full. Please choose another time.\"", screen);
+            Assert.Contains("Step 7 of 7", screen);
+        }
+
+        string WaitFor(string text)
+        {
+            var screen = "";
+            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !screen.Contains(text); System.Threading.Thread.Sleep(200))
+                screen = Do("wait");
+            return screen;
+        }
+
+        [Fact]
+        public void TheCartWarnsIsExtendedAndTimesOut()
+        {
+            OpenCart();
+            Book("WXY 1234", "CH1234567", 0, 0, 0);
+            GlobalVariable.TimeToEnd = DateTime.Now.AddSeconds(30);
+            var screen = WaitFor("Tap Close to extend it.");
+            Assert.Contains("tvCountDown TextView \"00:", screen);
+            Do("dialog Close");
+            Assert.Contains("tvCountDown TextView \"14:", WaitFor("tvCountDown TextView \"14:"));
+
+            GlobalVariable.TimeToEnd = DateTime.Now;
+            Assert.Contains("== MainActivity", WaitFor("== MainActivity"));
         }
     }
 }

@@ -350,6 +350,8 @@ namespace BRADEBEX.Droid.Activities
 
                     //remove from registered VEC
                     GlobalVariable.VecNumberRegisted.Remove(itemToBeDelete.basicdata.TxReservationDetail.RegistrationNo);
+                    if (itemToBeDelete.basicdata.TxReservationDetail.VehicleCategoryId == GlobalVariable.lCategory.Find(x => x.ListValue == "P").ListId)
+                        GlobalVariable.CurrentPrivateVec--;
                 }
                 else
                     RunOnUiThread(() => Toast.MakeText(this, respond.Result.ErrMessage, ToastLength.Long).Show());
