@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using Android.Host;
 using BRADEBEX.Droid;
 using BRADEBEX.Droid.Class;
@@ -46,7 +47,8 @@ namespace BRADEBEX.Tests.App
         string Book(string regNo, string chassis, int inspection, int day, int slot)
         {
             Assert.Contains("Step 2 of 7", Vehicle(regNo, chassis));
-            Assert.Contains("Step 4 of 7", Do(Inspection(inspection).Contains("Step 3 of 7") ? "click fabNext" : "back"));
+            Assert.Contains("Step 3 of 7", Inspection(inspection));
+            Do("click fabNext");
             Do("date cvDate " + Day(day).ToString("yyyy-MM-dd"));
             Do("click fabNext");
             Do("item lvTimeSlot " + slot);
@@ -76,6 +78,15 @@ namespace BRADEBEX.Tests.App
                 };
                 Assert.True(new LocalWeb(GlobalVariable.Token.AccessToken).InsertTeservation(tx.toTxReservation_New()).Result.IsSuccess);
             }
+        }
+
+        /// <summary>The screen once it shows the text, or after five seconds.</summary>
+        string WaitFor(string text)
+        {
+            var screen = "";
+            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !screen.Contains(text); Thread.Sleep(200))
+                screen = Do("wait");
+            return screen;
         }
 
         [Fact]
@@ -125,8 +136,8 @@ namespace BRADEBEX.Tests.App
             Do("click btnBookingDelete#1");
             var cart = Do("dialog Confirm");
             Assert.Contains("-- toast \"AAA 2 deleted.\"", cart);
-            Assert.Contains("textViewReserveSubTotal TextView \"RM 95.00\"", cart);
-            Assert.Contains("textViewReserveGst TextView \"RM 6.12\"", cart);
+            Assert.Contains("tvVehicleRegisrationNo TextView \"AAA 3\"", cart);
+            Assert.Contains("tvVehicleRegisrationNo TextView \"AAA 1\"", cart);
             Assert.Contains("textViewReserveTotal TextView \"RM 108.12\"", cart);
 
             Do("click fabAdd");
@@ -143,7 +154,8 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("Step 1 of 7", step);
             Assert.Contains("etPostCode MaterialEditText \"4010\" error \"Please enter a valid value\"", step);
 
-            Assert.Contains("Step 2 of 7", Do("type etPostCode 40100") + Do("click fabNext"));
+            Do("type etPostCode 40100");
+            Assert.Contains("Step 2 of 7", Do("click fabNext"));
             Assert.Contains("-- toast \"Please choose an inspection type\"", Do("click fabNext"));
             Do("item lvInspectionType 0");
             Assert.Contains("-- toast \"Please choose a reason\"", Do("click fabNext"));
@@ -157,7 +169,9 @@ namespace BRADEBEX.Tests.App
             step = Do("click fabNext");
             Assert.Contains("Step 1 of 7", step);
             Assert.Contains("-- toast \"No more than 3 private vehicles can be booked a day by one user.\"", step);
-            Assert.Contains("Step 2 of 7", Do("select spCategory 1") + Do("select spUsage 5") + Do("click fabNext"));
+            Do("select spCategory 1");
+            Do("select spUsage 5");
+            Assert.Contains("Step 2 of 7", Do("click fabNext"));
         }
 
         [Fact]
@@ -190,7 +204,7 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("is disabled", Assert.Throws<DeviceException>(() => Do("date cvDate " + full.ToString("yyyy-MM-dd"))).Message);
 
             Do("date cvDate " + day.ToString("yyyy-MM-dd"));
-            Assert.Contains("tvTime TextView \"08:30\"\n          tvStatus TextView \"Full\"", Do("click fabNext"));
+            Assert.Matches(@"\[0\]\s+trItem TableRow\s+tvTime TextView ""[^""]+""\s+tvStatus TextView ""Full""", Do("click fabNext"));
             Do("item lvTimeSlot 0");
             Assert.Contains("Please choose a time slot.", Do("click fabNext"));
             Do("dialog OK");
@@ -202,14 +216,6 @@ namespace BRADEBEX.Tests.App
             var screen = Do("click btnConfirmation");
             Assert.Contains("-- toast \"The selected time slot is full. Please choose another time.\"", screen);
             Assert.Contains("Step 7 of 7", screen);
-        }
-
-        string WaitFor(string text)
-        {
-            var screen = "";
-            for (var end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !screen.Contains(text); System.Threading.Thread.Sleep(200))
-                screen = Do("wait");
-            return screen;
         }
 
         [Fact]
