@@ -13,15 +13,7 @@ namespace BRADEBEX.Tests.App
         string BookToCardScreen()
         {
             LogIn();
-            Do("click fab_addVec");
-            foreach (var (id, text) in new[] { ("etRegNo", "WXY1234"), ("etChassisNo", "CH12345"), ("etEngineNo", "EN999"), ("etModel", "Vios"),
-                         ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etOwnerName", "Ali Bin Abu"), ("etOwnerIC", "900101145678"),
-                         ("etOwnerPhone", "0123456789"), ("etAddress1", "1 Jalan Satu"), ("etPostCode", "50000"), ("etCity", "Kuala Lumpur") })
-                Do($"type {id} {text}");
-            foreach (var command in new[] { "click fabNext", "item lvInspectionType 0", "item lvReason 0", "click fabNext", "click fabNext", "click fabNext",
-                         "dialog Proceed", "item lvTimeSlot 0", "click fabNext", "check radio1", "click fabNext", "click btnConfirmation", "click fabPayment" })
-                Do(command);
-            return Do("dialog Agree");
+            return BookToPayment();
         }
 
         string Pay()

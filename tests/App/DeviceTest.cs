@@ -40,6 +40,27 @@ namespace BRADEBEX.Tests.App
             return Do("click btnLogIn");
         }
 
+        /// <summary>
+        /// From the main screen, books one private car (WXY1234, chassis PM2L252S002107) for the given inspection through the
+        /// seven steps, the owner attending, and agrees to the terms: the payment screen.
+        /// </summary>
+        protected string BookToPayment(int inspection = 0)
+        {
+            Do("click fab_addVec");
+            foreach (var (id, text) in new[] { ("etRegNo", "WXY1234"), ("etChassisNo", "PM2L252S002107"), ("etEngineNo", "2NZ7731245"), ("etModel", "Vios"),
+                         ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etOwnerName", "Ali Bin Abu"), ("etOwnerIC", "900101105566"), ("etOwnerPhone", "0123456789"),
+                         ("etAddress1", "12 Jalan Mawar"), ("etPostCode", "40100"), ("etCity", "Shah Alam") })
+                Do($"type {id} {text}");
+            Do("click fabNext");
+            if (Do("item lvInspectionType " + inspection).Contains("lvReason")) Do("item lvReason 0");
+            Do("click fabNext");
+            Do("click fabNext");
+            if (Do("click fabNext").Contains("[Proceed]")) Do("dialog Proceed");
+            foreach (var command in new[] { "item lvTimeSlot 0", "click fabNext", "check radio1", "click fabNext", "click btnConfirmation", "click fabPayment" })
+                Do(command);
+            return Do("dialog Agree");
+        }
+
         public void Dispose()
         {
             Device.Dispose();

@@ -14,24 +14,7 @@ namespace BRADEBEX.Tests.App
             Do("nav nav_main_setting");
             Do("click featureSwitch");
             Do("back");
-            Do("click fab_addVec");
-            foreach (var (id, text) in new[] { ("etRegNo", "WXY1234"), ("etChassisNo", "PM2L251S002107437"), ("etEngineNo", "3SZ1234567"), ("etModel", "Vios"),
-                ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etDiscExpiry", "01-01-2030"), ("etOwnerName", "Ali bin Abu"), ("etOwnerIC", "800101145566"),
-                ("etOwnerPhone", "0123456789"), ("etAddress1", "1 Jalan Satu"), ("etPostCode", "50000"), ("etCity", "Kuala Lumpur") })
-                Do("type " + id + " " + text);
-            Do("click fabNext");
-            Do("item lvInspectionType " + inspection);
-            if (Do("wait").Contains("lvReason")) Do("item lvReason 0");
-            Do("click fabNext");
-            Do("click fabNext");
-            if (Do("click fabNext").Contains("[Proceed]")) Do("dialog Proceed");
-            Do("item lvTimeSlot 0");
-            Do("click fabNext");
-            Do("check radio1");
-            Do("click fabNext");
-            Do("click btnConfirmation");
-            Do("click fabPayment");
-            Do("dialog Agree");
+            BookToPayment(inspection);
             return Do("select tab 1");
         }
 

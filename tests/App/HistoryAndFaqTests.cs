@@ -91,14 +91,8 @@ namespace BRADEBEX.Tests.App
         public async Task AnUpcomingInspectionOpensItsDetailWithAQrCodeThatDecryptsBackToTheReservation()
         {
             LogIn();
-            Do("click fab_addVec");
-            foreach (var (id, text) in new[] { ("etRegNo", "WXY 1234"), ("etChassisNo", "PM2L252S002107"), ("etEngineNo", "2NZ7731245"), ("etModel", "Vios"),
-                         ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etOwnerName", "Aminah Ali"), ("etOwnerIC", "900101105566"), ("etOwnerPhone", "0123456789"),
-                         ("etAddress1", "12 Jalan Mawar"), ("etPostCode", "40100"), ("etCity", "Shah Alam") })
-                Do($"type {id} {text}");
-            foreach (var command in new[] { "click fabNext", "item lvInspectionType 0", "item lvReason 0", "click fabNext", "click fabNext", "click fabNext",
-                         "dialog Proceed", "item lvTimeSlot 1", "click fabNext", "check radio1", "click fabNext", "click btnConfirmation", "click fabPayment",
-                         "dialog Agree", "type etNameOnCard AMINAH ALI", "type etCardNumber 4111111111111111", "select spnMM 12", "select spnYY 3", "type etCVV 123" })
+            BookToPayment();
+            foreach (var command in new[] { "type etNameOnCard AMINAH ALI", "type etCardNumber 4111111111111111", "select spnMM 12", "select spnYY 3", "type etCVV 123" })
                 Do(command);
             CardGateway.ApproveNext = true;
             Assert.Contains("== DisplayReceiptActivity", Do("click btnPayment"));
@@ -113,8 +107,8 @@ namespace BRADEBEX.Tests.App
             var cipher = Convert.FromBase64String(code);
             var qr = JObject.Parse(Encoding.ASCII.GetString(des.CreateDecryptor().TransformFinalBlock(cipher, 0, cipher.Length)));
             var booked = await new LocalWeb(GlobalVariable.Token.AccessToken).GetUpcommingDetails(qr.ToObject<UpcommingInspectionInput>());
-            Assert.Equal(("WXY 1234", "PM2L252S002107"), ((string)qr["RegistrationNo"], (string)qr["ChassisNo"]));
-            Assert.Equal((booked.RegistrationNo, booked.ChassisNo), ("WXY 1234", "PM2L252S002107"));
+            Assert.Equal(("WXY1234", "PM2L252S002107"), ((string)qr["RegistrationNo"], (string)qr["ChassisNo"]));
+            Assert.Equal((booked.RegistrationNo, booked.ChassisNo), ("WXY1234", "PM2L252S002107"));
 
             screen = Do("click iv_barcode");
             Assert.Equal(code, Code(screen, "ivImageDisplay"));
