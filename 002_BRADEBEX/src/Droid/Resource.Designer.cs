@@ -880,9 +880,6 @@ namespace BRADEBEX.Droid
 
 			// aapt resource value: 0x7F0A0002
 			public const int menu_refresh = 2131361794;
-
-			// aapt resource value: 0x7F0A0003
-			public const int menu_share = 2131361795;
 			
 			static Menu()
 			{
