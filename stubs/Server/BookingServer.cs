@@ -53,7 +53,6 @@ namespace BRADEBEX.Stubs.Server
             Host.Map("api/Account/UserInfo", r => Authorized(r, UserInfo));
             Api("GetSystemValue2", (b, u) => b.Select(x => (string)x["SettingName"]).Where(n => n != null && system.ContainsKey(n))
                                                .Select(n => new { SettingName = n, SettingValue = system[n] }).ToList());
-            Api("GetInspectionReason", (b, u) => ListItems("InspectionReason"));
             Api("GetLists", GetLists);
             Api("GetVehicleClass", GetVehicleClass);
             MapReservations();

@@ -92,8 +92,6 @@ namespace BRADEBEX.Stubs.Server
                 t.Status = 'X';
                 return TxDone(t);
             });
-            Api("GetVehicle2", (b, u) => (object)Vehicles(u).FirstOrDefault(v => Plate(b["RegistrationNo"]) is string reg && reg != ""
-                ? Plate(v["RegistrationNo"]) == reg : Plate(v["ChassisNo"]) == Plate(b["ChassisNo"])) ?? HttpReply.Text(404, "The vehicle was not found."));
             Api("GetVehicleList2", (b, u) => Vehicles(u).ToList());
             Api("PerformPayment2", PerformPayment);
             Api("SubmitPayment", SubmitPayment);
