@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.Linq;
-using System.Net;
-using System.Text;
 using BRADEBEX.Core.PaymentGateway;
 using Newtonsoft.Json.Linq;
 
@@ -58,7 +56,7 @@ namespace BRADEBEX.Stubs.Server
             if (string.IsNullOrEmpty(returnUrl)) return HttpReply.Text(400, "RETURN_URL is required.");
             decimal.TryParse(f["AMOUNT"], NumberStyles.Number, CultureInfo.InvariantCulture, out var amount);
             var password = (string)merchants.FirstOrDefault(m => (string)m["Page"] == page && (string)m["AccountNo"] == account)?["Password"];
-            var type = Luhn(card) ? card.ToCardType() : default(eCardType);
+            var type = card.ToCardType();
             string code, desc;
             lock (answers)
             {
@@ -82,7 +80,7 @@ namespace BRADEBEX.Stubs.Server
                     Status = code == "0" ? "C" : "F", ResponseCode = code, AuthId = code == "0" ? random.Next(100000, 1000000).ToString(CultureInfo.InvariantCulture) : ""
                 };
                 if (code != "9" && code != "8" && tranId != "") answers[tranId] = answer;
-                return HttpReply.Html(Redirect(returnUrl, Reply(f, answer, desc, password)));
+                return HttpReply.Form(returnUrl, Reply(f, answer, desc, password));
             }
         }
 
@@ -122,15 +120,6 @@ namespace BRADEBEX.Stubs.Server
                 fields["TXN_SIGNATURE2"] = PaymentWindowResponse.ComputeSignature2(password, a.MerchantAccNo, f["MERCHANT_TRANID"], a.Amount, a.TransactionId, a.Status, a.ResponseCode);
             }
             return fields.ToList();
-        }
-
-        static string Redirect(string url, IEnumerable<KeyValuePair<string, string>> fields)
-        {
-            string Attr(string v) => WebUtility.HtmlEncode(v ?? "").Replace("'", "&#39;");
-            var html = new StringBuilder("<html><body onload='document.forms[\"gatewayform\"].submit()'>");
-            html.Append("<form name='gatewayform' action='").Append(Attr(url)).Append("' method='post'>");
-            foreach (var p in fields) html.Append("<input type='hidden' name='").Append(p.Key).Append("' value='").Append(Attr(p.Value)).Append("' />");
-            return html.Append("</form></body></html>").ToString();
         }
 
         public void Dispose() => host?.Dispose();

@@ -1,6 +1,7 @@
 // Stand-in for the web hosting of the remote services (booking server, card gateway, FPX gateway): an HTTP listener on 127.0.0.1 with a free port and a route table.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -61,6 +62,16 @@ namespace BRADEBEX.Stubs.Server
         public static HttpReply Html(string html) => new HttpReply { ContentType = "text/html; charset=utf-8", Body = Encoding.UTF8.GetBytes(html) };
         public static HttpReply Text(int status, string text) => new HttpReply { Status = status, Body = Encoding.UTF8.GetBytes(text) };
         public static HttpReply File(byte[] body, string contentType) => new HttpReply { ContentType = contentType, Body = body };
+
+        /// <summary>A page whose script posts the fields to the url on load, as the gateways send the browser on.</summary>
+        public static HttpReply Form(string url, IEnumerable<KeyValuePair<string, string>> fields)
+        {
+            string Attr(string v) => WebUtility.HtmlEncode(v ?? "").Replace("'", "&#39;");
+            var html = new StringBuilder("<html><body onload='document.forms[\"gatewayform\"].submit()'>");
+            html.Append("<form name='gatewayform' action='").Append(Attr(url)).Append("' method='post'>");
+            foreach (var p in fields) html.Append("<input type='hidden' name='").Append(p.Key).Append("' value='").Append(Attr(p.Value)).Append("' />");
+            return Html(html.Append("</form></body></html>").ToString());
+        }
     }
 
     /// <summary>

@@ -12,6 +12,7 @@ namespace Android.Host
     public static class Network
     {
         static readonly List<KeyValuePair<string, string>> map = new List<KeyValuePair<string, string>>();
+        internal const string UserAgent = "Mozilla/5.0 (Linux; Android) AppleWebKit/537.36 (KHTML, like Gecko) Version/4.0 Mobile";
         static readonly CookieContainer cookies = new CookieContainer();
 
         /// <summary>Requests to URLs starting with <paramref name="from"/> (scheme://host[:port][/path]) go to <paramref name="to"/> instead.</summary>
@@ -71,7 +72,7 @@ namespace Android.Host
             request.Method = method;
             request.AllowAutoRedirect = false;
             request.CookieContainer = cookies;
-            request.UserAgent = "Mozilla/5.0 (Linux; Android) AppleWebKit/537.36 (KHTML, like Gecko) Version/4.0 Mobile";
+            request.UserAgent = UserAgent;
             if (body != null)
             {
                 var bytes = Encoding.UTF8.GetBytes(body);

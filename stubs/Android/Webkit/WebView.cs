@@ -84,7 +84,6 @@ namespace Android.Webkit
     [Register("android/webkit/WebView", DoNotGenerateAcw = true)]
     public class WebView : AbsoluteLayout
     {
-        const string UserAgent = "Mozilla/5.0 (Linux; Android) AppleWebKit/537.36 (KHTML, like Gecko) Version/4.0 Mobile";
         readonly Dictionary<string, Java.Lang.Object> bridges = new Dictionary<string, Java.Lang.Object>();
         WebViewClient client;
         WebChromeClient chrome;
@@ -152,7 +151,7 @@ namespace Android.Webkit
                 }
                 if (r.ContentType != null && !r.ContentType.Contains("html") && !r.ContentType.StartsWith("text/plain"))
                 {
-                    OnUi(() => downloads?.OnDownloadStart(url, UserAgent, r.ContentDisposition, r.ContentType, r.Body.Length));
+                    OnUi(() => downloads?.OnDownloadStart(url, Host.Network.UserAgent, r.ContentDisposition, r.ContentType, r.Body.Length));
                     return;
                 }
                 var next = Render(g, url, url, r.Text);

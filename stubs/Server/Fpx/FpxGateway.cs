@@ -111,11 +111,7 @@ namespace BRADEBEX.Stubs.Server
                 answer = Answer(f, code);
                 if (code != "36" && code != "57" && f["fpx_sellerExOrderNo"] != null) orders[f["fpx_sellerExOrderNo"]] = answer;
             }
-            string Attr(string v) => WebUtility.HtmlEncode(v ?? "").Replace("'", "&#39;");
-            var html = new StringBuilder("<html><body onload='document.forms[\"gatewayform\"].submit()'>");
-            html.Append("<form name='gatewayform' action='").Append(Attr(sellerPage)).Append("' method='post'>");
-            foreach (string k in answer) html.Append("<input type='hidden' name='").Append(k).Append("' value='").Append(Attr(answer[k])).Append("' />");
-            return HttpReply.Html(html.Append("</form></body></html>").ToString());
+            return HttpReply.Form(sellerPage, answer.AllKeys.Select(k => new KeyValuePair<string, string>(k, answer[k])));
         }
 
         /// <summary>Debit authorisation codes, numbered as eFPXStatus.</summary>
