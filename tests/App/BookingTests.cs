@@ -18,17 +18,6 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("Step 1 of 7", Do("click fab_addVec"));
         }
 
-        /// <summary>Step 1 for a private saloon in Selangor; extra commands (spinners) run before Next.</summary>
-        string Vehicle(string regNo, string chassis, params string[] more)
-        {
-            foreach (var c in new[] { "type etRegNo " + regNo, "type etChassisNo " + chassis, "type etEngineNo E" + chassis, "type etModel Vios",
-                "type etEngineCapacity 1500", "type etSeat 5", "type etOwnerName Ali Bin Abu", "type etOwnerIC 900101105566", "type etOwnerPhone 012-3456789",
-                "type etAddress1 12 Jalan Mawar", "type etPostCode 40100", "type etCity Shah Alam", "select spOwnerState 3" })
-                Do(c);
-            foreach (var c in more) Do(c);
-            return Do("click fabNext");
-        }
-
         /// <summary>Ticks the inspection (and its first reason when asked) and passes step 2, keeping the first branch.</summary>
         string Inspection(int row)
         {

@@ -40,6 +40,17 @@ namespace BRADEBEX.Tests.App
             return Do("click btnLogIn");
         }
 
+        /// <summary>Step 1 for a private saloon in Selangor; extra commands (spinners) run before Next.</summary>
+        protected string Vehicle(string regNo, string chassis, params string[] more)
+        {
+            foreach (var c in new[] { "type etRegNo " + regNo, "type etChassisNo " + chassis, "type etEngineNo E" + chassis, "type etModel Vios",
+                "type etEngineCapacity 1500", "type etSeat 5", "type etOwnerName Ali Bin Abu", "type etOwnerIC 900101105566", "type etOwnerPhone 012-3456789",
+                "type etAddress1 12 Jalan Mawar", "type etPostCode 40100", "type etCity Shah Alam", "select spOwnerState 3" })
+                Do(c);
+            foreach (var c in more) Do(c);
+            return Do("click fabNext");
+        }
+
         /// <summary>
         /// From the main screen, books one private car (WXY1234, chassis PM2L252S002107) for the given inspection through the
         /// seven steps, the owner attending, and agrees to the terms: the payment screen.
@@ -47,11 +58,7 @@ namespace BRADEBEX.Tests.App
         protected string BookToPayment(int inspection = 0)
         {
             Do("click fab_addVec");
-            foreach (var (id, text) in new[] { ("etRegNo", "WXY1234"), ("etChassisNo", "PM2L252S002107"), ("etEngineNo", "2NZ7731245"), ("etModel", "Vios"),
-                         ("etEngineCapacity", "1500"), ("etSeat", "5"), ("etOwnerName", "Ali Bin Abu"), ("etOwnerIC", "900101105566"), ("etOwnerPhone", "0123456789"),
-                         ("etAddress1", "12 Jalan Mawar"), ("etPostCode", "40100"), ("etCity", "Shah Alam") })
-                Do($"type {id} {text}");
-            Do("click fabNext");
+            Vehicle("WXY1234", "PM2L252S002107");
             if (Do("item lvInspectionType " + inspection).Contains("lvReason")) Do("item lvReason 0");
             Do("click fabNext");
             Do("click fabNext");
