@@ -261,7 +261,7 @@ namespace Bindings.FabricSdk {
 		static IntPtr id_isDebuggable;
 		public static bool IsDebuggable {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='isDebuggable' and count(parameter)=0]"
-			[Register ("isDebuggable", "()Z", "")]
+			[Register ("isDebuggable", "()Z", "GetIsDebuggableHandler")]
 			get {
 				if (id_isDebuggable == IntPtr.Zero)
 					id_isDebuggable = JNIEnv.GetStaticMethodID (class_ref, "isDebuggable", "()Z");
@@ -280,7 +280,7 @@ namespace Bindings.FabricSdk {
 		/// </summary>
 		public static bool IsInitialized {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='isInitialized' and count(parameter)=0]"
-			[Register ("isInitialized", "()Z", "")]
+			[Register ("isInitialized", "()Z", "GetIsInitializedHandler")]
 			get {
 				if (id_isInitialized == IntPtr.Zero)
 					id_isInitialized = JNIEnv.GetStaticMethodID (class_ref, "isInitialized", "()Z");
@@ -347,7 +347,7 @@ namespace Bindings.FabricSdk {
 		static IntPtr id_getLogger;
 		public static global::Bindings.FabricSdk.ILogger Logger {
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.fabric.sdk.android']/class[@name='Fabric']/method[@name='getLogger' and count(parameter)=0]"
-			[Register ("getLogger", "()Lio/fabric/sdk/android/Logger;", "")]
+			[Register ("getLogger", "()Lio/fabric/sdk/android/Logger;", "GetGetLoggerHandler")]
 			get {
 				if (id_getLogger == IntPtr.Zero)
 					id_getLogger = JNIEnv.GetStaticMethodID (class_ref, "getLogger", "()Lio/fabric/sdk/android/Logger;");

@@ -49,6 +49,18 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
+        public void AReservationTheServerRefusesIsNotSentToTheGateway()
+        {
+            BookToCardScreen();
+            Server.SetSystemValue("MobileTimeout", "0");
+            CardGateway.ApproveNext = true;
+            var screen = Pay();
+            Assert.Contains("== CreditCardPayment", screen);
+            Assert.Contains("The reservation has expired. Please book again.", screen);
+            Assert.True(CardGateway.ApproveNext);
+        }
+
+        [Fact]
         public void TheCardScreenStopsAWrongCardBeforeAnyPayment()
         {
             BookToCardScreen();

@@ -126,15 +126,22 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
-        public void ChangingTheLanguageToMalayShowsTheNextScreensInMalay()
+        public void ChangingTheLanguageShowsHomeAndTheNextScreensInIt()
         {
             LogIn();
             Do("nav nav_main_setting");
             Do("item lvSetting 1");
             Assert.Contains("tvDetails TextView \"Bahasa Melayu\"", Do("dialog Bahasa Melayu"));
             Assert.Equal("ms", Settings.Language);
-            Assert.Contains("action_refresh \"Muat semula\"", Do("back"));
+            var screen = Do("back");
+            Assert.Contains("action_refresh \"Muat semula\"", screen);
+            Assert.Contains("TextView \"Tiada pemeriksaan akan datang\"", screen);
             Assert.Contains("txtItem TextView \"E-mel\"", Do("nav nav_main_profile"));
+            Do("back");
+            Do("nav nav_main_setting");
+            Do("item lvSetting 1");
+            Do("dialog English");
+            Assert.Contains("TextView \"No upcoming inspections\"", Do("back"));
         }
 
         [Fact]

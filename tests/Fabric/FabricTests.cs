@@ -45,15 +45,20 @@ namespace BRADEBEX.Tests.Fabric
         }
 
         [Fact]
-        public void TheDeviceUuidStaysTheSameFromOneCallToTheNext()
+        public void TheIdManagerKeepsTheDeviceUuidAndAnswersWhatTheDeviceHas()
         {
             var device = Device.Start(Path.Combine(Path.GetTempPath(), "fabric-" + Guid.NewGuid().ToString("N")), typeof(Activity));
             try {
                 var context = device.CurrentActivity;
                 var first = new IdManager(context, "com.example.fabric", null, new List<Kit>()).DeviceUUID;
+                var ids = new IdManager(context, "com.example.fabric", null, new List<Kit>());
 
                 Assert.False(string.IsNullOrEmpty(first));
-                Assert.Equal(first, new IdManager(context, "com.example.fabric", null, new List<Kit>()).DeviceUUID);
+                Assert.Equal(first, ids.DeviceUUID);
+                Assert.Null(ids.AdvertisingId);
+                Assert.Null(ids.IsLimitAdTrackingEnabled());
+                Assert.Null(ids.InstallerPackageName);
+                Assert.True(ids.CanCollectUserIds());
             } finally {
                 device.Dispose();
             }

@@ -11,7 +11,7 @@ using BRADEBEX.Droid.Helpers;
 namespace BRADEBEX.Droid
 {
     /// <summary>
-    /// Base of the app's screens: sets the layout from LayoutResource, the toolbar with its
+    /// Base of the app's screens: applies the saved language, sets the layout from LayoutResource, the toolbar with its
     /// navigation action and menu, the shared progress dialog and analytics.
     /// </summary>
     public abstract class BaseActivity : AppCompatActivity
@@ -27,6 +27,14 @@ namespace BRADEBEX.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+
+            var locale = new Java.Util.Locale(Settings.Language);
+            var resources = this.Resources;
+            var metrics = resources.DisplayMetrics;
+            var config = resources.Configuration;
+            config.Locale = locale;
+            resources.UpdateConfiguration(config, metrics);
+
             SetContentView(LayoutResource);
 
             toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);

@@ -251,6 +251,7 @@ namespace BRADEBEX.Droid.Activities
                 intent.PutExtra("ErrDes", respond.ErrMessage);
                 SetResult(Result.Ok, intent);
                 Finish();
+                return;
             }
 
             RunOnUiThread(() => wvWebPage.LoadData(post, mimeType, encoding));

@@ -1,6 +1,8 @@
 // Stand-in for the Java classes io.fabric.sdk.android.services.common.IdManager and its DeviceIdentifierType enum:
 // the app's identifiers, a device UUID and an Android ID kept in the context's files (so they stay the same across
-// calls and runs), the device's model and OS strings, and the identifier map with what the kits provide.
+// calls and runs), the device's model and OS strings, and the identifier map with what the kits provide. The device has
+// no advertising service and the app is not installed from a store, so there is no advertising ID, no answer on ad
+// tracking and no installer package.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,6 +44,19 @@ namespace JavaSide.FabricSdk
         /// As on Android 8 and later, the Android ID is one per app on a device: 64 random bits in hex.
         [JavaMethod("getAndroidId", "()Ljava/lang/String;")]
         string GetAndroidId() => Kept("android_id", () => Guid.NewGuid().ToString("N").Substring(0, 16));
+
+        [JavaMethod("getAdvertisingId", "()Ljava/lang/String;")]
+        string GetAdvertisingId() => null;
+
+        [JavaMethod("isLimitAdTrackingEnabled", "()Ljava/lang/Boolean;")]
+        object IsLimitAdTrackingEnabled() => null;
+
+        [JavaMethod("getInstallerPackageName", "()Ljava/lang/String;")]
+        string GetInstallerPackageName() => null;
+
+        /// Nothing on the device turns the collection of user identifiers off.
+        [JavaMethod("canCollectUserIds", "()Z")]
+        bool CanCollectUserIds() => true;
 
         [JavaMethod("getModelName", "()Ljava/lang/String;")]
         string GetModelName() => Build.Model;
