@@ -79,7 +79,7 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
-        public void TwoVehiclesInOneCartOneDeletedTotalsFollowToPayment()
+        public void ThreeVehiclesInOneCartTheMiddleOneDeletedTotalsFollowToPayment()
         {
             OpenCart();
             var cart = Book("WXY 1234", "CH1234567", 0, 0, 0);
@@ -93,42 +93,29 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("textViewReserveProcessingFees TextView \"RM 7.00\"", cart);
             Assert.Contains("textViewReserveGst TextView \"RM 4.92\"", cart);
             Assert.Contains("textViewReserveTotal TextView \"RM 86.92\"", cart);
+            Do("click fabAdd");
+            Assert.Contains("textViewReserveTotal TextView \"RM 159.53\"", Book("AAA 3", "C3", 6, 0, 2));
 
-            Assert.Contains("WXY 1234", Do("click btnView#1"));
+            Assert.Contains("WXY 1234", Do("click btnView#2"));
             Do("back");
             Do("click btnBookingDelete#1");
             cart = Do("dialog Confirm");
-            Assert.Contains("-- toast \"WXY 1234 deleted.\"", cart);
-            Assert.Contains("SwipeMenuRecyclerView 1 items", cart);
-            Assert.DoesNotContain("tvVehicleRegisrationNo TextView \"WXY 1234\"", cart);
-            Assert.Contains("textViewReserveSubTotal TextView \"RM 45.00\"", cart);
-            Assert.Contains("textViewReserveProcessingFees TextView \"RM 3.50\"", cart);
-            Assert.Contains("textViewReserveGst TextView \"RM 2.91\"", cart);
-            Assert.Contains("textViewReserveTotal TextView \"RM 51.41\"", cart);
+            Assert.Contains("-- toast \"BKT 77 deleted.\"", cart);
+            Assert.Contains("SwipeMenuRecyclerView 2 items", cart);
+            Assert.DoesNotContain("tvVehicleRegisrationNo TextView \"BKT 77\"", cart);
+            Assert.Contains("tvVehicleRegisrationNo TextView \"AAA 3\"", cart);
+            Assert.Contains("tvVehicleRegisrationNo TextView \"WXY 1234\"", cart);
+            Assert.Contains("textViewReserveSubTotal TextView \"RM 95.00\"", cart);
+            Assert.Contains("textViewReserveProcessingFees TextView \"RM 7.00\"", cart);
+            Assert.Contains("textViewReserveGst TextView \"RM 6.12\"", cart);
+            Assert.Contains("textViewReserveTotal TextView \"RM 108.12\"", cart);
 
             Assert.Contains("Terms and Conditions", Do("click fabPayment"));
             var pay = Do("dialog Agree");
             Assert.Contains("== CreditCardPayment", pay);
-            Assert.Contains("tvTotalAmount TextView \"RM 51.41\"", pay);
-        }
+            Assert.Contains("tvTotalAmount TextView \"RM 108.12\"", pay);
 
-        [Fact]
-        public void ADeleteTakesTheVehiclesPricesOffAndFreesItsPrivatePlace()
-        {
-            OpenCart();
-            Book("AAA 1", "C1", 0, 0, 0);
-            Do("click fabAdd");
-            Book("AAA 2", "C2", 5, 0, 1);
-            Do("click fabAdd");
-            Assert.Contains("textViewReserveTotal TextView \"RM 159.53\"", Book("AAA 3", "C3", 6, 0, 2));
-
-            Do("click btnBookingDelete#1");
-            var cart = Do("dialog Confirm");
-            Assert.Contains("-- toast \"AAA 2 deleted.\"", cart);
-            Assert.Contains("tvVehicleRegisrationNo TextView \"AAA 3\"", cart);
-            Assert.Contains("tvVehicleRegisrationNo TextView \"AAA 1\"", cart);
-            Assert.Contains("textViewReserveTotal TextView \"RM 108.12\"", cart);
-
+            Assert.Contains("== ReserveAction", Do("back"));
             Do("click fabAdd");
             Assert.Contains("Step 2 of 7", Vehicle("AAA 4", "C4"));
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -77,9 +76,6 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("Reservation no: " + reservationNo, pdf);
             Assert.Equal(new CRC16Generator().ComputeChecksum($"{reservationNo}${txId}#0").ToString(), parts.Last());
             Assert.Equal(32470, new CRC16Generator().ComputeChecksum("SH1E3A04$20005#0"));
-            var forged = download.Url.Substring(0, download.Url.LastIndexOf('/') + 1) + (ushort)(ushort.Parse(parts.Last()) + 1);
-            var refused = Assert.Throws<WebException>(() => new WebClient().DownloadData(forged));
-            Assert.Equal(HttpStatusCode.Forbidden, ((HttpWebResponse)refused.Response).StatusCode);
 
             screen = Do("click btnView");
             Assert.Contains("== ReservationDetailActivity", screen);

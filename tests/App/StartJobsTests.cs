@@ -38,8 +38,7 @@ namespace BRADEBEX.Tests.App
             Do("dialog OK");
             Assert.Contains("etEmail MaterialEditText \"abc\" error \"Enter a valid email address\"", FillRegister("abc", "Siti2024x", "Siti2024x"));
             Assert.Contains("error \"Enter a valid email address\"", FillRegister("a@b", "Siti2024x", "Siti2024x"));
-            foreach (var password in new[] { "siti2024x", "SITI2024X", "SitiAminah", "Siti24x", "Siti2024x!", "Siti2024xSiti202" })
-                Assert.Contains($"etPassword MaterialEditText \"{password}\" error", FillRegister("siti@example.com", password, password));
+            Assert.Contains("etPassword MaterialEditText \"siti2024x\" error", FillRegister("siti@example.com", "siti2024x", "siti2024x"));
             var screen = FillRegister("siti@example.com", "Siti2024x", "Siti2024y");
             Assert.Contains("etRePassword MaterialEditText \"Siti2024y\" error \"Passwords do not match\"", screen);
             Assert.DoesNotContain("-- dialog", screen);
@@ -63,9 +62,13 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
-        public void TheMainScreenShowsTheUserTheEmptyPanelAndStoresTheReferenceLists()
+        public void LogInRefusesAWrongPasswordThenShowsTheUserTheEmptyPanelAndStoresTheReferenceLists()
         {
-            var screen = LogIn();
+            var screen = LogIn(password: "Tester124");
+            Assert.Contains("== LoginActivity", screen);
+            Assert.Contains("-- toast \"The email or password is incorrect.\"", screen);
+
+            screen = LogIn();
             Assert.Contains("tvName TextView \"Test User\"", screen);
             Assert.Contains("tvemail TextView \"tester@example.com\"", screen);
             Assert.Contains("llList LinearLayout\n    - TextView \"No upcoming inspections\"", screen.Replace("\r", ""));

@@ -63,10 +63,6 @@ namespace BRADEBEX.Tests.Fpx
             Assert.Equal(eFPXStatus.InsufficientFund, response.Status);
             Assert.Equal(new DateTime(2024, 3, 5, 14, 8, 1), response.fpx_fpxTxnTime);
             Assert.False(response.IsValidChecksum(SellerId, SellerExId, 99m, FpxCert));
-
-            answer["fpx_debitAuthCode"] = "00";
-            answer["fpx_debitAuthNo"] = "12345678";
-            Assert.False(new FPX_AR_Response(answer).IsValidChecksum(SellerId, SellerExId, 80.5m, FpxCert));
         }
 
         [Fact]

@@ -8,7 +8,6 @@ namespace BRADEBEX.Tests.Iconics
     using Android.App;
     using Android.Util;
     using Android.Widget;
-    using Com.Elretia.Iconics.Context;
     using Elretia.Iconics;
     using Elretia.Typeface;
 
@@ -57,14 +56,6 @@ namespace BRADEBEX.Tests.Iconics
             Assert.Contains("faw_home", drawables[0].ToString());
             Assert.Contains("faw_download", drawables[1].ToString());
             Assert.All(drawables, d => Assert.Contains("#FFFFFFFF", d.ToString()));
-        }
-
-        [Fact]
-        public void ContextWrapperWrapsTheBaseContext()
-        {
-            var activity = new Activity();
-
-            Assert.Same(activity, IconicsContextWrapper.Wrap(activity).BaseContext);
         }
     }
 

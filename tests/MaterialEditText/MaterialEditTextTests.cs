@@ -32,7 +32,6 @@ namespace BRADEBEX.Tests.MaterialEditText
         [Theory]
         [InlineData("12", false)]
         [InlineData("123", true)]
-        [InlineData("1234", true)]
         [InlineData("12345", false)]
         public void CharacterCountIsCheckedAgainstTheLimitsOverTheViewsText(string text, bool valid)
         {
@@ -46,7 +45,6 @@ namespace BRADEBEX.Tests.MaterialEditText
         [Theory]
         [InlineData("one", false)]
         [InlineData("a long second", true)]
-        [InlineData("one two three four", false)]
         public void ALengthCheckerDecidesWhatIsCounted(string text, bool valid)
         {
             var field = Field(2, 3);

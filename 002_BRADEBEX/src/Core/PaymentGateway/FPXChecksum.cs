@@ -24,7 +24,9 @@ namespace BRADEBEX.Core.PaymentGateway
             }
         }
 
-        /// <summary>A missing or malformed checksum fails like a wrong one.</summary>
+        /// <summary>
+        /// A missing or malformed checksum fails like a wrong one.
+        /// </summary>
         public static bool Verify(string source, string checkSum, byte[] certificate)
         {
             if (string.IsNullOrEmpty(checkSum) || checkSum.Length % 2 != 0 || !checkSum.All(Uri.IsHexDigit)) return false;
@@ -33,7 +35,9 @@ namespace BRADEBEX.Core.PaymentGateway
                 return rsa.VerifyData(Encoding.UTF8.GetBytes(source), signature, HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1);
         }
 
-        /// <summary>Reads an application/x-www-form-urlencoded body.</summary>
+        /// <summary>
+        /// Reads an application/x-www-form-urlencoded body.
+        /// </summary>
         public static NameValueCollection ParseFields(string body)
         {
             var fields = new NameValueCollection();

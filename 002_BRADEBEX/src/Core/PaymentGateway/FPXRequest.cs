@@ -25,7 +25,9 @@ namespace BRADEBEX.Core.PaymentGateway
         }
     }
 
-    /// <summary>Authorisation request (AR): the buyer pays the seller's order at the chosen bank.</summary>
+    /// <summary>
+    /// Authorisation request (AR): the buyer pays the seller's order at the chosen bank.
+    /// </summary>
     public class FPX_AR_Request : FPXRequest
     {
         public string fpx_sellerExOrderNo;
@@ -66,16 +68,22 @@ namespace BRADEBEX.Core.PaymentGateway
         }
     }
 
-    /// <summary>Status enquiry (AE) of an order sent by AR; it carries the AR fields.</summary>
+    /// <summary>
+    /// Status enquiry (AE) of an order sent by AR; it carries the AR fields.
+    /// </summary>
     public class FPX_AE_Request : FPX_AR_Request
     {
         public FPX_AE_Request(string sellerId, string sellerExId) : base(sellerId, sellerExId) { }
     }
 
-    /// <summary>Bank list enquiry (BE).</summary>
+    /// <summary>
+    /// Bank list enquiry (BE).
+    /// </summary>
     public class FPX_BE_Request : FPXRequest
     {
-        /// <summary>assets: the app's asset manager; the seller key is handed to the handler instead.</summary>
+        /// <summary>
+        /// assets: the app's asset manager; the seller key is handed to the handler instead.
+        /// </summary>
         public FPX_BE_Request(string sellerExId, object assets)
         {
             fpx_msgType = "BE";

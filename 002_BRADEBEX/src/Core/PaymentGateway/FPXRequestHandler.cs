@@ -4,7 +4,9 @@ using System.Text;
 
 namespace BRADEBEX.Core.PaymentGateway
 {
-    /// <summary>Signs a request with the seller's key (FPXChecksum) and sends it.</summary>
+    /// <summary>
+    /// Signs a request with the seller's key (FPXChecksum) and sends it.
+    /// </summary>
     public abstract class FPXRequestHandler
     {
         readonly FPXRequest request;
@@ -28,7 +30,9 @@ namespace BRADEBEX.Core.PaymentGateway
             return fields;
         }
 
-        /// <summary>Posts the fields url-encoded; FPX answers with url-encoded fields.</summary>
+        /// <summary>
+        /// Posts the fields url-encoded; FPX answers with url-encoded fields.
+        /// </summary>
         protected NameValueCollection PostFields(string url)
         {
             using (var client = new WebClient())
@@ -47,14 +51,12 @@ namespace BRADEBEX.Core.PaymentGateway
         public string Post(string url)
         {
             var sb = new StringBuilder("<html><body onload='document.forms[\"gatewayform\"].submit()'>");
-            sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", Attr(url));
+            sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", GatewayExtension.HtmlAttr(url));
             var fields = SignedFields();
             foreach (string name in fields)
-                sb.AppendFormat("<input type='hidden' name='{0}' value='{1}' />", name, Attr(fields[name]));
+                sb.AppendFormat("<input type='hidden' name='{0}' value='{1}' />", name, GatewayExtension.HtmlAttr(fields[name]));
             return sb.Append("</form></body></html>").ToString();
         }
-
-        static string Attr(string value) => WebUtility.HtmlEncode(value ?? "").Replace("'", "&#39;");
     }
 
     public class FPXPayment_AE_RequestHandler : FPXRequestHandler

@@ -27,7 +27,9 @@ namespace BRADEBEX.Core.PaymentGateway
         public string fpx_makerName;
         public string fpx_fpxTxnId;
         public DateTime fpx_fpxTxnTime;
-        /// <summary>"00" is approved; the code's number is the eFPXStatus value.</summary>
+        /// <summary>
+        /// "00" is approved; the code's number is the eFPXStatus value.
+        /// </summary>
         public string fpx_debitAuthCode;
         public string fpx_debitAuthNo;
         public string fpx_checkSum;
@@ -36,7 +38,9 @@ namespace BRADEBEX.Core.PaymentGateway
 
         public FPX_AR_Response() { }
 
-        /// <summary>An amount or time that is missing or unreadable stays at its default and fails the checksum.</summary>
+        /// <summary>
+        /// An amount or time that is missing or unreadable stays at its default and fails the checksum.
+        /// </summary>
         public FPX_AR_Response(NameValueCollection response)
         {
             fpx_msgType = response["fpx_msgType"];
@@ -69,7 +73,9 @@ namespace BRADEBEX.Core.PaymentGateway
                 fpx_fpxTxnId, fpx_fpxTxnTime.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture), fpx_debitAuthCode, fpx_debitAuthNo);
         }
 
-        /// <summary>Valid only for this seller and amount, signed by the holder of fpxCert's key.</summary>
+        /// <summary>
+        /// Valid only for this seller and amount, signed by the holder of fpxCert's key.
+        /// </summary>
         public bool IsValidChecksum(string sellerId, string sellerExId, decimal amount, byte[] fpxCert)
         {
             return fpx_sellerId == sellerId && fpx_sellerExId == sellerExId
@@ -78,13 +84,17 @@ namespace BRADEBEX.Core.PaymentGateway
         }
     }
 
-    /// <summary>FPX's answer to a status enquiry: the AC message of the order.</summary>
+    /// <summary>
+    /// FPX's answer to a status enquiry: the AC message of the order.
+    /// </summary>
     public class FPX_AE_Response : FPX_AR_Response
     {
         public FPX_AE_Response(NameValueCollection response) : base(response) { }
     }
 
-    /// <summary>FPX's bank list (BC): fpx_bankList is "BANKID~A,BANKID~B,…", A active, B offline.</summary>
+    /// <summary>
+    /// FPX's bank list (BC): fpx_bankList is "BANKID~A,BANKID~B,…", A active, B offline.
+    /// </summary>
     public class FPX_BE_Response
     {
         public string fpx_msgType;
@@ -104,14 +114,18 @@ namespace BRADEBEX.Core.PaymentGateway
 
         IEnumerable<string[]> Entries() => (fpx_bankList ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(b => b.Split('~'));
 
-        /// <summary>minBanks: the least number of banks the list must hold.</summary>
+        /// <summary>
+        /// minBanks: the least number of banks the list must hold.
+        /// </summary>
         public bool IsValidChecksum(string sellerExId, int minBanks, byte[] fpxCert)
         {
             return fpx_sellerExId == sellerExId && Entries().Count() >= minBanks
                 && FPXChecksum.Verify(string.Join("|", fpx_msgType, fpx_msgToken, fpx_sellerExId, fpx_bankList), fpx_checkSum, fpxCert);
         }
 
-        /// <summary>The active banks of the list that the seller is registered with, named by registeredBanks.</summary>
+        /// <summary>
+        /// The active banks of the list that the seller is registered with, named by registeredBanks.
+        /// </summary>
         public List<Bank> GetBankList(Dictionary<string, string> registeredBanks)
         {
             return Entries().Where(e => e.Length == 2 && e[1] == "A" && registeredBanks.ContainsKey(e[0]))

@@ -17,7 +17,7 @@ namespace BRADEBEX.Core.PaymentGateway
         /// close a single-quoted attribute, so apostrophes are also encoded explicitly. Null passes
         /// through, and AppendFormat then renders it as an empty value.
         /// </summary>
-        private static string HtmlAttr(string value)
+        internal static string HtmlAttr(string value)
         {
             return value == null ? null : WebUtility.HtmlEncode(value).Replace("'", "&#39;");
         }

@@ -44,20 +44,34 @@ namespace BRADEBEX.Droid.Activities
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.rowReceipt, parent, false);
+
+            SwipeHorizontalMenuLayout sml = itemView.FindViewById<SwipeHorizontalMenuLayout>(Resource.Id.smlCancel);
+            TextView vecReg = itemView.FindViewById<TextView>(Resource.Id.tvVehicleRegisrationNo);
+            TextView tvChassiNo = itemView.FindViewById<TextView>(Resource.Id.tvChassiNo);
+            LinearLayout llRegNo = itemView.FindViewById<LinearLayout>(Resource.Id.llRegNo);
+            LinearLayout llChassis = itemView.FindViewById<LinearLayout>(Resource.Id.llChassicNo);
+            TextView price = itemView.FindViewById<TextView>(Resource.Id.tvPrice);
+            TextView inspectionSelected = itemView.FindViewById<TextView>(Resource.Id.tvInspectionPerformed);
+            TextView branch = itemView.FindViewById<TextView>(Resource.Id.tvInspectionBranch);
+            TextView date = itemView.FindViewById<TextView>(Resource.Id.tvReservationDate);
+            TextView time = itemView.FindViewById<TextView>(Resource.Id.tvReservationTime);
+            TextView tvRepensatieve = itemView.FindViewById<TextView>(Resource.Id.tvRepresentative);
+
             var vh = new MyView(itemView)
             {
-                Sml = itemView.FindViewById<SwipeHorizontalMenuLayout>(Resource.Id.smlCancel),
-                tvVecRegNo = itemView.FindViewById<TextView>(Resource.Id.tvVehicleRegisrationNo),
-                tvChassicNo = itemView.FindViewById<TextView>(Resource.Id.tvChassiNo),
-                llRegNo = itemView.FindViewById<LinearLayout>(Resource.Id.llRegNo),
-                llChassicNo = itemView.FindViewById<LinearLayout>(Resource.Id.llChassicNo),
-                tvPrice = itemView.FindViewById<TextView>(Resource.Id.tvPrice),
-                tvInspectionSelected = itemView.FindViewById<TextView>(Resource.Id.tvInspectionPerformed),
-                tvBranch = itemView.FindViewById<TextView>(Resource.Id.tvInspectionBranch),
-                tvDate = itemView.FindViewById<TextView>(Resource.Id.tvReservationDate),
-                tvTime = itemView.FindViewById<TextView>(Resource.Id.tvReservationTime),
-                tvRepensatieve = itemView.FindViewById<TextView>(Resource.Id.tvRepresentative)
+                Sml = sml,
+                tvVecRegNo = vecReg,
+                tvChassicNo = tvChassiNo,
+                llRegNo = llRegNo,
+                llChassicNo = llChassis,
+                tvPrice = price,
+                tvInspectionSelected = inspectionSelected,
+                tvBranch = branch,
+                tvDate = date,
+                tvTime = time,
+                tvRepensatieve = tvRepensatieve
             };
+
             itemView.FindViewById<ImageButton>(Resource.Id.btnView).Click += (s, e) => RaiseFor(DetailClick, vh);
             itemView.FindViewById<ImageButton>(Resource.Id.btnBookingDelete).Click += (s, e) => RaiseFor(DeleteClick, vh);
             return vh;
@@ -72,25 +86,43 @@ namespace BRADEBEX.Droid.Activities
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var vh = holder as MyView;
-            var item = mRecervation[mRecervation.Count - 1 - position];
-            var detail = item.basicdata.TxReservationDetail;
+            var pos = mRecervation.Count - 1 - position;
+            var detail = mRecervation[pos].basicdata.TxReservationDetail;
 
-            bool hasRegNo = !string.IsNullOrEmpty(detail.RegistrationNo);
-            vh.llRegNo.Visibility = hasRegNo ? ViewStates.Visible : ViewStates.Gone;
-            vh.llChassicNo.Visibility = hasRegNo ? ViewStates.Gone : ViewStates.Visible;
+            var insp = "";
+            foreach (var i in mRecervation[pos].Inspection)
+            {
+                if (insp != "")
+                    insp = insp + ",";
+                insp = insp + i;
+            }
+
+            if (!string.IsNullOrEmpty(detail.RegistrationNo))
+            {
+                vh.llRegNo.Visibility = ViewStates.Visible;
+                vh.llChassicNo.Visibility = ViewStates.Gone;
+            }
+            else
+            {
+                vh.llChassicNo.Visibility = ViewStates.Visible;
+                vh.llRegNo.Visibility = ViewStates.Gone;
+            }
             vh.tvVecRegNo.Text = detail.RegistrationNo;
             vh.tvChassicNo.Text = detail.ChassisNo;
             vh.tvPrice.Text = detail.ReservationInspections.Sum(x => x.InspectionPrice).ToString("RM 0.00");
-            vh.tvInspectionSelected.Text = string.Join(",", item.Inspection);
-            vh.tvBranch.Text = item.BranchName;
-            vh.tvDate.Text = item.reservatioSlot.ToString("MMM dd yyyy (ddd)");
-            vh.tvTime.Text = item.reservatioSlot.ToString("hh:mmtt").ToLower();
+            vh.tvInspectionSelected.Text = insp;
+            vh.tvBranch.Text = mRecervation[pos].BranchName;
+            vh.tvDate.Text = mRecervation[pos].reservatioSlot.ToString("MMM dd yyyy (ddd)");
+            vh.tvTime.Text = mRecervation[pos].reservatioSlot.ToString("hh:mmtt").ToLower();
             vh.tvRepensatieve.Text = detail.AttendeeName;
 
             if (vh.Sml.IsMenuOpen)
                 vh.Sml.SmoothCloseEndMenu();
         }
 
-        public override int ItemCount => mRecervation.Count;
+        public override int ItemCount
+        {
+            get { return mRecervation.Count; }
+        }
     }
 }

@@ -60,9 +60,15 @@ namespace BRADEBEX.Droid.Fragments
             var ticked = SelectedReasonList;
             var reasons = withRegNo ? GlobalVariable.lInspectionReason.Where(r => SelectedInspectionType.Any(i => i.InspectionTypeId == r.ParentId)).ToList() : new List<cList>();
             aReason = new CheckAdapter<cList>(Activity, reasons, x => x.ListText);
-            reasons.Select((r, i) => ticked.Contains(r) ? i : -1).Where(i => i >= 0).ToList().ForEach(aReason.Toggle);
+            for (int i = 0; i < reasons.Count; i++)
+            {
+                if (ticked.Contains(reasons[i]))
+                    aReason.Toggle(i);
+            }
             lvReason.Adapter = aReason;
-            tvReasonTitle.Visibility = lvReason.Visibility = reasons.Count > 0 ? ViewStates.Visible : ViewStates.Gone;
+            var visibility = reasons.Count > 0 ? ViewStates.Visible : ViewStates.Gone;
+            tvReasonTitle.Visibility = visibility;
+            lvReason.Visibility = visibility;
         }
 
         public List<cInspectionList> SelectedInspectionType => aInspection?.Checked ?? new List<cInspectionList>();

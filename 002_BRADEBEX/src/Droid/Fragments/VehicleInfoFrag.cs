@@ -121,34 +121,56 @@ namespace BRADEBEX.Droid.Fragments
         }
 
         static cList Selected(Spinner spinner, List<cList> list)
-            => spinner.SelectedItemPosition < 0 || spinner.SelectedItemPosition >= list.Count ? null : list[spinner.SelectedItemPosition];
+        {
+            if (spinner.SelectedItemPosition < 0 || spinner.SelectedItemPosition >= list.Count)
+                return null;
+            return list[spinner.SelectedItemPosition];
+        }
 
-        public cList Category => Selected(spCategory, lCategory);
-        public cList VehicleType => Selected(spVehicleType, lVehicleType);
-        public cList BodyType => Selected(spBodyType, lBodyType);
-        public cList Usage => Selected(spUsage, lUsage);
-        public cList Maker => Selected(spMaker, lMaker);
-        public cList FuelType => Selected(spFuelType, lFuelType);
-        public cList YearMenufacture => Selected(spYear, lYear);
-        public cList State => Selected(spState, lState);
+        public cList Category { get { return Selected(spCategory, lCategory); } }
+        public cList VehicleType { get { return Selected(spVehicleType, lVehicleType); } }
+        public cList BodyType { get { return Selected(spBodyType, lBodyType); } }
+        public cList Usage { get { return Selected(spUsage, lUsage); } }
+        public cList Maker { get { return Selected(spMaker, lMaker); } }
+        public cList FuelType { get { return Selected(spFuelType, lFuelType); } }
+        public cList YearMenufacture { get { return Selected(spYear, lYear); } }
+        public cList State { get { return Selected(spState, lState); } }
 
-        public bool WithRegistrationNo => !cbxNoCarPlateNum.Checked;
-        public string VecRegisterNo => etRegNo.Text.Trim().ToUpper();
-        public string ChassisNo => etChassisNo.Text.Trim().ToUpper();
-        public string EngineNo => etEngineNo.Text.Trim().ToUpper();
-        public string ModelName => etModel.Text.Trim();
-        public int EngineCapicity => int.TryParse(etEngineCapacity.Text, out int cc) ? cc : 0;
-        public string NumberOfSeat => etSeat.Text.Trim();
-        public string OwnerName => etOwnerName.Text.Trim();
-        public string OwnerIC => etOwnerIC.Text.Trim();
-        public string OwnerPhone => etOwnerPhone.Text.Trim();
-        public string Address1 => etAddress1.Text.Trim();
-        public string Address2 => etAddress2.Text.Trim();
-        public string PostCode => etPostCode.Text.Trim();
-        public string City => etCity.Text.Trim();
+        public bool WithRegistrationNo { get { return !cbxNoCarPlateNum.Checked; } }
+        public string VecRegisterNo { get { return etRegNo.Text.Trim().ToUpper(); } }
+        public string ChassisNo { get { return etChassisNo.Text.Trim().ToUpper(); } }
+        public string EngineNo { get { return etEngineNo.Text.Trim().ToUpper(); } }
+        public string ModelName { get { return etModel.Text.Trim(); } }
+        public string NumberOfSeat { get { return etSeat.Text.Trim(); } }
+        public string OwnerName { get { return etOwnerName.Text.Trim(); } }
+        public string OwnerIC { get { return etOwnerIC.Text.Trim(); } }
+        public string OwnerPhone { get { return etOwnerPhone.Text.Trim(); } }
+        public string Address1 { get { return etAddress1.Text.Trim(); } }
+        public string Address2 { get { return etAddress2.Text.Trim(); } }
+        public string PostCode { get { return etPostCode.Text.Trim(); } }
+        public string City { get { return etCity.Text.Trim(); } }
+
+        public int EngineCapicity
+        {
+            get
+            {
+                int cc;
+                if (int.TryParse(etEngineCapacity.Text, out cc))
+                    return cc;
+                return 0;
+            }
+        }
 
         public DateTime? DiscExpiryDate
-            => DateTime.TryParseExact(etDiscExpiry.Text.Trim(), DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : (DateTime?)null;
+        {
+            get
+            {
+                DateTime date;
+                if (DateTime.TryParseExact(etDiscExpiry.Text.Trim(), DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    return date;
+                return null;
+            }
+        }
 
         bool Check(MaterialEditText field, bool valid, int message = Resource.String.msgInputCorrectly)
         {
@@ -159,7 +181,10 @@ namespace BRADEBEX.Droid.Fragments
             return false;
         }
 
-        static bool Match(string value, string format) => Regex.IsMatch(value, format);
+        static bool Match(string value, string format)
+        {
+            return Regex.IsMatch(value, format);
+        }
 
         /// <summary>
         /// Checks the fields from the top of the form and stops at the first that fails, showing
@@ -174,20 +199,53 @@ namespace BRADEBEX.Droid.Fragments
                 return false;
             }
 
-            return (!WithRegistrationNo || Check(etRegNo, Match(VecRegisterNo, GlobalVariable.formatOneLetterOneNumber))
-                    && Check(etRegNo, GlobalVariable.VecNumberRegisted?.Contains(VecRegisterNo) != true, Resource.String.err_vehicleDup))
-                && Check(etChassisNo, Match(ChassisNo, GlobalVariable.formatOneLetterOneNumber))
-                && Check(etEngineNo, Match(EngineNo, GlobalVariable.formatNotEmpty))
-                && Check(etModel, Match(ModelName, GlobalVariable.formatNotEmpty))
-                && Check(etEngineCapacity, EngineCapicity > 0)
-                && Check(etSeat, short.TryParse(NumberOfSeat, out short seats) && seats > 0)
-                && Check(etDiscExpiry, etDiscExpiry.Text.Trim() == "" || DiscExpiryDate.HasValue)
-                && Check(etOwnerName, Match(OwnerName, GlobalVariable.formatLetter))
-                && Check(etOwnerIC, OwnerIC == "" || Match(OwnerIC, GlobalVariable.formatNumber))
-                && Check(etOwnerPhone, OwnerPhone == "" || Match(OwnerPhone, GlobalVariable.formatPhone))
-                && Check(etAddress1, Match(Address1, GlobalVariable.formatNotEmpty))
-                && Check(etPostCode, Match(PostCode, GlobalVariable.formatPostCode))
-                && Check(etCity, Match(City, GlobalVariable.formatNotEmpty));
+            if (WithRegistrationNo)
+            {
+                if (Check(etRegNo, Match(VecRegisterNo, GlobalVariable.formatOneLetterOneNumber)) == false)
+                    return false;
+
+                if (Check(etRegNo, GlobalVariable.VecNumberRegisted?.Contains(VecRegisterNo) != true, Resource.String.err_vehicleDup) == false)
+                    return false;
+            }
+
+            if (Check(etChassisNo, Match(ChassisNo, GlobalVariable.formatOneLetterOneNumber)) == false)
+                return false;
+
+            if (Check(etEngineNo, Match(EngineNo, GlobalVariable.formatNotEmpty)) == false)
+                return false;
+
+            if (Check(etModel, Match(ModelName, GlobalVariable.formatNotEmpty)) == false)
+                return false;
+
+            if (Check(etEngineCapacity, EngineCapicity > 0) == false)
+                return false;
+
+            short seats;
+            if (Check(etSeat, short.TryParse(NumberOfSeat, out seats) && seats > 0) == false)
+                return false;
+
+            if (Check(etDiscExpiry, etDiscExpiry.Text.Trim() == "" || DiscExpiryDate.HasValue) == false)
+                return false;
+
+            if (Check(etOwnerName, Match(OwnerName, GlobalVariable.formatLetter)) == false)
+                return false;
+
+            if (Check(etOwnerIC, OwnerIC == "" || Match(OwnerIC, GlobalVariable.formatNumber)) == false)
+                return false;
+
+            if (Check(etOwnerPhone, OwnerPhone == "" || Match(OwnerPhone, GlobalVariable.formatPhone)) == false)
+                return false;
+
+            if (Check(etAddress1, Match(Address1, GlobalVariable.formatNotEmpty)) == false)
+                return false;
+
+            if (Check(etPostCode, Match(PostCode, GlobalVariable.formatPostCode)) == false)
+                return false;
+
+            if (Check(etCity, Match(City, GlobalVariable.formatNotEmpty)) == false)
+                return false;
+
+            return true;
         }
     }
 }

@@ -18,7 +18,11 @@ namespace BRADEBEX.Droid.Model
 
         public override bool Equals(object obj)
         {
-            return obj is cList other && ListId == other.ListId && ParentId == other.ParentId
+            var other = obj as cList;
+            if (other == null)
+                return false;
+
+            return ListId == other.ListId && ParentId == other.ParentId
                 && ListValue == other.ListValue && ListText == other.ListText;
         }
 
