@@ -54,9 +54,7 @@ namespace Android.Runtime
 
         static bool Z(object r) => Convert.ToBoolean(r);
         static int I(object r) => Convert.ToInt32(r);
-        static long J(object r) => Convert.ToInt64(r);
         static float F(object r) => Convert.ToSingle(r);
-        static double D(object r) => Convert.ToDouble(r);
         static IntPtr L(object r) => JniHandles.HandleOf(r);
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) => Call(jobject, jmethod, (JValue*)null, true);
@@ -65,69 +63,26 @@ namespace Android.Runtime
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call(jobject, jmethod, (JValue*)null, false);
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call(jobject, jmethod, parms, false);
         public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => Call(jobject, jmethod, parms, false);
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) => Call(IntPtr.Zero, jmethod, (JValue*)null, false);
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => Call(IntPtr.Zero, jmethod, parms, false);
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => Call(IntPtr.Zero, jmethod, parms, false);
 
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => Z(Call(jobject, jmethod, (JValue*)null, true));
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Z(Call(jobject, jmethod, parms, true));
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => Z(Call(jobject, jmethod, parms, true));
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Z(Call(jobject, jmethod, (JValue*)null, false));
         public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Z(Call(jobject, jmethod, parms, false));
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => Z(Call(jobject, jmethod, parms, false));
         public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) => Z(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => Z(Call(IntPtr.Zero, jmethod, parms, false));
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => Z(Call(IntPtr.Zero, jmethod, parms, false));
 
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) => I(Call(jobject, jmethod, (JValue*)null, true));
         public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => I(Call(jobject, jmethod, parms, true));
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => I(Call(jobject, jmethod, parms, true));
         public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => I(Call(jobject, jmethod, (JValue*)null, false));
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => I(Call(jobject, jmethod, parms, false));
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => I(Call(jobject, jmethod, parms, false));
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) => I(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => I(Call(IntPtr.Zero, jmethod, parms, false));
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => I(Call(IntPtr.Zero, jmethod, parms, false));
-
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) => J(Call(jobject, jmethod, (JValue*)null, true));
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => J(Call(jobject, jmethod, parms, true));
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => J(Call(jobject, jmethod, parms, true));
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => J(Call(jobject, jmethod, (JValue*)null, false));
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => J(Call(jobject, jmethod, parms, false));
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => J(Call(jobject, jmethod, parms, false));
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod) => J(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => J(Call(IntPtr.Zero, jmethod, parms, false));
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => J(Call(IntPtr.Zero, jmethod, parms, false));
 
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => F(Call(jobject, jmethod, (JValue*)null, true));
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => F(Call(jobject, jmethod, parms, true));
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => F(Call(jobject, jmethod, parms, true));
         public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => F(Call(jobject, jmethod, (JValue*)null, false));
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => F(Call(jobject, jmethod, parms, false));
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => F(Call(jobject, jmethod, parms, false));
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod) => F(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => F(Call(IntPtr.Zero, jmethod, parms, false));
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => F(Call(IntPtr.Zero, jmethod, parms, false));
-
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod) => D(Call(jobject, jmethod, (JValue*)null, true));
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => D(Call(jobject, jmethod, parms, true));
-        public static double CallDoubleMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => D(Call(jobject, jmethod, parms, true));
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => D(Call(jobject, jmethod, (JValue*)null, false));
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => D(Call(jobject, jmethod, parms, false));
-        public static double CallNonvirtualDoubleMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => D(Call(jobject, jmethod, parms, false));
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod) => D(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => D(Call(IntPtr.Zero, jmethod, parms, false));
-        public static double CallStaticDoubleMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => D(Call(IntPtr.Zero, jmethod, parms, false));
 
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => L(Call(jobject, jmethod, (JValue*)null, true));
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => L(Call(jobject, jmethod, parms, true));
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue[] parms) => L(Call(jobject, jmethod, parms, true));
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => L(Call(jobject, jmethod, (JValue*)null, false));
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => L(Call(jobject, jmethod, parms, false));
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue[] parms) => L(Call(jobject, jmethod, parms, false));
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => L(Call(IntPtr.Zero, jmethod, (JValue*)null, false));
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => L(Call(IntPtr.Zero, jmethod, parms, false));
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue[] parms) => L(Call(IntPtr.Zero, jmethod, parms, false));
 
         static IntPtr Allocate(JavaClassInfo cls, string signature)
         {

@@ -19,9 +19,7 @@ namespace Android.Runtime
 
         public JValue(bool value) : this() { z = value; }
         public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
         public JValue(float value) : this() { f = value; }
-        public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
     }
