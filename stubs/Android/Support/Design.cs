@@ -1,5 +1,5 @@
 // Stand-in for the Design support library: NavigationView (its menu from app:menu, its header from app:headerLayout),
-// TabLayout with its tabs, FloatingActionButton, and the coordinator containers layouts use.
+// TabLayout with its tabs, and FloatingActionButton.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -101,19 +101,5 @@ namespace Android.Support.Design.Widget
             void OnTabSelected(Tab tab);
             void OnTabUnselected(Tab tab);
         }
-    }
-
-    [Register("android/support/design/widget/CoordinatorLayout", DoNotGenerateAcw = true)]
-    public class CoordinatorLayout : ViewGroup
-    {
-        public CoordinatorLayout(Context context) : base(context) { }
-        protected CoordinatorLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    [Register("android/support/design/widget/AppBarLayout", DoNotGenerateAcw = true)]
-    public class AppBarLayout : LinearLayout
-    {
-        public AppBarLayout(Context context) : base(context) { }
-        protected AppBarLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -159,11 +159,4 @@ namespace Android.Support.V4.Widget
             void OnRefresh();
         }
     }
-
-    [Register("android/support/v4/widget/NestedScrollView", DoNotGenerateAcw = true)]
-    public class NestedScrollView : Android.Widget.FrameLayout
-    {
-        public NestedScrollView(Context context) : base(context) { }
-        protected NestedScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
 }

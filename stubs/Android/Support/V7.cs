@@ -152,11 +152,4 @@ namespace Android.Support.V7.Widget
         public AppCompatEditText(Context context) : base(context) { }
         protected AppCompatEditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
-
-    [Register("android/support/v7/widget/CardView", DoNotGenerateAcw = true)]
-    public class CardView : FrameLayout
-    {
-        public CardView(Context context) : base(context) { }
-        protected CardView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
 }

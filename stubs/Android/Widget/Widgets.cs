@@ -171,13 +171,6 @@ namespace Android.Widget
         protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    [Register("android/widget/ProgressBar", DoNotGenerateAcw = true)]
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context) { }
-        protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
     public enum Orientation { Horizontal = 0, Vertical = 1 }
 
     [Register("android/widget/LinearLayout", DoNotGenerateAcw = true)]
@@ -207,13 +200,6 @@ namespace Android.Widget
     {
         public TableRow(Context context) : base(context) { }
         protected TableRow(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    [Register("android/widget/TableLayout", DoNotGenerateAcw = true)]
-    public class TableLayout : LinearLayout
-    {
-        public TableLayout(Context context) : base(context) { }
-        protected TableLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     [Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
