@@ -100,11 +100,10 @@ namespace Android.Text
         }
     }
 
-    /// <summary>Text with character styles over ranges.</summary>
+    /// <summary>Text; the character styles set on it are not kept.</summary>
     [Register("android/text/SpannableString", DoNotGenerateAcw = true)]
     public class SpannableString : Java.Lang.Object, ISpannable
     {
-        internal readonly List<Tuple<object, int, int>> Spans = new List<Tuple<object, int, int>>();
         readonly string text;
 
         public SpannableString(string text) { this.text = text ?? ""; }
@@ -112,7 +111,7 @@ namespace Android.Text
 
         public int Length() => text.Length;
         public override string ToString() => text;
-        public void SetSpan(Java.Lang.Object what, int start, int end, int flags) => Spans.Add(Tuple.Create((object)what, start, end));
+        public void SetSpan(Java.Lang.Object what, int start, int end, int flags) { }
     }
 
     [Register("android/text/SpannableStringBuilder", DoNotGenerateAcw = true)]

@@ -98,7 +98,6 @@ namespace Android.App
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater();
         public FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
-        public bool IsFinishing => finishing;
 
         static View Focused(View v) =>
             v.Focused ? v : (v as ViewGroup)?.children.ToList().Select(Focused).FirstOrDefault(f => f != null);

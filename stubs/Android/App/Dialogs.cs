@@ -21,7 +21,6 @@ namespace Android.App
         internal Action cancelledByUser;
         readonly Context context;
         IDialogInterfaceOnCancelListener cancelListener;
-        IDialogInterfaceOnDismissListener dismissListener;
         Window window;
 
         public Dialog(Context context)
@@ -36,7 +35,6 @@ namespace Android.App
         public bool IsShowing { get; private set; }
 
         public event EventHandler CancelEvent;
-        public event EventHandler DismissEvent;
 
         void OnUi(Action action)
         {
@@ -53,8 +51,6 @@ namespace Android.App
             IsShowing = false;
             device.HideDialog(this);
             if (!was) return;
-            dismissListener?.OnDismiss(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         });
 
         public virtual void Cancel() => OnUi(() =>
@@ -68,7 +64,6 @@ namespace Android.App
         public void SetCancelable(bool flag) => cancelable = flag;
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
-        public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
         public void SetTitle(int titleId) => title = context.GetString(titleId);
         public void SetTitle(string title) => this.title = title;
 

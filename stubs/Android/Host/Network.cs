@@ -51,7 +51,7 @@ namespace Android.Host
         internal sealed class Response
         {
             public int Status;
-            public string ContentType, Location, ContentDisposition;
+            public string ContentType, Location;
             public byte[] Body;
 
             public string Text
@@ -93,7 +93,6 @@ namespace Android.Host
                     Status = (int)response.StatusCode,
                     ContentType = response.ContentType,
                     Location = response.Headers["Location"] == null ? null : new Uri(new Uri(url), response.Headers["Location"]).ToString(),
-                    ContentDisposition = response.Headers["Content-Disposition"],
                     Body = data.ToArray()
                 };
             }

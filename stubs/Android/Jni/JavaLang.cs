@@ -33,7 +33,6 @@ namespace Java.Lang
     {
         public Integer(int value) : base(JniHandles.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
         Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        public int IntValue() => (int)JniHandles.JavaObjectOf(Handle);
     }
 
     [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
@@ -41,7 +40,6 @@ namespace Java.Lang
     {
         public Boolean(bool value) : base(JniHandles.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
         Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        public bool BooleanValue() => (bool)JniHandles.JavaObjectOf(Handle);
     }
 
     [Register("java/lang/Character", DoNotGenerateAcw = true)]
@@ -49,7 +47,6 @@ namespace Java.Lang
     {
         public Character(char value) : base(JniHandles.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
         Character(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-        public char CharValue() => (char)JniHandles.JavaObjectOf(Handle);
     }
 
     [Register("java/lang/StringBuilder", DoNotGenerateAcw = true)]

@@ -1,9 +1,8 @@
-// Stand-in for android.os: build info of the device, Bundle, Environment, a Handler posting to the device's UI
-// thread, and the uptime clock.
+// Stand-in for android.os: build info of the device, Bundle, Environment, Handler (a type a binding names), and the
+// uptime clock.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Threading.Tasks;
 using Android.Runtime;
 
 namespace Android.OS
@@ -47,21 +46,7 @@ namespace Android.OS
     [Register("android/os/Handler", DoNotGenerateAcw = true)]
     public class Handler : Java.Lang.Object
     {
-        public Handler() { }
         protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public bool Post(Action action)
-        {
-            Host.Device.Current.Post(action);
-            return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            var device = Host.Device.Current;
-            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => device.Post(action));
-            return true;
-        }
     }
 
     public static class SystemClock

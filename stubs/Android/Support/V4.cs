@@ -23,12 +23,9 @@ namespace Android.Support.V4.App
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public FragmentActivity Activity => (FragmentActivity)state.Activity;
-        public Context Context => state.Activity;
         public Resources Resources => state.Activity.Resources;
         public View View => state.View;
         public bool IsVisible => state.IsVisible;
-        public bool IsAdded => state.Added;
-        public bool IsHidden => state.Hidden;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;

@@ -1,6 +1,6 @@
 // Stand-in for the third-party Android libraries the app names: Plugin.Settings (values kept in a JSON file in the
 // device's data folder), CreditCardValidator (Luhn check and brand by number prefix), Firebase Analytics (events
-// recorded), and the views of ShowcaseView, Com.Tubb.Smrv, AT.Markushi.UI and Com.Lid.Lib.
+// not kept), and the views of ShowcaseView, Com.Tubb.Smrv, AT.Markushi.UI and Com.Lid.Lib.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -138,9 +138,6 @@ namespace Firebase.Analytics
 
         FirebaseAnalytics() { }
 
-        /// <summary>Events logged on the running device: name and parameters.</summary>
-        public List<KeyValuePair<string, Dictionary<string, string>>> LoggedEvents { get; } = new List<KeyValuePair<string, Dictionary<string, string>>>();
-
         public static FirebaseAnalytics GetInstance(Context context)
         {
             lock (typeof(FirebaseAnalytics))
@@ -154,11 +151,7 @@ namespace Firebase.Analytics
             }
         }
 
-        public void LogEvent(string name, Bundle parameters)
-        {
-            var values = parameters?.KeySet().ToDictionary(k => k, parameters.GetString) ?? new Dictionary<string, string>();
-            lock (LoggedEvents) LoggedEvents.Add(new KeyValuePair<string, Dictionary<string, string>>(name, values));
-        }
+        public void LogEvent(string name, Bundle parameters) { }
 
         public static class Event
         {

@@ -114,7 +114,6 @@ namespace Android.Views
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int ChildCount => children.Count;
-        public View GetChildAt(int index) => children[index];
 
         public virtual void AddView(View child)
         {

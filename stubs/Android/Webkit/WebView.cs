@@ -87,7 +87,6 @@ namespace Android.Webkit
         readonly Dictionary<string, Java.Lang.Object> bridges = new Dictionary<string, Java.Lang.Object>();
         WebViewClient client;
         WebChromeClient chrome;
-        IDownloadListener downloads;
         int generation;
 
         public WebView(Context context) : base(context) { }
@@ -101,12 +100,9 @@ namespace Android.Webkit
         public virtual void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) { lock (bridges) bridges[interfaceName] = obj; }
         public virtual void SetWebViewClient(WebViewClient client) => this.client = client;
         public virtual void SetWebChromeClient(WebChromeClient client) => chrome = client;
-        public void SetDownloadListener(IDownloadListener listener) => downloads = listener;
 
         public virtual void LoadUrl(string url) => Start(g => Navigate(g, "GET", url, null));
         public virtual void LoadData(string data, string mimeType, string encoding) => Start(g => Follow(g, Render(g, "data:" + mimeType + ",", null, data)));
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) =>
-            Start(g => Follow(g, Render(g, baseUrl ?? "about:blank", baseUrl, data)));
 
         void Follow(int g, Tuple<string, string, string> next)
         {
@@ -149,11 +145,8 @@ namespace Android.Webkit
                     url = r.Location;
                     continue;
                 }
-                if (r.ContentType != null && !r.ContentType.Contains("html") && !r.ContentType.StartsWith("text/plain"))
-                {
-                    OnUi(() => downloads?.OnDownloadStart(url, Host.Network.UserAgent, r.ContentDisposition, r.ContentType, r.Body.Length));
-                    return;
-                }
+                // A file, not a page: nothing is shown.
+                if (r.ContentType != null && !r.ContentType.Contains("html") && !r.ContentType.StartsWith("text/plain")) return;
                 var next = Render(g, url, url, r.Text);
                 if (next == null) return;
                 method = next.Item1;
