@@ -39,7 +39,7 @@ namespace Android.App
         internal Host.Device device;
         internal Activity caller;
         internal int requestCode = -1;
-        internal bool finishing, resumed, stopped;
+        internal bool finishing, resumed;
         internal Result resultCode = Result.Canceled;
         internal Intent resultData;
         internal readonly List<Tuple<int, Result, Intent>> pendingResults = new List<Tuple<int, Result, Intent>>();
@@ -70,7 +70,7 @@ namespace Android.App
 
         internal void PerformResume(bool restart)
         {
-            if (restart) { stopped = false; OnStart(); }
+            if (restart) OnStart();
             foreach (var r in pendingResults.ToList()) OnActivityResult(r.Item1, r.Item2, r.Item3);
             pendingResults.Clear();
             resumed = true;
@@ -86,7 +86,6 @@ namespace Android.App
         internal void PerformPause()
         {
             resumed = false;
-            stopped = true;
             OnPause();
         }
 
@@ -141,8 +140,6 @@ namespace Android.App
 
         public virtual void StartActivityForResult(Intent intent, int requestCode) =>
             device.Post(() => device.Launch(intent, this, requestCode));
-
-        public void SetResult(Result resultCode) => SetResult(resultCode, null);
 
         public void SetResult(Result resultCode, Intent data)
         {

@@ -21,8 +21,6 @@ namespace Android.App
         public Activity Activity => state.Activity;
         public Resources Resources => state.Activity.Resources;
         public View View => state.View;
-        public bool IsVisible => state.IsVisible;
-        public string Tag => state.Tag;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;

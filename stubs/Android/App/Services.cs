@@ -18,16 +18,13 @@ namespace Android.App
     [Register("android/app/PendingIntent", DoNotGenerateAcw = true)]
     public class PendingIntent : Java.Lang.Object
     {
-        internal PendingIntent(Intent intent, int requestCode) { Intent = intent; RequestCode = requestCode; }
+        internal PendingIntent(int requestCode) { RequestCode = requestCode; }
         protected PendingIntent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Intent Intent { get; }
         public int RequestCode { get; }
-        public long TriggerAtMillis { get; internal set; }
-        public long IntervalMillis { get; internal set; }
 
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            new PendingIntent(intent, requestCode);
+            new PendingIntent(requestCode);
     }
 
     [Register("android/app/AlarmManager", DoNotGenerateAcw = true)]
@@ -38,8 +35,6 @@ namespace Android.App
 
         public virtual void SetRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation)
         {
-            operation.TriggerAtMillis = triggerAtMillis;
-            operation.IntervalMillis = intervalMillis;
             var alarms = Host.Device.Current.Alarms;
             lock (alarms)
             {
@@ -102,7 +97,7 @@ namespace Android.App
         {
             var device = Host.Device.Current;
             long id = Interlocked.Increment(ref lastId);
-            var download = new Host.Device.Download { Id = id, Url = request.Uri.ToString(), Title = request.Title, Path = request.Path };
+            var download = new Host.Device.Download { Url = request.Uri.ToString(), Path = request.Path };
             lock (device.Downloads) device.Downloads.Add(download);
             new Thread(() =>
             {
@@ -126,10 +121,9 @@ namespace Android.App
             protected Request(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
             internal Net.Uri Uri { get; }
-            internal string Title { get; private set; }
             internal string Path { get; private set; }
 
-            public Request SetTitle(string title) { Title = title; return this; }
+            public Request SetTitle(string title) => this;
             public Request SetNotificationVisibility(DownloadVisibility visibility) => this;
             public void AllowScanningByMediaScanner() { }
 
@@ -162,8 +156,7 @@ namespace Android.Host
     {
         public sealed class Download
         {
-            public long Id;
-            public string Url, Title, Path;
+            public string Url, Path;
             public volatile string Status = "running";
         }
 

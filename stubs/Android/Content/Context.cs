@@ -89,7 +89,6 @@ namespace Android.Content
 
         readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
-        public Intent() { }
         public Intent(Context packageContext, System.Type type) { ComponentType = type; }
         public Intent(string action) { Action = action; }
         public Intent(string action, Net.Uri uri) { Action = action; Data = uri; }
@@ -111,7 +110,6 @@ namespace Android.Content
         public virtual Intent SetType(string type) { Type = type; return this; }
 
         public virtual Intent PutExtra(string name, string value) { extras[name] = value; return this; }
-        public virtual Intent PutExtra(string name, long value) { extras[name] = value; return this; }
 
         public virtual string GetStringExtra(string name) => extras.TryGetValue(name, out var v) ? v as string : null;
         public virtual long GetLongExtra(string name, long defaultValue) => extras.TryGetValue(name, out var v) && v is long l ? l : defaultValue;
@@ -132,11 +130,7 @@ namespace Android.Content
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class BroadcastReceiverAttribute : Attribute { }
 
-    public interface IDialogInterface : IJavaObject
-    {
-        void Cancel();
-        void Dismiss();
-    }
+    public interface IDialogInterface : IJavaObject { }
 
     public interface IDialogInterfaceOnCancelListener : IJavaObject
     {

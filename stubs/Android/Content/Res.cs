@@ -58,10 +58,7 @@ namespace Android.Content.Res
     [Register("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
     public class ColorStateList : Java.Lang.Object
     {
-        public ColorStateList(int defaultColor) { DefaultColor = defaultColor; }
         protected ColorStateList(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int DefaultColor { get; }
     }
 }
 
@@ -90,7 +87,6 @@ namespace Android.Content.PM
         public PackageInfo() { }
         protected PackageInfo(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public string PackageName { get; set; }
         public int VersionCode { get; set; }
         public string VersionName { get; set; }
         public IList<Signature> Signatures { get; set; }
@@ -110,7 +106,6 @@ namespace Android.Content.PM
             string Attr(string name) => manifest.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value;
             return new PackageInfo
             {
-                PackageName = packageName,
                 VersionCode = int.TryParse(Attr("versionCode"), out int code) ? code : 0,
                 VersionName = Attr("versionName"),
                 Signatures = (flags & PackageInfoFlags.Signatures) != 0 ? new List<Signature> { new Signature(packageName) } : null

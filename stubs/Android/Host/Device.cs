@@ -23,12 +23,11 @@ namespace Android.Host
         public string AppRoot { get; }
         public string DataDir { get; }
         public string DownloadsDir => Path.Combine(DataDir, OS.Environment.DirectoryDownloads);
-        public Assembly AppAssembly { get; }
-        public TimeSpan IdleTimeout { get; set; } = TimeSpan.FromSeconds(30);
+        public TimeSpan IdleTimeout { get; } = TimeSpan.FromSeconds(30);
         /// <summary>Android version the device reports (Build.VERSION.SdkInt).</summary>
-        public int SdkInt { get; set; } = 28;
-        public string Release { get; set; } = "9";
-        public string Model { get; set; } = "Stand-in Device";
+        public int SdkInt { get; } = 28;
+        public string Release { get; } = "9";
+        public string Model { get; } = "Stand-in Device";
         public HashSet<string> GrantedPermissions { get; } = new HashSet<string>();
 
         public List<string> Toasts { get; } = new List<string>();
@@ -48,7 +47,6 @@ namespace Android.Host
         Device(string appRoot, Assembly app, string dataDir)
         {
             AppRoot = Path.GetFullPath(appRoot);
-            AppAssembly = app;
             DataDir = Path.GetFullPath(dataDir ?? Path.Combine(Path.GetTempPath(), "android-device-" + Guid.NewGuid().ToString("N")));
             Directory.CreateDirectory(DownloadsDir);
             Res = new Resources(new ResourceTable(AppRoot, app));
@@ -81,7 +79,6 @@ namespace Android.Host
         }
 
         public Activity CurrentActivity { get { lock (Stack) return Stack.LastOrDefault(a => !a.finishing); } }
-        public bool Closed { get { lock (Stack) return Stack.Count == 0; } }
         public Dialog OpenDialog { get { lock (Dialogs) return Dialogs.LastOrDefault(); } }
 
         // ---- the UI thread ----
@@ -108,8 +105,6 @@ namespace Android.Host
             if (error != null) throw new InvalidOperationException(error.Message, error);
             return result;
         }
-
-        public void Run(Action action) => Run(() => { action(); return 0; });
 
         void Loop()
         {

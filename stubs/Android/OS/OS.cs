@@ -1,7 +1,6 @@
 // Stand-in for android.os: build info of the device, Bundle, Environment, Handler (a type a binding names), and the
 // uptime clock.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using Android.Runtime;
 
@@ -26,14 +25,10 @@ namespace Android.OS
     [Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public class Bundle : Java.Lang.Object
     {
-        readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-
         public Bundle() { }
         protected Bundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public void PutString(string key, string value) => strings[key] = value;
-        public string GetString(string key) => strings.TryGetValue(key, out var v) ? v : null;
-        public IEnumerable<string> KeySet() => strings.Keys;
+        public void PutString(string key, string value) { }
     }
 
     public static class Environment

@@ -93,7 +93,6 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Op(FragmentEngine.Kind.Add, fragment, containerViewId);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Op(FragmentEngine.Kind.Replace, fragment, containerViewId);
-        public FragmentTransaction Remove(Fragment fragment) => Op(FragmentEngine.Kind.Remove, fragment);
         public FragmentTransaction Hide(Fragment fragment) => Op(FragmentEngine.Kind.Hide, fragment);
         public FragmentTransaction Show(Fragment fragment) => Op(FragmentEngine.Kind.Show, fragment);
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
@@ -127,7 +126,6 @@ namespace Android.Support.V4.Content
     [Register("android/support/v4/content/ContextCompat", DoNotGenerateAcw = true)]
     public class ContextCompat : Java.Lang.Object
     {
-        protected ContextCompat() { }
         protected ContextCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -23,7 +23,7 @@ namespace Android.Support.V7.App
         /// <summary>The toolbar becomes the action bar: it shows the title, and its navigation button is Up.</summary>
         public void SetSupportActionBar(V7Toolbar toolbar)
         {
-            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
+            SupportActionBar = toolbar == null ? null : new ActionBar();
             if (toolbar != null) toolbar.activity = this;
         }
     }
@@ -31,9 +31,7 @@ namespace Android.Support.V7.App
     [Register("android/support/v7/app/ActionBar", DoNotGenerateAcw = true)]
     public class ActionBar : Java.Lang.Object
     {
-        internal readonly V7Toolbar Toolbar;
-
-        internal ActionBar(V7Toolbar toolbar) { Toolbar = toolbar; }
+        internal ActionBar() { }
         protected ActionBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public bool HomeAsUp { get; private set; }
@@ -80,7 +78,6 @@ namespace Android.Support.V7.App
             public virtual Builder SetTitle(string title) { dialog.title = title; return this; }
             public virtual Builder SetMessage(int messageId) { dialog.message = Text(messageId); return this; }
             public virtual Builder SetMessage(string message) { dialog.message = message; return this; }
-            public virtual Builder SetCancelable(bool cancelable) { dialog.cancelable = cancelable; return this; }
             public virtual Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-1, Text(textId), handler);
             public virtual Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-1, text, handler);
             public virtual Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-2, Text(textId), handler);
