@@ -77,18 +77,9 @@ namespace Android.Text
     /// <summary>The text after a change; Text.ToString() gives it as a string.</summary>
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(string text, int start, int before, int after)
-        {
-            Text = new Chars(text);
-            Start = start;
-            BeforeCount = before;
-            AfterCount = after;
-        }
+        public TextChangedEventArgs(string text) { Text = new Chars(text); }
 
         public IEnumerable<char> Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
 
         sealed class Chars : IEnumerable<char>
         {
@@ -153,10 +144,8 @@ namespace Android.Text.Style
     [Register("android/text/style/ForegroundColorSpan", DoNotGenerateAcw = true)]
     public class ForegroundColorSpan : CharacterStyle
     {
-        public ForegroundColorSpan(Color color) { ForegroundColor = color; }
+        public ForegroundColorSpan(Color color) { }
         protected ForegroundColorSpan(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public Color ForegroundColor { get; }
     }
 }
 
@@ -165,16 +154,14 @@ namespace Android.Views.Animations
     [Register("android/view/animation/Animation", DoNotGenerateAcw = true)]
     public class Animation : Java.Lang.Object
     {
-        internal Animation(string name) { Name = name; }
+        internal Animation() { }
         protected Animation(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public string Name { get; }
     }
 
     public static class AnimationUtils
     {
         public static Animation LoadAnimation(Context context, int id) =>
-            new Animation(Host.Device.Current.Res.Table.Name("Animation", id) ?? throw new KeyNotFoundException("no animation with id " + id));
+            Host.Device.Current.Res.Table.Name("Animation", id) != null ? new Animation() : throw new KeyNotFoundException("no animation with id " + id);
     }
 }
 

@@ -16,11 +16,6 @@ namespace Android.Graphics
         public Color(int argb) { this.argb = (uint)argb; }
         public Color(int r, int g, int b, int a = 255) { argb = (uint)(a << 24 | (r & 255) << 16 | (g & 255) << 8 | (b & 255)); }
 
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
-
         public int ToArgb() => (int)argb;
         public static implicit operator int(Color c) => (int)c.argb;
 
@@ -156,7 +151,6 @@ namespace Android.Graphics
     [Register("android/graphics/Typeface", DoNotGenerateAcw = true)]
     public class Typeface : Java.Lang.Object
     {
-        public Typeface() { }
         protected Typeface(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }
@@ -185,10 +179,9 @@ namespace Android.Graphics.Drawables
     [Register("android/graphics/drawable/ShapeDrawable", DoNotGenerateAcw = true)]
     public class ShapeDrawable : Drawable
     {
-        public ShapeDrawable(Shapes.Shape s) { Shape = s; }
+        public ShapeDrawable(Shapes.Shape s) { }
         protected ShapeDrawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Shapes.Shape Shape { get; }
         public Paint Paint { get; } = new Paint();
     }
 }

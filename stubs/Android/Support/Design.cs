@@ -45,12 +45,11 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        internal void Select(IMenuItem item) => NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, item));
+        internal void Select(IMenuItem item) => NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(item));
 
         public class NavigationItemSelectedEventArgs : EventArgs
         {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem) { Handled = handled; MenuItem = menuItem; }
-            public bool Handled { get; set; }
+            public NavigationItemSelectedEventArgs(IMenuItem menuItem) { MenuItem = menuItem; }
             public IMenuItem MenuItem { get; }
         }
     }
@@ -65,7 +64,7 @@ namespace Android.Support.Design.Widget
         public TabLayout(Context context) : base(context) { }
         protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Tab NewTab() => new Tab(this);
+        public Tab NewTab() => new Tab();
 
         public void AddTab(Tab tab)
         {
@@ -87,9 +86,8 @@ namespace Android.Support.Design.Widget
 
         public sealed class Tab : Java.Lang.Object
         {
-            internal Tab(TabLayout parent) { Parent = parent; }
+            internal Tab() { }
 
-            internal TabLayout Parent { get; }
             public int Position { get; internal set; } = -1;
             public string Text { get; private set; }
             public Tab SetText(string text) { Text = text; return this; }

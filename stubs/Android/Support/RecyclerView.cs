@@ -13,7 +13,6 @@ namespace Android.Support.V7.Widget
     public class RecyclerView : ViewGroup
     {
         Adapter adapter;
-        LayoutManager layout;
         readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
 
         public RecyclerView(Context context) : base(context) { }
@@ -30,11 +29,8 @@ namespace Android.Support.V7.Widget
             Bind();
         }
 
-        public Adapter GetAdapter() => adapter;
-
         public virtual void SetLayoutManager(LayoutManager layout)
         {
-            this.layout = layout;
             if (layout != null) layout.view = this;
         }
 
@@ -95,7 +91,6 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; }
             public int AdapterPosition => ItemView.parent is RecyclerView ? position : -1;
-            public int LayoutPosition => position;
         }
 
         [Register("android/support/v7/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]

@@ -174,10 +174,8 @@ namespace Com.Github.Amlcurran.Showcaseview.Targets
     [Register("com/github/amlcurran/showcaseview/targets/ViewTarget", DoNotGenerateAcw = true)]
     public class ViewTarget : Java.Lang.Object, ITarget
     {
-        public ViewTarget(int viewId, Activity activity) { View = activity.FindViewById<View>(viewId); }
+        public ViewTarget(int viewId, Activity activity) { }
         protected ViewTarget(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public View View { get; }
     }
 }
 
@@ -201,7 +199,6 @@ namespace Com.Github.Amlcurran.Showcaseview
         protected ShowcaseView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public bool IsShown => parent != null && Visibility == ViewStates.Visible;
-        public Targets.ITarget Target { get; internal set; }
 
         public void Show()
         {
@@ -223,13 +220,11 @@ namespace Com.Github.Amlcurran.Showcaseview
         [Register("com/github/amlcurran/showcaseview/ShowcaseView$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
         {
-            readonly Activity activity;
             readonly ShowcaseView view;
             readonly TextView title, text;
 
             public Builder(Activity activity)
             {
-                this.activity = activity;
                 view = new ShowcaseView(activity);
                 view.AddView(title = new TextView(activity));
                 view.AddView(text = new TextView(activity));
@@ -239,7 +234,7 @@ namespace Com.Github.Amlcurran.Showcaseview
 
             public Builder SetContentTitle(int resId) { title.SetText(resId); return this; }
             public Builder SetContentText(int resId) { text.SetText(resId); return this; }
-            public Builder SetTarget(Targets.ITarget target) { view.Target = target; return this; }
+            public Builder SetTarget(Targets.ITarget target) => this;
             public Builder SetShowcaseEventListener(IOnShowcaseEventListener l) { view.listener = l; return this; }
             public Builder HideOnTouchOutside() { view.Clickable = true; view.Click += (s, e) => view.Hide(); return this; }
 
@@ -281,8 +276,7 @@ namespace AT.Markushi.UI
         public CircleButton(Context context) : base(context) { }
         protected CircleButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int Color { get; private set; }
-        public void SetColor(int color) => Color = color;
+        public void SetColor(int color) { }
     }
 }
 

@@ -6,10 +6,7 @@ using Android.Runtime;
 
 namespace Android.Util
 {
-    public interface IAttributeSet : IJavaObject
-    {
-        string GetAttributeValue(string namespaceUri, string name);
-    }
+    public interface IAttributeSet : IJavaObject { }
 
     /// <summary>The attributes of one layout element, by local name (android:text, app:menu ...).</summary>
     sealed class AttributeSet : Java.Lang.Object, IAttributeSet
@@ -22,7 +19,6 @@ namespace Android.Util
         public string this[string name] => element.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value;
         public string Text(string name) => res.Text(this[name]);
         public int Ref(string name) => this[name] == null ? 0 : res.Ref(this[name]);
-        public string GetAttributeValue(string namespaceUri, string name) => this[name];
     }
 
     public static class Log
@@ -43,9 +39,9 @@ namespace Android.Util
         public DisplayMetrics() { }
         protected DisplayMetrics(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int WidthPixels { get; set; } = 1080;
-        public int HeightPixels { get; set; } = 1920;
-        public float Density { get; set; } = 3f;
+        public int WidthPixels { get; } = 1080;
+        public int HeightPixels { get; } = 1920;
+        public float Density { get; } = 3f;
     }
 
     public enum ComplexUnitType { Px = 0, Dip = 1 }
@@ -53,7 +49,6 @@ namespace Android.Util
     [Register("android/util/TypedValue", DoNotGenerateAcw = true)]
     public class TypedValue : Java.Lang.Object
     {
-        public TypedValue() { }
         protected TypedValue(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) =>
@@ -63,10 +58,6 @@ namespace Android.Util
     [Register("android/util/Size", DoNotGenerateAcw = true)]
     public class Size : Java.Lang.Object
     {
-        public Size(int width, int height) { Width = width; Height = height; }
         protected Size(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public int Width { get; }
-        public int Height { get; }
     }
 }

@@ -174,9 +174,8 @@ namespace Android.Views
         internal Window(Context context) { Decor = new DecorView(context); }
         protected Window(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public SoftInput SoftInputMode { get; private set; }
         public bool RequestFeature(WindowFeatures featureId) => true;
-        public virtual void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
+        public virtual void SetSoftInputMode(SoftInput mode) { }
 
         internal sealed class DecorView : ViewGroup
         {

@@ -22,7 +22,6 @@ namespace Android.Views
         Context context;
         internal ViewGroup parent;
         IOnClickListener clickListener;
-        internal Animations.Animation animation;
 
         public View(Context context) { this.context = context; }
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -82,7 +81,7 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) { }
         public void SetPadding(int left, int top, int right, int bottom) { }
-        public void StartAnimation(Animations.Animation animation) => this.animation = animation;
+        public void StartAnimation(Animations.Animation animation) { }
 
         /// <summary>Attributes of the layout element this view was inflated from.</summary>
         internal virtual void Inflated(Util.AttributeSet a)
@@ -140,9 +139,7 @@ namespace Android.Views
             public const int FillParent = -1;
             public const int MatchParent = -1;
             public const int WrapContent = -2;
-            public int Width, Height;
-
-            public LayoutParams(int width, int height) { Width = width; Height = height; }
+            public LayoutParams(int width, int height) { }
             protected LayoutParams(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         }
 

@@ -94,8 +94,6 @@ namespace Android.Webkit
 
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
-        /// <summary>The source of the page shown.</summary>
-        public string Html { get; private set; }
 
         public virtual void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) { lock (bridges) bridges[interfaceName] = obj; }
         public virtual void SetWebViewClient(WebViewClient client) => this.client = client;
@@ -162,7 +160,6 @@ namespace Android.Webkit
             OnUi(() =>
             {
                 Url = url;
-                Html = html;
                 client?.OnPageStarted(this, url, null);
                 chrome?.OnProgressChanged(this, 10);
             });

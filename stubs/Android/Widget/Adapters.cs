@@ -66,7 +66,7 @@ namespace Android.Widget
             {
                 if (selected == reported) return;
                 reported = selected;
-                if (selected >= 0) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, children.ElementAtOrDefault(selected), selected, selected));
+                if (selected >= 0) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(selected));
             });
         }
 
@@ -75,21 +75,18 @@ namespace Android.Widget
         {
             var view = children[n];
             if (view.HasOnClickListeners) view.PerformClick();
-            else ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, n, adapter.GetItemId(n)));
+            else ItemClick?.Invoke(this, new ItemClickEventArgs(n));
         }
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
+            public ItemClickEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
         }
 
         public class ItemSelectedEventArgs : ItemClickEventArgs
         {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
+            public ItemSelectedEventArgs(int position) : base(position) { }
         }
     }
 

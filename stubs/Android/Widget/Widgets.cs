@@ -29,9 +29,8 @@ namespace Android.Widget
             get => text;
             set
             {
-                var before = text;
                 text = value ?? "";
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, text.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs(text));
             }
         }
 
@@ -40,13 +39,12 @@ namespace Android.Widget
         public GravityFlags Gravity { get; set; }
         public float TextSize { get; set; }
         public IMovementMethod MovementMethod { get; set; }
-        internal Drawable[] compound;
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
         public void SetText(int resid) => Text = Resources.GetString(resid);
         public void SetTextColor(Color color) { }
-        public virtual void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) => compound = new[] { left, top, right, bottom };
+        public virtual void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
         public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
         public virtual void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
