@@ -1,7 +1,6 @@
-// Stand-in for java.net.URL / HttpURLConnection and javax.net.ssl.HttpsURLConnection over the device's network:
-// the URL's host goes through the host map (Android.Host.Network), so nothing leaves the machine.
+// Stand-in for java.net.URL / HttpURLConnection and javax.net.ssl.HttpsURLConnection: a connection takes its settings
+// and is never opened, so nothing leaves the machine.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Java.Net
@@ -19,29 +18,25 @@ namespace Java.Net
 
         protected URL(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public virtual URLConnection OpenConnection() => new Javax.Net.Ssl.HttpsConnection(spec);
+        public virtual URLConnection OpenConnection() => new Javax.Net.Ssl.HttpsConnection();
         public override string ToString() => spec;
     }
 
     [Register("java/net/URLConnection", DoNotGenerateAcw = true)]
     public abstract class URLConnection : Java.Lang.Object
     {
-        internal readonly Dictionary<string, string> properties = new Dictionary<string, string>();
-
-        protected URLConnection(string spec) { Url = spec; }
+        protected URLConnection() { }
         protected URLConnection(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        internal string Url { get; }
 
         public bool DoInput { get; set; } = true;
         public bool DoOutput { get; set; }
-        public void SetRequestProperty(string field, string newValue) => properties[field] = newValue;
+        public void SetRequestProperty(string field, string newValue) { }
     }
 
     [Register("java/net/HttpURLConnection", DoNotGenerateAcw = true)]
     public abstract class HttpURLConnection : URLConnection
     {
-        protected HttpURLConnection(string spec) : base(spec) { }
+        protected HttpURLConnection() { }
         protected HttpURLConnection(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public string RequestMethod { get; set; } = "GET";
@@ -53,12 +48,9 @@ namespace Javax.Net.Ssl
     [Register("javax/net/ssl/HttpsURLConnection", DoNotGenerateAcw = true)]
     public abstract class HttpsURLConnection : Java.Net.HttpURLConnection
     {
-        protected HttpsURLConnection(string spec) : base(spec) { }
+        protected HttpsURLConnection() { }
         protected HttpsURLConnection(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    sealed class HttpsConnection : HttpsURLConnection
-    {
-        public HttpsConnection(string spec) : base(spec) { }
-    }
+    sealed class HttpsConnection : HttpsURLConnection { }
 }

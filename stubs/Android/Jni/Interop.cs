@@ -48,17 +48,11 @@ namespace Java.Interop
     }
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
-    public sealed class ExportAttribute : Attribute
-    {
-        public ExportAttribute() { }
-        public ExportAttribute(string name) { Name = name; }
-        public string Name { get; }
-    }
+    public sealed class ExportAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
     public sealed class JavaTypeParametersAttribute : Attribute
     {
-        public JavaTypeParametersAttribute(string[] typeParameters) { TypeParameters = typeParameters; }
-        public string[] TypeParameters { get; }
+        public JavaTypeParametersAttribute(string[] typeParameters) { }
     }
 }

@@ -38,21 +38,18 @@ namespace Java.Lang
     [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
     public sealed class Boolean : Object
     {
-        public Boolean(bool value) : base(JniHandles.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
         Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
     [Register("java/lang/Character", DoNotGenerateAcw = true)]
     public sealed class Character : Object
     {
-        public Character(char value) : base(JniHandles.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
         Character(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
     [Register("java/lang/StringBuilder", DoNotGenerateAcw = true)]
     public sealed class StringBuilder : Object
     {
-        public StringBuilder(string str) : base(JniHandles.NewHandle(new System.Text.StringBuilder(str)), JniHandleOwnership.TransferLocalRef) { }
         StringBuilder(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
@@ -76,18 +73,10 @@ namespace Java.Lang
         void Run();
     }
 
-    public sealed class Runnable : Object, IRunnable
-    {
-        readonly Action handler;
-        public Runnable(Action handler) { this.handler = handler; }
-        public void Run() => handler();
-    }
-
     /// Java exceptions are C# exceptions with a Java-side peer, so `catch (Java.Lang.Exception)` works.
     [Register("java/lang/Throwable", DoNotGenerateAcw = true)]
     public class Throwable : System.Exception, IJavaObject
     {
-        public Throwable() : this(null) { }
         public Throwable(string message) : base(message) { Handle = JniHandles.NewPeerHandle(this); }
 
         protected Throwable(IntPtr javaReference, JniHandleOwnership transfer) : base(JniHandles.JavaObjectOf(javaReference)?.ToString())
@@ -103,8 +92,6 @@ namespace Java.Lang
     [Register("java/lang/Exception", DoNotGenerateAcw = true)]
     public class Exception : Throwable
     {
-        public Exception() { }
-        public Exception(string message) : base(message) { }
         protected Exception(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 

@@ -60,20 +60,6 @@ namespace Java.Util.Concurrent
     public partial class ThreadPoolExecutor : Java.Lang.Object, IExecutorService
     {
         protected ThreadPoolExecutor(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        /// The executor's own Java class (a subclass) answers these, so their IDs come from the object's class.
-        unsafe void Invoke(string name, string signature, JValue* args)
-            => JNIEnv.CallVoidMethod(Handle, JNIEnv.GetMethodID(JNIEnv.GetObjectClass(Handle), name, signature), args);
-
-        public virtual unsafe void Execute(Java.Lang.IRunnable command)
-        {
-            JValue* args = stackalloc JValue[1];
-            args[0] = new JValue(command);
-            Invoke("execute", "(Ljava/lang/Runnable;)V", args);
-            GC.KeepAlive(command);
-        }
-
-        public virtual unsafe void Shutdown() => Invoke("shutdown", "()V", null);
     }
 }
 

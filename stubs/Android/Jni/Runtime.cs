@@ -57,8 +57,6 @@ namespace Android.Runtime
                 return IntPtr.Zero;
             return value.Handle != IntPtr.Zero ? value.Handle : JNIEnv.NewString(value.ToString());
         }
-
-        public static IntPtr ToLocalJniHandle(string value) => JNIEnv.NewString(value);
     }
 
     public static class ResourceIdManager
