@@ -66,7 +66,7 @@ namespace Android.Content.PM
 {
     public enum Permission { Denied = -1, Granted = 0 }
 
-    public enum ScreenOrientation { Unspecified = -1, Portrait = 1, Nosensor = 5 }
+    public enum ScreenOrientation { Portrait = 1, Nosensor = 5 }
 
     [Flags]
     public enum PackageInfoFlags { Signatures = 64 }

@@ -146,7 +146,7 @@ namespace Android.Graphics
         public int Left, Top, Right, Bottom;
     }
 
-    public enum TypefaceStyle { Normal = 0, Bold = 1 }
+    public enum TypefaceStyle { Bold = 1 }
 
     [Register("android/graphics/Typeface", DoNotGenerateAcw = true)]
     public class Typeface : Java.Lang.Object

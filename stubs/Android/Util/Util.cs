@@ -44,7 +44,7 @@ namespace Android.Util
         public float Density { get; } = 3f;
     }
 
-    public enum ComplexUnitType { Px = 0, Dip = 1 }
+    public enum ComplexUnitType { Dip = 1 }
 
     [Register("android/util/TypedValue", DoNotGenerateAcw = true)]
     public class TypedValue : Java.Lang.Object

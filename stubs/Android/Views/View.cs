@@ -14,7 +14,7 @@ namespace Android.Views
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
     [Flags]
-    public enum GravityFlags { Left = 3, Right = 5, CenterVertical = 16, Center = 17 }
+    public enum GravityFlags { Left = 3, Right = 5, CenterVertical = 16 }
 
     [Register("android/view/View", DoNotGenerateAcw = true)]
     public class View : Java.Lang.Object

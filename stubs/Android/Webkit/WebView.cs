@@ -19,7 +19,7 @@ namespace Android.Webkit
 {
     public enum CacheModes { Default = -1, Normal = 0 }
 
-    public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6 }
+    public enum ClientError { HostLookup = -2, Connect = -6 }
 
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class JavascriptInterfaceAttribute : Attribute { }

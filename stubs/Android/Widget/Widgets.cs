@@ -169,7 +169,7 @@ namespace Android.Widget
         protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
+    public enum Orientation { Horizontal = 0 }
 
     [Register("android/widget/LinearLayout", DoNotGenerateAcw = true)]
     public class LinearLayout : ViewGroup
@@ -235,7 +235,7 @@ namespace Android.Widget
         protected AbsoluteLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Long = 1 }
 
     [Register("android/widget/Toast", DoNotGenerateAcw = true)]
     public class Toast : Java.Lang.Object
