@@ -146,7 +146,6 @@ namespace Android.Support.V4.Widget
     [Register("android/support/v4/widget/SwipeRefreshLayout", DoNotGenerateAcw = true)]
     public class SwipeRefreshLayout : ViewGroup
     {
-        public SwipeRefreshLayout(Context context) : base(context) { }
         protected SwipeRefreshLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public interface IOnRefreshListener : IJavaObject

@@ -146,7 +146,6 @@ namespace Android.Support.V7.Widget
     [Register("android/support/v7/widget/AppCompatEditText", DoNotGenerateAcw = true)]
     public class AppCompatEditText : EditText
     {
-        public AppCompatEditText(Context context) : base(context) { }
         protected AppCompatEditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -59,7 +59,6 @@ namespace Android.Widget
     [Register("android/widget/EditText", DoNotGenerateAcw = true)]
     public class EditText : TextView
     {
-        public EditText(Context context) : base(context) { }
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
