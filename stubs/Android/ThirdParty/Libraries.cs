@@ -2,7 +2,6 @@
 // device's data folder), CreditCardValidator (Luhn check and brand by number prefix), Firebase Analytics (events
 // not kept), and the views of ShowcaseView, Com.Tubb.Smrv, AT.Markushi.UI and Com.Lid.Lib.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
