@@ -21,7 +21,6 @@ namespace Android.App
         internal Action cancelledByUser;
         readonly Context context;
         IDialogInterfaceOnCancelListener cancelListener;
-        IDialogInterfaceOnDismissListener dismissListener;
         Window window;
 
         public Dialog(Context context)
@@ -36,7 +35,6 @@ namespace Android.App
         public bool IsShowing { get; private set; }
 
         public event EventHandler CancelEvent;
-        public event EventHandler DismissEvent;
 
         void OnUi(Action action)
         {
@@ -47,15 +45,7 @@ namespace Android.App
         public virtual void Show() => OnUi(() => { IsShowing = true; device.ShowDialog(this); });
         public virtual void Hide() => OnUi(() => { IsShowing = false; device.HideDialog(this); });
 
-        public virtual void Dismiss() => OnUi(() =>
-        {
-            bool was = IsShowing;
-            IsShowing = false;
-            device.HideDialog(this);
-            if (!was) return;
-            dismissListener?.OnDismiss(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
-        });
+        public virtual void Dismiss() => OnUi(() => { IsShowing = false; device.HideDialog(this); });
 
         public virtual void Cancel() => OnUi(() =>
         {
@@ -68,7 +58,6 @@ namespace Android.App
         public void SetCancelable(bool flag) => cancelable = flag;
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
-        public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
         public void SetTitle(int titleId) => title = context.GetString(titleId);
         public void SetTitle(string title) => this.title = title;
 

@@ -19,9 +19,7 @@ namespace Android.Runtime
 
         public JValue(bool value) : this() { z = value; }
         public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
         public JValue(float value) : this() { f = value; }
-        public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
     }
@@ -59,8 +57,6 @@ namespace Android.Runtime
                 return IntPtr.Zero;
             return value.Handle != IntPtr.Zero ? value.Handle : JNIEnv.NewString(value.ToString());
         }
-
-        public static IntPtr ToLocalJniHandle(string value) => JNIEnv.NewString(value);
     }
 
     public static class ResourceIdManager

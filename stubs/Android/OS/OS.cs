@@ -1,9 +1,7 @@
-// Stand-in for android.os: build info of the device, Bundle, Environment, a Handler posting to the device's UI
-// thread, and the uptime clock.
+// Stand-in for android.os: build info of the device, Bundle, Environment, Handler (a type a binding names), and the
+// uptime clock.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
-using System.Threading.Tasks;
 using Android.Runtime;
 
 namespace Android.OS
@@ -27,14 +25,10 @@ namespace Android.OS
     [Register("android/os/Bundle", DoNotGenerateAcw = true)]
     public class Bundle : Java.Lang.Object
     {
-        readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-
         public Bundle() { }
         protected Bundle(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public void PutString(string key, string value) => strings[key] = value;
-        public string GetString(string key) => strings.TryGetValue(key, out var v) ? v : null;
-        public IEnumerable<string> KeySet() => strings.Keys;
+        public void PutString(string key, string value) { }
     }
 
     public static class Environment
@@ -47,21 +41,7 @@ namespace Android.OS
     [Register("android/os/Handler", DoNotGenerateAcw = true)]
     public class Handler : Java.Lang.Object
     {
-        public Handler() { }
         protected Handler(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public bool Post(Action action)
-        {
-            Host.Device.Current.Post(action);
-            return true;
-        }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            var device = Host.Device.Current;
-            Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => device.Post(action));
-            return true;
-        }
     }
 
     public static class SystemClock

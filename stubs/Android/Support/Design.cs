@@ -1,5 +1,5 @@
 // Stand-in for the Design support library: NavigationView (its menu from app:menu, its header from app:headerLayout),
-// TabLayout with its tabs, FloatingActionButton, and the coordinator containers layouts use.
+// TabLayout with its tabs, and FloatingActionButton.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -45,12 +45,11 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        internal void Select(IMenuItem item) => NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, item));
+        internal void Select(IMenuItem item) => NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(item));
 
         public class NavigationItemSelectedEventArgs : EventArgs
         {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem) { Handled = handled; MenuItem = menuItem; }
-            public bool Handled { get; set; }
+            public NavigationItemSelectedEventArgs(IMenuItem menuItem) { MenuItem = menuItem; }
             public IMenuItem MenuItem { get; }
         }
     }
@@ -65,7 +64,7 @@ namespace Android.Support.Design.Widget
         public TabLayout(Context context) : base(context) { }
         protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public Tab NewTab() => new Tab(this);
+        public Tab NewTab() => new Tab();
 
         public void AddTab(Tab tab)
         {
@@ -87,9 +86,8 @@ namespace Android.Support.Design.Widget
 
         public sealed class Tab : Java.Lang.Object
         {
-            internal Tab(TabLayout parent) { Parent = parent; }
+            internal Tab() { }
 
-            internal TabLayout Parent { get; }
             public int Position { get; internal set; } = -1;
             public string Text { get; private set; }
             public Tab SetText(string text) { Text = text; return this; }
@@ -101,19 +99,5 @@ namespace Android.Support.Design.Widget
             void OnTabSelected(Tab tab);
             void OnTabUnselected(Tab tab);
         }
-    }
-
-    [Register("android/support/design/widget/CoordinatorLayout", DoNotGenerateAcw = true)]
-    public class CoordinatorLayout : ViewGroup
-    {
-        public CoordinatorLayout(Context context) : base(context) { }
-        protected CoordinatorLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    [Register("android/support/design/widget/AppBarLayout", DoNotGenerateAcw = true)]
-    public class AppBarLayout : LinearLayout
-    {
-        public AppBarLayout(Context context) : base(context) { }
-        protected AppBarLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

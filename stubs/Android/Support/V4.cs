@@ -23,12 +23,9 @@ namespace Android.Support.V4.App
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public FragmentActivity Activity => (FragmentActivity)state.Activity;
-        public Context Context => state.Activity;
         public Resources Resources => state.Activity.Resources;
         public View View => state.View;
         public bool IsVisible => state.IsVisible;
-        public bool IsAdded => state.Added;
-        public bool IsHidden => state.Hidden;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -96,7 +93,6 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment) => Op(FragmentEngine.Kind.Add, fragment, containerViewId);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Op(FragmentEngine.Kind.Replace, fragment, containerViewId);
-        public FragmentTransaction Remove(Fragment fragment) => Op(FragmentEngine.Kind.Remove, fragment);
         public FragmentTransaction Hide(Fragment fragment) => Op(FragmentEngine.Kind.Hide, fragment);
         public FragmentTransaction Show(Fragment fragment) => Op(FragmentEngine.Kind.Show, fragment);
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
@@ -130,7 +126,6 @@ namespace Android.Support.V4.Content
     [Register("android/support/v4/content/ContextCompat", DoNotGenerateAcw = true)]
     public class ContextCompat : Java.Lang.Object
     {
-        protected ContextCompat() { }
         protected ContextCompat(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }
@@ -151,19 +146,11 @@ namespace Android.Support.V4.Widget
     [Register("android/support/v4/widget/SwipeRefreshLayout", DoNotGenerateAcw = true)]
     public class SwipeRefreshLayout : ViewGroup
     {
-        public SwipeRefreshLayout(Context context) : base(context) { }
         protected SwipeRefreshLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public interface IOnRefreshListener : IJavaObject
         {
             void OnRefresh();
         }
-    }
-
-    [Register("android/support/v4/widget/NestedScrollView", DoNotGenerateAcw = true)]
-    public class NestedScrollView : Android.Widget.FrameLayout
-    {
-        public NestedScrollView(Context context) : base(context) { }
-        protected NestedScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for the third-party Android libraries the app names: Plugin.Settings (values kept in a JSON file in the
 // device's data folder), CreditCardValidator (Luhn check and brand by number prefix), Firebase Analytics (events
-// recorded), and the views of ShowcaseView, Com.Tubb.Smrv, AT.Markushi.UI and Com.Lid.Lib.
+// not kept), and the views of ShowcaseView, Com.Tubb.Smrv, AT.Markushi.UI and Com.Lid.Lib.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
@@ -138,9 +137,6 @@ namespace Firebase.Analytics
 
         FirebaseAnalytics() { }
 
-        /// <summary>Events logged on the running device: name and parameters.</summary>
-        public List<KeyValuePair<string, Dictionary<string, string>>> LoggedEvents { get; } = new List<KeyValuePair<string, Dictionary<string, string>>>();
-
         public static FirebaseAnalytics GetInstance(Context context)
         {
             lock (typeof(FirebaseAnalytics))
@@ -154,11 +150,7 @@ namespace Firebase.Analytics
             }
         }
 
-        public void LogEvent(string name, Bundle parameters)
-        {
-            var values = parameters?.KeySet().ToDictionary(k => k, parameters.GetString) ?? new Dictionary<string, string>();
-            lock (LoggedEvents) LoggedEvents.Add(new KeyValuePair<string, Dictionary<string, string>>(name, values));
-        }
+        public void LogEvent(string name, Bundle parameters) { }
 
         public static class Event
         {
@@ -181,10 +173,8 @@ namespace Com.Github.Amlcurran.Showcaseview.Targets
     [Register("com/github/amlcurran/showcaseview/targets/ViewTarget", DoNotGenerateAcw = true)]
     public class ViewTarget : Java.Lang.Object, ITarget
     {
-        public ViewTarget(int viewId, Activity activity) { View = activity.FindViewById<View>(viewId); }
+        public ViewTarget(int viewId, Activity activity) { }
         protected ViewTarget(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-
-        public View View { get; }
     }
 }
 
@@ -208,7 +198,6 @@ namespace Com.Github.Amlcurran.Showcaseview
         protected ShowcaseView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public bool IsShown => parent != null && Visibility == ViewStates.Visible;
-        public Targets.ITarget Target { get; internal set; }
 
         public void Show()
         {
@@ -230,13 +219,11 @@ namespace Com.Github.Amlcurran.Showcaseview
         [Register("com/github/amlcurran/showcaseview/ShowcaseView$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
         {
-            readonly Activity activity;
             readonly ShowcaseView view;
             readonly TextView title, text;
 
             public Builder(Activity activity)
             {
-                this.activity = activity;
                 view = new ShowcaseView(activity);
                 view.AddView(title = new TextView(activity));
                 view.AddView(text = new TextView(activity));
@@ -246,7 +233,7 @@ namespace Com.Github.Amlcurran.Showcaseview
 
             public Builder SetContentTitle(int resId) { title.SetText(resId); return this; }
             public Builder SetContentText(int resId) { text.SetText(resId); return this; }
-            public Builder SetTarget(Targets.ITarget target) { view.Target = target; return this; }
+            public Builder SetTarget(Targets.ITarget target) => this;
             public Builder SetShowcaseEventListener(IOnShowcaseEventListener l) { view.listener = l; return this; }
             public Builder HideOnTouchOutside() { view.Clickable = true; view.Click += (s, e) => view.Hide(); return this; }
 
@@ -288,8 +275,7 @@ namespace AT.Markushi.UI
         public CircleButton(Context context) : base(context) { }
         protected CircleButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public int Color { get; private set; }
-        public void SetColor(int color) => Color = color;
+        public void SetColor(int color) { }
     }
 }
 

@@ -14,7 +14,7 @@ namespace Android.Views
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
     [Flags]
-    public enum GravityFlags { Left = 3, Right = 5, CenterVertical = 16, Center = 17 }
+    public enum GravityFlags { Left = 3, Right = 5, CenterVertical = 16 }
 
     [Register("android/view/View", DoNotGenerateAcw = true)]
     public class View : Java.Lang.Object
@@ -22,7 +22,6 @@ namespace Android.Views
         Context context;
         internal ViewGroup parent;
         IOnClickListener clickListener;
-        internal Animations.Animation animation;
 
         public View(Context context) { this.context = context; }
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
@@ -82,7 +81,7 @@ namespace Android.Views
 
         public void SetBackgroundColor(Color color) { }
         public void SetPadding(int left, int top, int right, int bottom) { }
-        public void StartAnimation(Animations.Animation animation) => this.animation = animation;
+        public void StartAnimation(Animations.Animation animation) { }
 
         /// <summary>Attributes of the layout element this view was inflated from.</summary>
         internal virtual void Inflated(Util.AttributeSet a)
@@ -114,7 +113,6 @@ namespace Android.Views
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int ChildCount => children.Count;
-        public View GetChildAt(int index) => children[index];
 
         public virtual void AddView(View child)
         {
@@ -141,9 +139,7 @@ namespace Android.Views
             public const int FillParent = -1;
             public const int MatchParent = -1;
             public const int WrapContent = -2;
-            public int Width, Height;
-
-            public LayoutParams(int width, int height) { Width = width; Height = height; }
+            public LayoutParams(int width, int height) { }
             protected LayoutParams(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         }
 

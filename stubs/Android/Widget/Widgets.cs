@@ -29,9 +29,8 @@ namespace Android.Widget
             get => text;
             set
             {
-                var before = text;
                 text = value ?? "";
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, text.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs(text));
             }
         }
 
@@ -40,13 +39,12 @@ namespace Android.Widget
         public GravityFlags Gravity { get; set; }
         public float TextSize { get; set; }
         public IMovementMethod MovementMethod { get; set; }
-        internal Drawable[] compound;
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
         public void SetText(int resid) => Text = Resources.GetString(resid);
         public void SetTextColor(Color color) { }
-        public virtual void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) => compound = new[] { left, top, right, bottom };
+        public virtual void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
         public virtual void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
         public virtual void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
@@ -61,7 +59,6 @@ namespace Android.Widget
     [Register("android/widget/EditText", DoNotGenerateAcw = true)]
     public class EditText : TextView
     {
-        public EditText(Context context) : base(context) { }
         protected EditText(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
@@ -171,14 +168,7 @@ namespace Android.Widget
         protected ImageButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    [Register("android/widget/ProgressBar", DoNotGenerateAcw = true)]
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context) { }
-        protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
+    public enum Orientation { Horizontal = 0 }
 
     [Register("android/widget/LinearLayout", DoNotGenerateAcw = true)]
     public class LinearLayout : ViewGroup
@@ -207,13 +197,6 @@ namespace Android.Widget
     {
         public TableRow(Context context) : base(context) { }
         protected TableRow(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    [Register("android/widget/TableLayout", DoNotGenerateAcw = true)]
-    public class TableLayout : LinearLayout
-    {
-        public TableLayout(Context context) : base(context) { }
-        protected TableLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
     [Register("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
@@ -251,7 +234,7 @@ namespace Android.Widget
         protected AbsoluteLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Long = 1 }
 
     [Register("android/widget/Toast", DoNotGenerateAcw = true)]
     public class Toast : Java.Lang.Object
