@@ -45,7 +45,7 @@ namespace Android.App
         public virtual void Show() => OnUi(() => { IsShowing = true; device.ShowDialog(this); });
         public virtual void Hide() => OnUi(() => { IsShowing = false; device.HideDialog(this); });
 
-        public virtual void Dismiss() => OnUi(() => { IsShowing = false; device.HideDialog(this); });
+        public virtual void Dismiss() => Hide();
 
         public virtual void Cancel() => OnUi(() =>
         {
