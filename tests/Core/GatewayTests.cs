@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using BRADEBEX.Core.PaymentGateway;
 using Xunit;
 
@@ -97,6 +99,53 @@ namespace BRADEBEX.Tests.Core
 
             Assert.True(response.IsValidSignature(10m));
             Assert.False(response.IsValidSignature2(10m));
+        }
+
+        [Fact]
+        public void UnderACommaDecimalLocaleAmountsAndScoresKeepTheGatewaysDot()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var request = new PaymentDirectRequest(Account, Password)
+                    .Set("TX1001", 123.4m, "4111111111111111", "07", "29", "321", "MY", "ALI BIN ABU", eCardType.Visa, "http://localhost/return", "booking", "42");
+                request.FR_SHIPPING_COST = 5m;
+
+                Assert.Equal(Sha512Hex(Password + Account + "TX1001" + "123.40" + "411111xxxxxx1111" + "07" + "29" + "xx1"), request.TXN_SIGNATURE);
+                foreach (var page in new[] { request.Post_PaymentDirect("https://gateway.test/pay"), BRADEBEX.Droid.Helpers.GatewayExtension.Post_PaymentDirect(request, "https://gateway.test/pay") })
+                {
+                    Assert.Contains("name='AMOUNT' value='123.40'", page);
+                    Assert.Contains("name='FR_SHIPPING_COST' value='5.00'", page);
+                }
+
+                var response = new PaymentWindowResponse(Account, Password, Answer("A", "0", "Approved", 99.9m));
+                Assert.Equal(12.5, response.FR_SCORE);
+                Assert.True(response.IsValidSignature2(99.9m));
+                Assert.Equal(12.5, new BRADEBEX.Droid.Helpers.PaymentWindowResponse(Account, Password, Answer("A", "0", "Approved", 99.9m)).FR_SCORE);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AnAnswerWithoutAFraudLevelIsUnknownNotVeryLowRisk()
+        {
+            var answer = Answer("A", "0", "Approved", 10m);
+            answer.Remove("FR_LEVEL");
+
+            Assert.Equal(eFraudLevel.Unknown, new PaymentWindowResponse(Account, Password, answer).FR_LEVEL);
+            Assert.Equal(BRADEBEX.Droid.Helpers.eFraudLevel.Unknown, new BRADEBEX.Droid.Helpers.PaymentWindowResponse(Account, Password, answer).FR_LEVEL);
+        }
+
+        [Fact]
+        public void AQueryReplyInJsonKeepsTheGatewaysDateAsSent()
+        {
+            var reply = Newtonsoft.Json.JsonConvert.DeserializeObject<PaymentQueryResponseJson>("{\"TXN_STATUS\":\"A\",\"TRAN_DATE\":\"25-03-2019 14:07:09\"}");
+
+            Assert.Equal("25-03-2019 14:07:09", reply.TRAN_DATE);
         }
     }
 }

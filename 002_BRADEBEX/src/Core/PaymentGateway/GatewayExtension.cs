@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Text;
 using System.Security.Cryptography;
 using System.Net;
+using System.Globalization;
 
 namespace BRADEBEX.Core.PaymentGateway
 {
@@ -35,9 +36,8 @@ namespace BRADEBEX.Core.PaymentGateway
             sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", HtmlAttr(hostUrl));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_ACC_NO' value='{0}' />", HtmlAttr(request.MERCHANT_ACC_NO));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />", HtmlAttr(request.MERCHANT_TRANID));
-            // Amount uses two decimals to match the signed string. The format follows the current
-            // culture, so a comma decimal separator would differ from what the gateway expects.
-            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00"));
+            // Amount uses two decimals to match the signed string.
+            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             // Transaction type is sent as its numeric enum value. Response type is sent via
             // ToString, which gives the enum's name.
             sb.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />", (int)request.TRANSACTION_TYPE);
@@ -55,7 +55,7 @@ namespace BRADEBEX.Core.PaymentGateway
             if (!string.IsNullOrEmpty(request.FR_SHIPPING_ADDRESS)) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_ADDRESS' value='{0}' />", HtmlAttr(request.FR_SHIPPING_ADDRESS));
             // Shipping cost is formatted to two decimals like AMOUNT; it is not part of the
             // signature.
-            if (request.FR_SHIPPING_COST.HasValue) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />", request.FR_SHIPPING_COST.Value.ToString("0.00"));
+            if (request.FR_SHIPPING_COST.HasValue) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />", request.FR_SHIPPING_COST.Value.ToString("0.00", CultureInfo.InvariantCulture));
             if (!string.IsNullOrEmpty(request.FR_PURCHASE_HOUR)) sb.AppendFormat("<input type='hidden' name='FR_PURCHASE_HOUR' value='{0}' />", HtmlAttr(request.FR_PURCHASE_HOUR));
             if (!string.IsNullOrEmpty(request.FR_CUSTOMER_IP)) sb.AppendFormat("<input type='hidden' name='FR_CUSTOMER_IP' value='{0}' />", HtmlAttr(request.FR_CUSTOMER_IP));
 
@@ -87,7 +87,7 @@ namespace BRADEBEX.Core.PaymentGateway
             sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", HtmlAttr(hostUrl));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_ACC_NO' value='{0}' />", HtmlAttr(request.MERCHANT_ACC_NO));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />", HtmlAttr(request.MERCHANT_TRANID));
-            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00"));
+            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             sb.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />", (int)request.TRANSACTION_TYPE);
             sb.AppendFormat("<input type='hidden' name='CARD_NO' value='{0}' />", HtmlAttr(request.CARD_NO));
             sb.AppendFormat("<input type='hidden' name='CARD_EXP_MM' value='{0}' />", HtmlAttr(request.CARD_EXP_MM));
@@ -108,7 +108,7 @@ namespace BRADEBEX.Core.PaymentGateway
             if (!string.IsNullOrEmpty(request.FR_HIGHRISK_COUNTRY)) sb.AppendFormat("<input type='hidden' name='FR_HIGHRISK_COUNTRY' value='{0}' />", HtmlAttr(request.FR_HIGHRISK_COUNTRY));
             if (!string.IsNullOrEmpty(request.FR_BILLING_ADDRESS)) sb.AppendFormat("<input type='hidden' name='FR_BILLING_ADDRESS' value='{0}' />", HtmlAttr(request.FR_BILLING_ADDRESS));
             if (!string.IsNullOrEmpty(request.FR_SHIPPING_ADDRESS)) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_ADDRESS' value='{0}' />", HtmlAttr(request.FR_SHIPPING_ADDRESS));
-            if (request.FR_SHIPPING_COST.HasValue) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />", request.FR_SHIPPING_COST.Value.ToString("0.00"));
+            if (request.FR_SHIPPING_COST.HasValue) sb.AppendFormat("<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />", request.FR_SHIPPING_COST.Value.ToString("0.00", CultureInfo.InvariantCulture));
             if (!string.IsNullOrEmpty(request.FR_PURCHASE_HOUR)) sb.AppendFormat("<input type='hidden' name='FR_PURCHASE_HOUR' value='{0}' />", HtmlAttr(request.FR_PURCHASE_HOUR));
             if (!string.IsNullOrEmpty(request.FR_CUSTOMER_IP)) sb.AppendFormat("<input type='hidden' name='FR_CUSTOMER_IP' value='{0}' />", HtmlAttr(request.FR_CUSTOMER_IP));
 
@@ -138,7 +138,7 @@ namespace BRADEBEX.Core.PaymentGateway
             sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", HtmlAttr(hostUrl));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_ACC_NO' value='{0}' />", HtmlAttr(request.MERCHANT_ACC_NO));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />", HtmlAttr(request.MERCHANT_TRANID));
-            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00"));
+            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             sb.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />", (int)request.TRANSACTION_TYPE);
             sb.AppendFormat("<input type='hidden' name='TXN_SIGNATURE' value='{0}' />", HtmlAttr(request.TXN_SIGNATURE));
             sb.AppendFormat("<input type='hidden' name='RESPONSE_TYPE' value='{0}' />", request.RESPONSE_TYPE);
@@ -159,7 +159,7 @@ namespace BRADEBEX.Core.PaymentGateway
             sb.AppendFormat("<form name='gatewayform' action='{0}' method='post'>", HtmlAttr(hostUrl));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_ACC_NO' value='{0}' />", HtmlAttr(request.MERCHANT_ACC_NO));
             sb.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />", HtmlAttr(request.MERCHANT_TRANID));
-            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00"));
+            sb.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />", request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             sb.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />", (int)request.TRANSACTION_TYPE);
             sb.AppendFormat("<input type='hidden' name='TRANSACTION_ID' value='{0}' />", HtmlAttr(request.TRANSACTION_ID));
             sb.AppendFormat("<input type='hidden' name='TXN_SIGNATURE' value='{0}' />", HtmlAttr(request.TXN_SIGNATURE));

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BRADEBEX.Core.PaymentGateway
 {
     /// <summary>
@@ -67,7 +69,7 @@ namespace BRADEBEX.Core.PaymentGateway
             // Example: card "4111111111111111", expiry "12" and "25", CVC "123" contribute
             // "411111xxxxxx1111" + "12" + "25" + "xx3". A card number shorter than 10 characters
             // or an empty CVC makes the masking throw.
-            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00") + cardNo.MaskedCardPAN() + cardExpMM + cardExpYY + cardCVC.MaskedCardCVC()).ComputeSignature();
+            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00", CultureInfo.InvariantCulture) + cardNo.MaskedCardPAN() + cardExpMM + cardExpYY + cardCVC.MaskedCardCVC()).ComputeSignature();
         }
     }
 }

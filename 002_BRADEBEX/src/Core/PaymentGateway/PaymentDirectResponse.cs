@@ -65,12 +65,11 @@ namespace BRADEBEX.Core.PaymentGateway
                 CUSTOMER_ID = response["CUSTOMER_ID"];
             else
                 CUSTOMER_ID = "";
-            // On a failed TryParse the enum's zero value replaces Unknown.
             FR_LEVEL = eFraudLevel.Unknown;
-            Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level);
-            FR_LEVEL = fr_level;
+            if (Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level))
+                FR_LEVEL = fr_level;
             if (!string.IsNullOrEmpty(response["FR_SCORE"]))
-                FR_SCORE = Convert.ToDouble(response["FR_SCORE"]);
+                FR_SCORE = Convert.ToDouble(response["FR_SCORE"], CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -126,7 +125,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId);
         }
 
@@ -148,7 +147,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BRADEBEX.Core.PaymentGateway
 {
     /// <summary>
@@ -35,7 +37,7 @@ namespace BRADEBEX.Core.PaymentGateway
         /// </summary>
         public static string ComputeSignature(string merchantTransactionPassword,string merchantAccountNo,string merchantTransactionId,decimal amount)
         {
-            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00")).ComputeSignature();
+            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00", CultureInfo.InvariantCulture)).ComputeSignature();
         }
     }
 }

@@ -55,12 +55,10 @@ namespace BRADEBEX.Core.PaymentGateway
             TXN_STATUS_STR = response["TXN_STATUS"];
             TXN_STATUS = GetStatus(response["TXN_STATUS"]);
 
-            // Convert.ToDecimal uses the current culture, so the decimal separator depends on the
-            // device's locale.
             if (!string.IsNullOrEmpty(response["INSTALLMENT_MONTH_AMOUNT"]))
-                INSTALLMENT_MONTH_AMOUNT = Convert.ToDecimal(response["INSTALLMENT_MONTH_AMOUNT"]);
+                INSTALLMENT_MONTH_AMOUNT = Convert.ToDecimal(response["INSTALLMENT_MONTH_AMOUNT"], CultureInfo.InvariantCulture);
             if (!string.IsNullOrEmpty(response["REFUND_AMOUNT"]))
-                REFUND_AMOUNT = Convert.ToDecimal(response["REFUND_AMOUNT"]);
+                REFUND_AMOUNT = Convert.ToDecimal(response["REFUND_AMOUNT"], CultureInfo.InvariantCulture);
             // Every date uses the exact layout "dd-MM-yyyy HH:mm:ss"; a malformed value throws and
             // the remaining fields are left unset.
             if (!string.IsNullOrEmpty(response["REFUND_DATE"]))
@@ -91,12 +89,11 @@ namespace BRADEBEX.Core.PaymentGateway
             else
                 CUSTOMER_ID = "";
 
-            // TryParse overwrites this Unknown with the zero value on failure.
             FR_LEVEL = eFraudLevel.Unknown;
-            Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level);
-            FR_LEVEL = fr_level;
+            if (Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level))
+                FR_LEVEL = fr_level;
             if (!string.IsNullOrEmpty(response["FR_SCORE"]))
-                FR_SCORE = Convert.ToDouble(response["FR_SCORE"]);
+                FR_SCORE = Convert.ToDouble(response["FR_SCORE"], CultureInfo.InvariantCulture);
         }
 
         public void Set(string merchantAccountNo, string merchantTransactionPassword)
@@ -153,7 +150,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId);
         }
 
@@ -175,7 +172,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();

@@ -27,12 +27,8 @@ namespace BRADEBEX.Core.PaymentGateway
         public string TXN_SIGNATURE2;
         [JsonProperty("AUTH_ID")]
         public string AUTH_ID;
-        /// <summary>
-        /// Unlike the other dates this one is typed DateTime, so Json.NET must parse it itself and
-        /// a null or unparseable value fails deserialization.
-        /// </summary>
         [JsonProperty("TRAN_DATE")]
-        public DateTime TRAN_DATE;
+        public string TRAN_DATE;
         [JsonProperty("AUTH_DATE")]
         public string AUTH_DATE;
         [JsonProperty("CAPTURE_DATE")]

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BRADEBEX.Core.PaymentGateway
 {
     /// <summary>
@@ -39,7 +41,7 @@ namespace BRADEBEX.Core.PaymentGateway
         public static string ComputeSignature(string merchantTransactionPassword,string merchantAccountNo, 
                                               string merchantTransactionId,decimal amount)
         {
-            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00")).ComputeSignature();
+            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00", CultureInfo.InvariantCulture)).ComputeSignature();
         }
     }
 }

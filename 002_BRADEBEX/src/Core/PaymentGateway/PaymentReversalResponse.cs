@@ -64,13 +64,11 @@ namespace BRADEBEX.Core.PaymentGateway
             RESPONSE_CODE = response["RESPONSE_CODE"];
             RESPONSE_DESC = response["RESPONSE_DESC"];
             MERCHANT_TRANID = response["MERCHANT_TRANID"];
-            // On a failed TryParse, Unknown is replaced by the enum's zero value.
             FR_LEVEL = eFraudLevel.Unknown;
-            Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level);
-            FR_LEVEL = fr_level;
-            // The score is parsed with the current culture.
+            if (Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level))
+                FR_LEVEL = fr_level;
             if (!string.IsNullOrEmpty(response["FR_SCORE"]))
-                FR_SCORE = Convert.ToDouble(response["FR_SCORE"]);
+                FR_SCORE = Convert.ToDouble(response["FR_SCORE"], CultureInfo.InvariantCulture);
         }
 
         public void Set(string merchantAccountNo, string merchantTransactionPassword)
@@ -129,7 +127,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId);
         }
 
@@ -151,7 +149,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();

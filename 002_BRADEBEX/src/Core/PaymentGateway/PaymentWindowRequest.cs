@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace BRADEBEX.Core.PaymentGateway
 {
     /// <summary>
@@ -46,7 +48,7 @@ namespace BRADEBEX.Core.PaymentGateway
                                               string merchantTransactionId,
                                               decimal amount)
         {
-            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00"))
+            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00", CultureInfo.InvariantCulture))
                     .ComputeSignature();
         }
 
@@ -63,7 +65,7 @@ namespace BRADEBEX.Core.PaymentGateway
                                               string cardExpYY,
                                               string cardCVC)
         {
-            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00") + cardNo.MaskedCardPAN() + cardExpMM + cardExpYY + cardCVC.MaskedCardCVC()).ComputeSignature();
+            return (merchantTransactionPassword + merchantAccountNo + merchantTransactionId + amount.ToString("0.00", CultureInfo.InvariantCulture) + cardNo.MaskedCardPAN() + cardExpMM + cardExpYY + cardCVC.MaskedCardCVC()).ComputeSignature();
         }
     }
 }

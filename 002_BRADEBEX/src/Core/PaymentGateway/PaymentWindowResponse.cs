@@ -70,13 +70,11 @@ namespace BRADEBEX.Core.PaymentGateway
             RESPONSE_DESC = response["RESPONSE_DESC"];
             MERCHANT_TRANID = response["MERCHANT_TRANID"];
             CUSTOMER_ID = response["CUSTOMER_ID"];
-            // TryParse sets its out value to default on failure, so the Unknown assigned here is
-            // replaced by the enum's zero value when FR_LEVEL is absent or unreadable.
             FR_LEVEL = eFraudLevel.Unknown;
-            Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level);
-            FR_LEVEL = fr_level;
+            if (Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level))
+                FR_LEVEL = fr_level;
             if (!string.IsNullOrEmpty(response["FR_SCORE"]))
-                FR_SCORE = Convert.ToDouble(response["FR_SCORE"]);
+                FR_SCORE = Convert.ToDouble(response["FR_SCORE"], CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -131,7 +129,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId);
         }
 
@@ -160,7 +158,7 @@ namespace BRADEBEX.Core.PaymentGateway
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();

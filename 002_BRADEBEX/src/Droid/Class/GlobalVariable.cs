@@ -11,6 +11,7 @@ using BRADEBEX.Droid.Helpers;
 using BRADEBEX.Droid.Model;
 using BRADEBEX.Droid.Models;
 using System.IO;
+using System.Globalization;
 using static BRADEBEX.Droid.Model.eNum;
 using BRADEBEX.Droid.Model.Database;
 using BRADEBEX.Droid.Activities;
@@ -102,9 +103,9 @@ namespace BRADEBEX.Droid.Class
                 // Every named setting must be present and parseable: a missing name makes Find
                 // return null and throws, and a non-numeric value throws in Parse; settings
                 // assigned before the failing one stay written.
-                Settings.ProcessingFee = double.Parse(value.Find(x => x.SettingName == "ProcessingFee").SettingValue);
-                Settings.GSTRate = double.Parse(value.Find(x => x.SettingName == "GSTRate").SettingValue);
-                Settings.MobileTimeout = double.Parse(value.Find(x => x.SettingName == "MobileTimeout").SettingValue);
+                Settings.ProcessingFee = double.Parse(value.Find(x => x.SettingName == "ProcessingFee").SettingValue, CultureInfo.InvariantCulture);
+                Settings.GSTRate = double.Parse(value.Find(x => x.SettingName == "GSTRate").SettingValue, CultureInfo.InvariantCulture);
+                Settings.MobileTimeout = double.Parse(value.Find(x => x.SettingName == "MobileTimeout").SettingValue, CultureInfo.InvariantCulture);
                 Settings.BarcodeKey = value.Find(x => x.SettingName == "BarcodeKey").SettingValue;
                 Settings.DelayInDay = int.Parse(value.Find(x => x.SettingName == "MinBookingDayInAdvance").SettingValue);
                 
@@ -314,10 +315,8 @@ namespace BRADEBEX.Droid.Class
         {
             get
             {
-                // The upper bound of Next is exclusive, so indices 0 to 18 are returned and the
-                // twentieth name is never picked; a new Random per call can repeat values when
-                // called in quick succession.
-                return sampleNameList[new System.Random().Next(0, 19)];
+                // A new Random per call can repeat values when called in quick succession.
+                return sampleNameList[new System.Random().Next(0, sampleNameList.Count)];
             }
         }
 
@@ -332,9 +331,7 @@ namespace BRADEBEX.Droid.Class
         {
             get
             {
-                // Count - 1 as an exclusive bound means the last entry is never returned, and an
-                // empty list would make the bound negative and throw.
-                return sampleVecNoList[new System.Random().Next(0, (sampleVecNoList.Count - 1))];
+                return sampleVecNoList[new System.Random().Next(0, sampleVecNoList.Count)];
             }
         }
 
@@ -439,6 +436,7 @@ namespace BRADEBEX.Droid.Class
             var a = new StreamReader(asset.Open(Name));
             var b = a.BaseStream;
             byte[] buffer;
+            using (a)
             using (var c = asset.Open(Name))
             using (var ms = new MemoryStream())
             {

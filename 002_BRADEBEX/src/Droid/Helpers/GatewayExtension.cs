@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -32,7 +33,7 @@ namespace BRADEBEX.Droid.Helpers
             sbHtml.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />"
                 , HtmlAttribute(request.MERCHANT_TRANID));
             sbHtml.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />"
-                , request.AMOUNT.ToString("0.00"));
+                , request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             sbHtml.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />"
                 , (int)request.TRANSACTION_TYPE);
             sbHtml.AppendFormat("<input type='hidden' name='TXN_SIGNATURE' value='{0}' />"
@@ -67,7 +68,7 @@ namespace BRADEBEX.Droid.Helpers
             if (request.FR_SHIPPING_COST.HasValue)
                 sbHtml.AppendFormat(
                     "<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />",
-                    request.FR_SHIPPING_COST.Value.ToString("0.00"));
+                    request.FR_SHIPPING_COST.Value.ToString("0.00", CultureInfo.InvariantCulture));
             if (!string.IsNullOrEmpty(request.FR_PURCHASE_HOUR))
                 sbHtml.AppendFormat(
                     "<input type='hidden' name='FR_PURCHASE_HOUR' value='{0}' />",
@@ -130,7 +131,7 @@ namespace BRADEBEX.Droid.Helpers
             sbHtml.AppendFormat("<input type='hidden' name='MERCHANT_TRANID' value='{0}' />"
                 , HtmlAttribute(request.MERCHANT_TRANID));
             sbHtml.AppendFormat("<input type='hidden' name='AMOUNT' value='{0}' />"
-                , request.AMOUNT.ToString("0.00"));
+                , request.AMOUNT.ToString("0.00", CultureInfo.InvariantCulture));
             sbHtml.AppendFormat("<input type='hidden' name='TRANSACTION_TYPE' value='{0}' />"
                 , (int)request.TRANSACTION_TYPE);
 
@@ -181,7 +182,7 @@ namespace BRADEBEX.Droid.Helpers
             if (request.FR_SHIPPING_COST.HasValue)
                 sbHtml.AppendFormat(
                     "<input type='hidden' name='FR_SHIPPING_COST' value='{0}' />",
-                    request.FR_SHIPPING_COST.Value.ToString("0.00"));
+                    request.FR_SHIPPING_COST.Value.ToString("0.00", CultureInfo.InvariantCulture));
             if (!string.IsNullOrEmpty(request.FR_PURCHASE_HOUR))
                 sbHtml.AppendFormat(
                     "<input type='hidden' name='FR_PURCHASE_HOUR' value='{0}' />",

@@ -66,11 +66,10 @@ namespace BRADEBEX.Droid.Helpers
             MERCHANT_TRANID = response["MERCHANT_TRANID"];
             CUSTOMER_ID = response["CUSTOMER_ID"];
             FR_LEVEL = eFraudLevel.Unknown;
-            // TryParse overwrites FR_LEVEL even when it fails, leaving the enum's zero value, so
-            // the Unknown assignment above it does not survive a missing or unrecognised level.
-            Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out FR_LEVEL);
+            if (Enum.TryParse<eFraudLevel>(response["FR_LEVEL"], out eFraudLevel fr_level))
+                FR_LEVEL = fr_level;
             if (!string.IsNullOrEmpty(response["FR_SCORE"]))
-                FR_SCORE = Convert.ToDouble(response["FR_SCORE"]);
+                FR_SCORE = Convert.ToDouble(response["FR_SCORE"], CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -136,7 +135,7 @@ namespace BRADEBEX.Droid.Helpers
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
-                amount.ToString("0.00") +
+                amount.ToString("0.00", CultureInfo.InvariantCulture) +
                 transactionId)
                 .ComputeSignature();
         }
@@ -175,7 +174,7 @@ namespace BRADEBEX.Droid.Helpers
                     merchantTransactionPassword +
                     merchantAccountNo +
                     merchantTransactionId +
-                    amount.ToString("0.00") +
+                    amount.ToString("0.00", CultureInfo.InvariantCulture) +
                     transactionId +
                     transactionStatusUpperCase +
                     responseCode
