@@ -182,9 +182,9 @@ namespace BRADEBEX.Droid
 				{
 					if (task.Result == null)
 						RunOnUiThread(() => Toast.MakeText(this, Resource.String.ws_error, ToastLength.Long).Show());
-					// A null result shows the error toast but still falls through, so the GroupBy
-					// below then throws and lands in the catch, skipping FetchList.
-					Uncomming = task.Result;
+					// A null result shows the error toast and then counts as an empty list, so
+					// FetchList still runs.
+					Uncomming = task.Result ?? new List<cTxReservationList>();
 
 					//=========================================== Prepare Data For Reservation Alarm ============================================
 					var list = Uncomming.GroupBy(u => u.ReservationSlot.Date)
