@@ -495,7 +495,7 @@ namespace BRADEBEX.Droid
 				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
 				Task<cUserinfoRespond> task = db.FetchUserInfo(GlobalVariable.Email);
 				RunOnUiThread(() => _progressDialog.Hide());
-				if (task.Exception == null)
+				if (task.Exception == null && task.Result != null)
 				{
 					// The cached user info is replaced only when the server marks it as modified,
 					// and the current session id is carried over.
