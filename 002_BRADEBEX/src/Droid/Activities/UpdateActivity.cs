@@ -25,10 +25,17 @@ namespace BRADEBEX.Droid.Activities
         void Btn_Click(object sender, EventArgs e)
         {
             // The market: scheme needs a store app to handle it. Without one, StartActivity throws
-            // ActivityNotFoundException.
+            // ActivityNotFoundException and the store's web page opens instead.
             Android.Net.Uri uri = Android.Net.Uri.Parse("market://details?id=com.RALLEVIA.myDorlavo");
             Intent intent = new Intent(Intent.ActionView,uri);
-            StartActivity(intent);
+            try
+            {
+                StartActivity(intent);
+            }
+            catch (Exception)
+            {
+                StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://play.google.com/store/apps/details?id=com.RALLEVIA.myDorlavo")));
+            }
 
         }
 
