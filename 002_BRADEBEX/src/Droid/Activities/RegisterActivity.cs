@@ -135,7 +135,7 @@ namespace BRADEBEX.Droid.Activities
 
                 LocalWeb wb = new LocalWeb();
                 Task<cRegisterUserRespond> respond = wb.RegisterUser(newUser);
-                RunOnUiThread(() => _progressDialog.Hide());
+                RunOnUiThread(() => _progressDialog.Dismiss());
 
                 if (respond.Result.IsSuccess)
                 {
