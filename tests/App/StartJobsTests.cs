@@ -118,6 +118,14 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
+        public void ANullUpcomingAnswerStillReachesTheMaintenanceCheck()
+        {
+            Server.Host.Map("api/RALLEVIA/GetUpcomingReservationSummary", r => Stubs.Server.HttpReply.Json(null));
+            Server.MaintenanceMode = true;
+            Assert.Contains("== MaintenanceActivity", LogIn());
+        }
+
+        [Fact]
         public void ProfileListsTheUsersDetails()
         {
             LogIn();
