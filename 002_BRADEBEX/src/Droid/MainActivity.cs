@@ -182,9 +182,9 @@ namespace BRADEBEX.Droid
 				{
 					if (task.Result == null)
 						RunOnUiThread(() => Toast.MakeText(this, Resource.String.ws_error, ToastLength.Long).Show());
-					// A null result shows the error toast but still falls through, so the GroupBy
-					// below then throws and lands in the catch, skipping FetchList.
-					Uncomming = task.Result;
+					// A null result shows the error toast and then counts as an empty list, so
+					// FetchList still runs.
+					Uncomming = task.Result ?? new List<cTxReservationList>();
 
 					//=========================================== Prepare Data For Reservation Alarm ============================================
 					var list = Uncomming.GroupBy(u => u.ReservationSlot.Date)
@@ -495,7 +495,7 @@ namespace BRADEBEX.Droid
 				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
 				Task<cUserinfoRespond> task = db.FetchUserInfo(GlobalVariable.Email);
 				RunOnUiThread(() => _progressDialog.Hide());
-				if (task.Exception == null)
+				if (task.Exception == null && task.Result != null)
 				{
 					// The cached user info is replaced only when the server marks it as modified,
 					// and the current session id is carried over.
