@@ -1,4 +1,7 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using BRADEBEX.Droid;
 using BRADEBEX.Droid.Class;
 using BRADEBEX.Droid.Helpers;
 using BRADEBEX.Droid.Model;
@@ -174,6 +177,23 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("== MainActivity", Do("dialog Cancel"));
             Do("back");
             Assert.Contains("the app is closed", Do("dialog Yes"));
+        }
+
+        [Fact]
+        public void UnderACommaDecimalLocaleTheServersFeeAndRatesKeepTheirValue()
+        {
+            LogIn();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                GlobalVariable.SystemValue = new LocalWeb(GlobalVariable.Token.AccessToken).FetchSystemValue().Result;
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(3.5, Settings.ProcessingFee);
         }
     }
 }
