@@ -205,6 +205,8 @@ namespace BRADEBEX.Tests.App
             Do("dialog Close");
             Assert.Contains("tvCountDown TextView \"14:", WaitFor("tvCountDown TextView \"14:"));
 
+            Assert.Contains("Terms and Conditions", Do("click fabPayment"));
+            Do("dialog Disagree");
             GlobalVariable.TimeToEnd = DateTime.Now;
             Assert.Contains("== MainActivity", WaitFor("== MainActivity"));
         }

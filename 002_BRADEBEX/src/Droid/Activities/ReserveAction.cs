@@ -150,7 +150,8 @@ namespace BRADEBEX.Droid.Activities
             // While the first-run guide is on screen, taps on the buttons are ignored.
             if (this.IsShowcaseShow)
                 return;
-            // The countdown is paused while the terms are read and during payment.
+            // The countdown is paused while the terms are read and during payment; declining the
+            // terms starts it again.
             timer.Stop();
 
             TextView textView = new TextView(this);
@@ -204,6 +205,7 @@ namespace BRADEBEX.Droid.Activities
                 })
                 .SetNegativeButton(Resource.String.General_Button_Disagree, (a, b) =>
                 {
+                    timer.Start();
                 });
             builder.Show();
         }
@@ -310,8 +312,8 @@ namespace BRADEBEX.Droid.Activities
                     RegistrationNo = string.IsNullOrEmpty(itemToBeDelete.basicdata.TxReservationDetail.RegistrationNo) ? null : itemToBeDelete.basicdata.TxReservationDetail.RegistrationNo,
                     ChassisNo = string.IsNullOrEmpty(itemToBeDelete.basicdata.TxReservationDetail.ChassisNo) ? null : itemToBeDelete.basicdata.TxReservationDetail.ChassisNo,
                     PremierAmount = txInformation.PremierAmount - itemToBeDelete.basicdata.PremierAmount,
-                    PremierRate = txInformation.PremierAmount - itemToBeDelete.basicdata.PremierRate,
-                    PremierQty = (short)(itemToBeDelete.basicdata.PremierQty -= 1),
+                    PremierRate = txInformation.PremierRate - itemToBeDelete.basicdata.PremierRate,
+                    PremierQty = (short)(itemToBeDelete.basicdata.PremierQty - 1),
                     InspectionAmount = InspectionAmount,
                     ProcessingFee = ProcessingFee,
                     GSTAmount = GSTAmount,
@@ -331,9 +333,9 @@ namespace BRADEBEX.Droid.Activities
                 {
                     RunOnUiThread(() =>
                     {
-                        // The row is removed by its index at the time the delete was confirmed.
-                        // This assumes no other add or remove changed positions in between.
-                        mReservations.Remove(position);
+                        // The row is looked up again, since another add or remove may have moved it
+                        // since the delete was confirmed.
+                        mReservations.Remove(mReservations.toList().IndexOf(itemToBeDelete));
 
                         txInformation.InspectionAmount = InspectionAmount;
                         txInformation.ProcessingFee = ProcessingFee;
@@ -360,6 +362,7 @@ namespace BRADEBEX.Droid.Activities
             catch (Exception e)
             {
                 Log.Error(nameof(ReserveAction), e.Message);
+                RunOnUiThread(() => Toast.MakeText(this, Resource.String.Err_ServerConnection, ToastLength.Long).Show());
             }
 
         }
