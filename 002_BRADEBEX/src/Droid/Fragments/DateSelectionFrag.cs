@@ -124,6 +124,8 @@ namespace BRADEBEX.Droid.Fragments
             try
             {
                 Activity.RunOnUiThread(() => { progressDialog.Show(); });
+                // A reply for a month the user has already left is not drawn over the newer one.
+                var dateFrom = inspectionDetail.DateFrom;
                 LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
                 // The task is read without awaiting. Reading Result blocks the calling thread
                 // until the fetch ends, so this is run off the UI thread when the month changes.
@@ -148,7 +150,7 @@ namespace BRADEBEX.Droid.Fragments
                 // Each call is queued separately, so the selection is reset before the decorators
                 // are replaced and the spinner hidden.
                 Activity.RunOnUiThread(() => setSelectedDay());
-                Activity.RunOnUiThread(() => SetCelanderDate(Busy, Full, NotAvalable));
+                Activity.RunOnUiThread(() => { if (dateFrom == inspectionDetail.DateFrom) SetCelanderDate(Busy, Full, NotAvalable); });
                 Activity.RunOnUiThread(() => progressDialog.Hide());
 
                 return true;
@@ -194,6 +196,7 @@ namespace BRADEBEX.Droid.Fragments
         {
             // All earlier decorators are cleared, so only the current month's result is drawn.
             cvDate.RemoveDecorators();
+            full = Full;
             // The variable names are crossed: b holds bgFull and f holds bgbusy. Each drawable is
             // still passed to the decorator it matches.
             var b = Resources.GetDrawable(Resource.Drawable.bgFull);
@@ -225,12 +228,12 @@ namespace BRADEBEX.Droid.Fragments
         {
             if (inspectionDetail != null)
             {
-                var day = p1.Date.ToLocaleString();
+                var day = p1.Date.ToGMTString();
 
                 // Other months are queried from their first day. The current month is queried from
                 // today, so past days are not asked for.
-                if (DateTime.Parse(day).Month != DateTime.Now.Month)
-                    inspectionDetail.DateFrom = DateTime.Parse(day).ToString("yyyy-MM-01");
+                if (DateTime.Parse(day, provider).ToString("yyyy-MM") != DateTime.Now.ToString("yyyy-MM"))
+                    inspectionDetail.DateFrom = DateTime.Parse(day, provider).ToString("yyyy-MM-01");
                 else inspectionDetail.DateFrom = DateTime.Now.ToString("yyyy-MM-dd");
 
                 // The fetch blocks, so it runs on a pool thread, and its UI updates are marshalled
@@ -246,7 +249,7 @@ namespace BRADEBEX.Droid.Fragments
             var sDate = p1.Date.ToGMTString();
             var aDate = DateTime.Parse(sDate);
 
-            // This is checked against the full field, and only initialize assigns that list.
+            // This is checked against the full field, which holds the full days last drawn.
             if (full.Any(x => x.Date == aDate.Date))
             {
                 tvbusy.Visibility = ViewStates.Visible;
