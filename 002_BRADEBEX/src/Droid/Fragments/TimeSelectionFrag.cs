@@ -143,8 +143,9 @@ namespace BRADEBEX.Droid.Fragments
 
         private void initialize()
         {
-            // Set before btnPrevDay is looked up, so the null checks in the setter skip the button
-            // state here.
+            btnNextDay = view.FindViewById<CircleButton>(Resource.Id.btnNextDay);
+            btnPrevDay = view.FindViewById<CircleButton>(Resource.Id.btnPrevDay);
+            // Set after btnPrevDay is looked up, so the setter turns the button off on today.
             SelectedDate = DateTime.Now;
 
             lvTimeSlot = view.FindViewById<ListView>(Resource.Id.lvTimeSlot);
@@ -153,8 +154,6 @@ namespace BRADEBEX.Droid.Fragments
             tvDate.Text = SelectedDateToString;
             lvTimeSlot.ItemClick += OnListItemClick;
 
-            btnNextDay = view.FindViewById<CircleButton>(Resource.Id.btnNextDay);
-            btnPrevDay = view.FindViewById<CircleButton>(Resource.Id.btnPrevDay);
             btnNextDay.Click += BtnNextDay_Click;
             btnPrevDay.Click += BtnPrevDay_Click;
 
