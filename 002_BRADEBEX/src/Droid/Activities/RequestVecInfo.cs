@@ -896,7 +896,7 @@ namespace BRADEBEX.Droid.Activities
             {
                 // An abort raised by OnCancel lands here. The error toast is skipped because the
                 // user cancelled on purpose.
-                if (SubmitVechileThreat.ThreadState == System.Threading.ThreadState.Aborted)
+                if ((SubmitVechileThreat.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
                     return;
 
                 RunOnUiThread(() => Toast.MakeText(this, Resource.String.Error_Insertion, ToastLength.Long).Show());
