@@ -103,7 +103,7 @@ namespace BRADEBEX.Droid.Activities
                 var hasAuthID = !string.IsNullOrEmpty(PWR.AUTH_ID);
 
                 var ReferenceName = string.Format("CardNo={0}|ExpiryDate={1}|CardHolderName={2}|RespCode={3}|AuthID={4}|AuthDate={5}|MerchantTranID={6}|TranID={7}|TranDate={8}|Status={9}",
-                    request.CARD_NO,
+                    Helpers.GatewayExtension.MaskedCardPAN(request.CARD_NO),
                     request.CARD_EXP_MM + "/" + request.CARD_EXP_YY,
                     request.CARD_HOLDER_NAME,
                     PWR.RESPONSE_CODE,

@@ -86,7 +86,7 @@ namespace BRADEBEX.Droid.Activities
                 var respCodeChecked = PWR.RESPONSE_CODE == "0";
                 var txnStatus = PWR.TXN_STATUS == eStatus.Captured || PWR.TXN_STATUS == eStatus.Authorized;
                 var txnAuthCode = !string.IsNullOrEmpty(PWR.AUTH_ID);
-                string detail = "CardNo=" + request.CARD_NO +
+                string detail = "CardNo=" + GatewayExtension.MaskedCardPAN(request.CARD_NO) +
                                                       "|ExpiryDate=" + request.CARD_EXP_MM  + "/" + request.CARD_EXP_YY +
                                                       "|CardHolderName=" + request.CARD_HOLDER_NAME +
                                                       "|RespCode=" + PWR.RESPONSE_CODE +
@@ -171,7 +171,7 @@ namespace BRADEBEX.Droid.Activities
                 LocalWeb web = new BRADEBEX.Droid.LocalWeb(GlobalVariable.Token.AccessToken);
                 Task<cTxRespond> reponse = web.MakePayment(param);
 
-                if (reponse.Exception != null)
+                if (reponse.Exception != null || !reponse.Result.IsSuccess)
                     throw new Exception("No Complete");
 
                 if (param.IsApproved)
@@ -195,7 +195,7 @@ namespace BRADEBEX.Droid.Activities
             catch (Exception err)
             {
                 Log.Error("Procress Payment", err.Message);
-                AskRetry();
+                RunOnUiThread(() => AskRetry());
             }
         }
 
@@ -486,7 +486,7 @@ namespace BRADEBEX.Droid.Activities
         }
         public override void OnProgressChanged(WebView view, int newProgress)
         {
-            activity.SetProgress(newProgress * 1000);
+            activity.SetProgress(newProgress * 100);
         }
     }
 }
