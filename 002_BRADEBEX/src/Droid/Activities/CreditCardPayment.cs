@@ -180,6 +180,7 @@ Label = "@string/Activity_CreditCardPayment")]
                 Intent iResult = new Intent(this, typeof(MainActivity));
                 this.SetResult(Result.Canceled, iResult);
                 Finish();
+                return;
             }
 
             // Under a minute left, the warning is shown once; showAsking stops it from reopening
@@ -430,6 +431,12 @@ Label = "@string/Activity_CreditCardPayment")]
             base.OnResume();
         }
 
+        protected override void OnPause()
+        {
+            timer.Stop();
+            base.OnPause();
+        }
+
         /// <summary>
         /// Maps a brand to the ListId of its entry in GlobalVariable.lPaymentType; other brands
         /// give 0.
@@ -576,21 +583,21 @@ Label = "@string/Activity_CreditCardPayment")]
                 }
 
 
-                // A CVV that is empty or of 3 or 4 characters must parse as a whole number.
-                if (etCVV.Text.Length == 0 || etCVV.Text.Length == 3 || etCVV.Text.Length == 4) {
-                    try
-                    {
-                        int x = int.Parse(etCVV.Text);
-                    }
-                    catch(Exception)
-                    {
-                        etCVV.RequestFocus();
-                        etCVV.RequestFocusFromTouch();
-                        etCVV.Error = GetString(Resource.String.dateExpirationIsNotValid);
-                        return false;
-                    }
+                // A CVV must be of 3 or 4 characters and parse as a whole number.
+                try
+                {
+                    if (etCVV.Text.Length != 3 && etCVV.Text.Length != 4)
+                        throw new Exception();
 
-                  }
+                    int x = int.Parse(etCVV.Text);
+                }
+                catch(Exception)
+                {
+                    etCVV.RequestFocus();
+                    etCVV.RequestFocusFromTouch();
+                    etCVV.Error = GetString(Resource.String.dateExpirationIsNotValid);
+                    return false;
+                }
 
 
                 return true;
@@ -614,6 +621,9 @@ Label = "@string/Activity_CreditCardPayment")]
                 // Years are two digits, so the current year is reduced the same way, for example
                 // 2025 becomes 25.
                 if (int.Parse(Year) < DateTime.Now.Year - 2000)
+                    throw new Exception();
+
+                if (int.Parse(Year) == DateTime.Now.Year - 2000 && int.Parse(Month) < DateTime.Now.Month)
                     throw new Exception();
 
 

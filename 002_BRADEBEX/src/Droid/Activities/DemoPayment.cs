@@ -306,19 +306,21 @@ namespace BRADEBEX.Droid.Activities
                     return false;
                 }
 
-                if (etCVV.Text.Length == 3 || etCVV.Text.Length == 4)
+                try
                 {
-                    try
+                    if (etCVV.Text.Length != 3 && etCVV.Text.Length != 4)
                     {
-                        int validate = int.Parse(etCVV.Text);
+                        throw new Exception();
                     }
-                    catch (Exception)
-                    {
-                        etCVV.RequestFocus();
-                        etCVV.RequestFocusFromTouch();
-                        etCVV.Error = GetString(Resource.String.ErorrCreditcardNumberle744);
-                        return false;
-                    }
+
+                    int validate = int.Parse(etCVV.Text);
+                }
+                catch (Exception)
+                {
+                    etCVV.RequestFocus();
+                    etCVV.RequestFocusFromTouch();
+                    etCVV.Error = GetString(Resource.String.ErorrCreditcardNumberle744);
+                    return false;
                 }
 
                 return true;
@@ -338,6 +340,11 @@ namespace BRADEBEX.Droid.Activities
                 }
 
                 if (int.Parse(expirYY) < DateTime.Now.Year - 2000)
+                {
+                    throw new Exception();
+                }
+
+                if (int.Parse(expirYY) == DateTime.Now.Year - 2000 && int.Parse(expirYM) < DateTime.Now.Month)
                 {
                     throw new Exception();
                 }
