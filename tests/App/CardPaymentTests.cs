@@ -60,6 +60,20 @@ namespace BRADEBEX.Tests.App
             Assert.True(CardGateway.ApproveNext);
         }
 
+        /// <summary>The server refuses to record an approved card payment; what it was sent holds the card number masked.</summary>
+        [Fact]
+        public void APaymentTheServerRefusesToRecordIsNotShownAsPaid()
+        {
+            string sent = null;
+            Server.Host.Map("api/RALLEVIA/SubmitPayment", r => { sent = r.Body; return HttpReply.Json(new { IsSuccess = false, ErrMessage = "Refused" }); });
+            BookToCardScreen();
+            CardGateway.ApproveNext = true;
+            var screen = Pay();
+            Assert.Contains("== ProcessPayment", screen);
+            Assert.Contains("\"Could not update the payment status. Retry?\"", screen);
+            Assert.Contains("CardNo=411111xxxxxx1111|ExpiryDate=12/", sent);
+        }
+
         [Fact]
         public void TheCardScreenStopsAWrongCardBeforeAnyPayment()
         {
@@ -82,6 +96,8 @@ namespace BRADEBEX.Tests.App
             Stopped("etCVV MaterialEditText \"\" error \"Expiry date is not valid\"");
             Do("type etCVV 12a");
             Stopped("etCVV MaterialEditText \"12a\" error \"Expiry date is not valid\"");
+            Do("type etCVV 12");
+            Stopped("etCVV MaterialEditText \"12\" error \"Expiry date is not valid\"");
         }
 
         /// <summary>The gateway's approved answer reaches the return page through a relay that alters its TXN_SIGNATURE2.</summary>
