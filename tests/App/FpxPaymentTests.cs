@@ -75,5 +75,16 @@ namespace BRADEBEX.Tests.App
             Assert.DoesNotContain("Payment successful", Device.Toasts);
             Assert.Empty(Device.Crashes);
         }
+
+        [Fact]
+        public void PaymentTheServerDoesNotRegisterShowsItsReason()
+        {
+            BookAndOpenFpx();
+            Server.SetSystemValue("MobileTimeout", "0");
+            Do("item lvFpxBank 3");
+            var screen = Do("dialog Pay");
+            Assert.Contains("== CreditCardPayment", screen);
+            Assert.Contains("The reservation has expired. Please book again.", screen);
+        }
     }
 }

@@ -85,7 +85,19 @@ namespace BRADEBEX.Droid.Activities
             String mimeType = "text/html";
             String encoding = "UTF-8";
 
-            String post = FPXPaymentFrom();
+            String post;
+            try
+            {
+                post = FPXPaymentFrom();
+            }
+            catch (Exception ex)
+            {
+                var myIntent = new Intent(this, typeof(CreditCardPayment));
+                myIntent.PutExtra("ErrDes", ex.Message);
+                SetResult(Result.Ok, myIntent);
+                Finish();
+                return;
+            }
 
             RunOnUiThread(() => wvWebPage.LoadData(post, mimeType, encoding));
         }
