@@ -86,5 +86,17 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("== CreditCardPayment", screen);
             Assert.Contains("The reservation has expired. Please book again.", screen);
         }
+
+        [Fact]
+        public void ApprovedPaymentTheServerFailsToRecordIsNotShownAsPaid()
+        {
+            BookAndOpenFpx();
+            FpxGateway.ApproveNext = true;
+            Server.Host.Map("api/RALLEVIA/SubmitPayment", r => HttpReply.Text(503, "The service is unavailable."));
+            Do("item lvFpxBank 3");
+            Assert.Contains("Could not update the payment status. Retry?", Do("dialog Pay"));
+            Assert.DoesNotContain("Payment successful", Device.Toasts);
+            Assert.Contains("== CreditCardPayment", Do("dialog Cancel"));
+        }
     }
 }

@@ -236,7 +236,7 @@ namespace BRADEBEX.Droid.Activities
                 LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
                 var task1 = wb.MakePayment(param);
                 
-                if (task1.Exception != null)
+                if (task1.Exception != null || !task1.Result.IsSuccess)
                 {
                     throw new Exception("No Complete");
                 }
@@ -266,6 +266,13 @@ namespace BRADEBEX.Droid.Activities
             catch (Exception ex)
             {
                 Log.Error("Procress Payment", ex.Message);
+                RunOnUiThread(() =>
+                {
+                    ProgressDialogG.Hide();
+                    new Android.Support.V7.App.AlertDialog.Builder(this).SetTitle(Resource.String.Msg_Cancel_Payment).SetMessage(Resource.String.Msg_Online)
+                        .SetPositiveButton(Resource.String.Msg_Retry, (s, o) => ThreadPool.QueueUserWorkItem(x => PaymentInformationUpdate()))
+                        .SetNegativeButton(Resource.String.Word_Cancel, (s, o) => Finish()).Show();
+                });
             }
         }
 
