@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Android.Host;
 using BRADEBEX.Stubs.Server;
 using Xunit;
 
@@ -97,6 +98,18 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("Could not update the payment status. Retry?", Do("dialog Pay"));
             Assert.DoesNotContain("Payment successful", Device.Toasts);
             Assert.Contains("== CreditCardPayment", Do("dialog Cancel"));
+        }
+
+        [Fact]
+        public void BackFromTheBankPageWhileTheGatewayIsUnreachableReturnsToThePayment()
+        {
+            BookAndOpenFpx();
+            Server.Host.Map("bind/paymentresponse", r => HttpReply.Html("<p>Waiting for the bank.</p>"));
+            Do("item lvFpxBank 3");
+            Assert.Contains("== FPXPaymentActivity", Do("dialog Pay"));
+            Network.Clear();
+            Assert.Contains("== CreditCardPayment", Do("back"));
+            Assert.Empty(Device.Crashes);
         }
     }
 }

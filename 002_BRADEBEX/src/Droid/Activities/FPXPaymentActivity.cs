@@ -55,7 +55,8 @@ namespace BRADEBEX.Droid.Activities
 
         void navigationClick(object sender, NavigationClickEventArgs e)
         {
-            GetStatus();
+            if (AR_Request != null)
+                ThreadPool.QueueUserWorkItem(o => { try { GetStatus(); } catch (Exception ex) { Log.Error("FPX Payment", ex.Message); } });
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -75,7 +76,8 @@ namespace BRADEBEX.Droid.Activities
 
         public override void OnBackPressed()
         {
-            GetStatus();
+            if (AR_Request != null)
+                ThreadPool.QueueUserWorkItem(o => { try { GetStatus(); } catch (Exception ex) { Log.Error("FPX Payment", ex.Message); } });
             base.OnBackPressed();
         }
 
