@@ -309,7 +309,7 @@ namespace BRADEBEX.Droid.Activities
             //Save FPX Payment Information
             LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
             API_PerformFPXPayment_Request d = new API_PerformFPXPayment_Request();
-            d.BuyerBankId = GlobalVariable.lPaymentType.Where(x => x.ListValue == "FPX").FirstOrDefault().ListId.ToString() ?? "";
+            d.BuyerBankId = AR_Request.fpx_buyerBankId;
             d.PaymentAmount = (decimal)info.Total;
             d.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
             d.SellerBankCode = GlobalVariable.FPX_SellerBankCode;
