@@ -641,7 +641,7 @@ namespace BRADEBEX.Droid
 
         public async Task<String> Download()
         {
-            string url = "http://rallevia-cloud.example/api/rallevia/print/downloadtaxinvoice/20005/0/SH1E3A04/32470";
+            string url = ip + "print/downloadtaxinvoice/20005/0/SH1E3A04/32470";
             // Stays empty when the request fails. The reply is returned as text, not parsed.
             String result = "";
             HttpResponseMessage wcfResponse = client.GetAsync(url).Result;
