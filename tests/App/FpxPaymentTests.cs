@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Android.Host;
 using BRADEBEX.Stubs.Server;
 using Xunit;
 
@@ -73,6 +74,41 @@ namespace BRADEBEX.Tests.App
             Assert.Contains("== FPXPaymentActivity", Do("dialog Pay"));
             Assert.Contains("== CreditCardPayment", Do("back"));
             Assert.DoesNotContain("Payment successful", Device.Toasts);
+            Assert.Empty(Device.Crashes);
+        }
+
+        [Fact]
+        public void PaymentTheServerDoesNotRegisterShowsItsReason()
+        {
+            BookAndOpenFpx();
+            Server.SetSystemValue("MobileTimeout", "0");
+            Do("item lvFpxBank 3");
+            var screen = Do("dialog Pay");
+            Assert.Contains("== CreditCardPayment", screen);
+            Assert.Contains("The reservation has expired. Please book again.", screen);
+        }
+
+        [Fact]
+        public void ApprovedPaymentTheServerFailsToRecordIsNotShownAsPaid()
+        {
+            BookAndOpenFpx();
+            FpxGateway.ApproveNext = true;
+            Server.Host.Map("api/RALLEVIA/SubmitPayment", r => HttpReply.Text(503, "The service is unavailable."));
+            Do("item lvFpxBank 3");
+            Assert.Contains("Could not update the payment status. Retry?", Do("dialog Pay"));
+            Assert.DoesNotContain("Payment successful", Device.Toasts);
+            Assert.Contains("== CreditCardPayment", Do("dialog Cancel"));
+        }
+
+        [Fact]
+        public void BackFromTheBankPageWhileTheGatewayIsUnreachableReturnsToThePayment()
+        {
+            BookAndOpenFpx();
+            Server.Host.Map("bind/paymentresponse", r => HttpReply.Html("<p>Waiting for the bank.</p>"));
+            Do("item lvFpxBank 3");
+            Assert.Contains("== FPXPaymentActivity", Do("dialog Pay"));
+            Network.Clear();
+            Assert.Contains("== CreditCardPayment", Do("back"));
             Assert.Empty(Device.Crashes);
         }
     }

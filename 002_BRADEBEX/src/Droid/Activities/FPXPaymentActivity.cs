@@ -55,7 +55,8 @@ namespace BRADEBEX.Droid.Activities
 
         void navigationClick(object sender, NavigationClickEventArgs e)
         {
-            GetStatus();
+            if (AR_Request != null)
+                ThreadPool.QueueUserWorkItem(o => { try { GetStatus(); } catch (Exception ex) { Log.Error("FPX Payment", ex.Message); } });
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -75,7 +76,8 @@ namespace BRADEBEX.Droid.Activities
 
         public override void OnBackPressed()
         {
-            GetStatus();
+            if (AR_Request != null)
+                ThreadPool.QueueUserWorkItem(o => { try { GetStatus(); } catch (Exception ex) { Log.Error("FPX Payment", ex.Message); } });
             base.OnBackPressed();
         }
 
@@ -85,7 +87,19 @@ namespace BRADEBEX.Droid.Activities
             String mimeType = "text/html";
             String encoding = "UTF-8";
 
-            String post = FPXPaymentFrom();
+            String post;
+            try
+            {
+                post = FPXPaymentFrom();
+            }
+            catch (Exception ex)
+            {
+                var myIntent = new Intent(this, typeof(CreditCardPayment));
+                myIntent.PutExtra("ErrDes", ex.Message);
+                SetResult(Result.Ok, myIntent);
+                Finish();
+                return;
+            }
 
             RunOnUiThread(() => wvWebPage.LoadData(post, mimeType, encoding));
         }
@@ -224,7 +238,7 @@ namespace BRADEBEX.Droid.Activities
                 LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
                 var task1 = wb.MakePayment(param);
                 
-                if (task1.Exception != null)
+                if (task1.Exception != null || !task1.Result.IsSuccess)
                 {
                     throw new Exception("No Complete");
                 }
@@ -254,6 +268,13 @@ namespace BRADEBEX.Droid.Activities
             catch (Exception ex)
             {
                 Log.Error("Procress Payment", ex.Message);
+                RunOnUiThread(() =>
+                {
+                    ProgressDialogG.Hide();
+                    new Android.Support.V7.App.AlertDialog.Builder(this).SetTitle(Resource.String.Msg_Cancel_Payment).SetMessage(Resource.String.Msg_Online)
+                        .SetPositiveButton(Resource.String.Msg_Retry, (s, o) => ThreadPool.QueueUserWorkItem(x => PaymentInformationUpdate()))
+                        .SetNegativeButton(Resource.String.Word_Cancel, (s, o) => Finish()).Show();
+                });
             }
         }
 
@@ -288,7 +309,7 @@ namespace BRADEBEX.Droid.Activities
             //Save FPX Payment Information
             LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
             API_PerformFPXPayment_Request d = new API_PerformFPXPayment_Request();
-            d.BuyerBankId = GlobalVariable.lPaymentType.Where(x => x.ListValue == "FPX").FirstOrDefault().ListId.ToString() ?? "";
+            d.BuyerBankId = AR_Request.fpx_buyerBankId;
             d.PaymentAmount = (decimal)info.Total;
             d.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
             d.SellerBankCode = GlobalVariable.FPX_SellerBankCode;
