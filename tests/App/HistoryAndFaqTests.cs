@@ -51,6 +51,25 @@ namespace BRADEBEX.Tests.App
         }
 
         [Fact]
+        public void HistoryOutlivesANetworkDropWhileLoadingMoreOrCounting()
+        {
+            for (int n = 1; n <= 11; n++) PaidReservation(n * 3);
+            LogIn();
+            Do("nav nav_main_history");
+            string ip = LocalWeb.ip;
+            LocalWeb.ip = "http://127.0.0.1:9/";
+            Assert.Contains("rvTransactionHistory RecyclerView 10 items", Do("scroll rvTransactionHistory"));
+            LocalWeb.ip = ip;
+            Assert.Contains("rvTransactionHistory RecyclerView 11 items", Do("scroll rvTransactionHistory"));
+
+            Do("back");
+            Server.Host.Map("api/RALLEVIA/GetReservationHistorySummary", r => { LocalWeb.ip = "http://127.0.0.1:9/"; return HttpReply.Json(new object[0]); });
+            var screen = Do("nav nav_main_history");
+            Assert.Contains("== MainActivity", screen);
+            Assert.Contains("-- toast \"Cannot reach the server\"", screen);
+        }
+
+        [Fact]
         public void TransactionDetailShowsTotalsAndDownloadsTheTaxInvoiceByItsChecksumLink()
         {
             int txId = PaidReservation(2);

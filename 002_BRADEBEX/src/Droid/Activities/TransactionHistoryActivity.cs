@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Runtime.CompilerServices;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -76,14 +77,15 @@ namespace BRADEBEX.Droid.Activities
             TransactionCountInput input2     = new TransactionCountInput { UserId = GlobalVariable.UserID };
 
             var t2 = wb.FetchTransactionHistory(input1);
-            if (t2.Exception != null)
+            var t1 = wb.FetchTransactionCount(input2);
+            if (t2.Exception != null || t1.Exception != null)
             {
                 RunOnUiThread(() => Toast.MakeText(this, Resource.String.URLNOACCESS, ToastLength.Long).Show());
                 Finish();
             }
             else
             {
-                TotalRow     = wb.FetchTransactionCount(input2).Result;
+                TotalRow     = t1.Result;
                 if (t2.IsCompleted)
                 {
                     mhistory     = new List<TransactionHistoryResult>(t2.Result);
@@ -99,6 +101,7 @@ namespace BRADEBEX.Droid.Activities
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void AddList()
         {
             if (TotalRow > mhistory.Count)
@@ -111,23 +114,26 @@ namespace BRADEBEX.Droid.Activities
 
                     TransactionHistoryInput input1   = new TransactionHistoryInput { UserId = GlobalVariable.UserID, StartIndex = mhistory.Count + 1, EndIndex = mhistory.Count + 10 };
                     var t2  = wb.FetchTransactionHistory(input1);
-                    if (t2.IsCompleted)
+                    if (t2.IsCompleted && t2.Exception == null)
                     {
                         if (t2 != null)
                         {
-                            foreach (TransactionHistoryResult item in t2.Result)
+                            RunOnUiThread(() =>
                             {
-                                mhistory.Add(item);
-                            }
+                                foreach (TransactionHistoryResult item in t2.Result)
+                                {
+                                    mhistory.Add(item);
+                                }
 
-                            mhistory.Sort((x, y) => x.TxDate.CompareTo(y.TxDate));
+                                mhistory.Sort((x, y) => x.TxDate.CompareTo(y.TxDate));
+                            });
                         }
                     }
 
                     RunOnUiThread(() => HistoryAdapter.NotifyDataSetChanged());
                     RunOnUiThread(() => FindViewById<RelativeLayout>(Resource.Id.rlProgress).Visibility = ViewStates.Gone);
 
-                    isGettingData = false;
+                    RunOnUiThread(() => isGettingData = false);
                 }
             }
             else
