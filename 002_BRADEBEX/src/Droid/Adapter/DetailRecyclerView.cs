@@ -83,9 +83,15 @@ namespace BRADEBEX.Droid.Adapter
                         vh.MainView.FindViewById<TextView>(Resource.Id.tvDetail).SetCompoundDrawablesWithIntrinsicBounds(0, 0, Resource.Drawable.ic_open_new_tab, 0);
                         vh.MainView.FindViewById<TextView>(Resource.Id.tvDetail).SetTextColor(Color.Blue);
                         vh.MainView.Clickable = true;
-                        // The handler is added on every bind, and recycled holders are not reset
-                        // here, so colour, icon and handler can stay on a reused row.
+                        vh.MainView.Click -= View_Click;
                         vh.MainView.Click += View_Click;
+                    }
+                    else
+                    {
+                        vh.MainView.FindViewById<TextView>(Resource.Id.tvDetail).SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
+                        vh.MainView.FindViewById<TextView>(Resource.Id.tvDetail).SetTextColor(Color.Black);
+                        vh.MainView.Clickable = false;
+                        vh.MainView.Click -= View_Click;
                     }
                 }
                 else

@@ -60,11 +60,14 @@ namespace BRADEBEX.Droid.Adapter
             var Ll = vh.MainView.FindViewById<LinearLayout>(Resource.Id.llMainLayout);
 
 
-           (Ll).Click += (object sender, EventArgs e) =>
+            if (!Ll.HasOnClickListeners)
             {
-                if (clickView != null)
-                    clickView(null, Item.Item);
-            };
+                (Ll).Click += (object sender, EventArgs e) =>
+                {
+                    if (clickView != null)
+                        clickView(null, mRecervation[vh.AdapterPosition].Item);
+                };
+            }
         }
         public override int ItemCount
         {

@@ -118,8 +118,8 @@ namespace BRADEBEX.Droid.Adapter
             var insp = "";
             foreach (var i in mRecervation[pos].Inspection)
             {
-                // Builds ",A,B"; the leading comma is removed by Substring(1) below, which throws
-                // on an empty Inspection list because the string is then empty.
+                // Builds ",A,B"; the leading comma is removed by Substring(1) below; an empty
+                // Inspection list leaves the string empty.
                 insp = insp + ","+i;
             }
 
@@ -143,7 +143,7 @@ namespace BRADEBEX.Droid.Adapter
             // "RM 75.50".
             vh.tvPrice.Text = mRecervation[pos].basicdata.TxReservationDetail.ReservationInspections.Sum(x=>x.InspectionPrice).ToString("RM 0.00");
             vh.tvBranch.Text = mRecervation[pos].BranchName;
-            vh.tvInspectionSelected.Text = insp.Substring(1);
+            vh.tvInspectionSelected.Text = insp == "" ? "" : insp.Substring(1);
             vh.tvDate.Text = mRecervation[pos].reservatioSlot.ToString("MMM dd yyyy (ddd)");
             // Lowercased 12-hour time, e.g. 14:05 gives "02:05pm".
             vh.tvTime.Text = mRecervation[pos].reservatioSlot.ToString("hh:mmtt").ToLower();

@@ -74,7 +74,7 @@ namespace BRADEBEX.Droid.Adapter
             foreach (var tp in mRecervation[AntipostionPos].ReservationInspections)
             {
                 // Each name is written with a leading comma, and Substring(1) strips it below;
-                // with no inspections the string stays empty and Substring(1) throws.
+                // with no inspections the string stays empty.
                 SelectInspection = SelectInspection + "," + tp.InspectionTypeName;
             }
             if (!string.IsNullOrEmpty(mRecervation[AntipostionPos].RegistrationNo))
@@ -95,7 +95,7 @@ namespace BRADEBEX.Droid.Adapter
             // 55.50".
             vh.tvPrice.Text = mRecervation[AntipostionPos].ReservationInspections.Sum(x => x.InspectionPrice).ToString("RM 0.00")  ;
             vh.tvBranch.Text = mRecervation[AntipostionPos].BranchName;
-            vh.tvInspectionSelected.Text = SelectInspection.Substring(1);
+            vh.tvInspectionSelected.Text = SelectInspection == "" ? "" : SelectInspection.Substring(1);
             vh.tvDate.Text = mRecervation[AntipostionPos].ReservationSlot.ToString("dd MMM yyyy (ddd)");
             vh.tvTime.Text = mRecervation[AntipostionPos].ReservationSlot.ToString("hh:mmtt").ToLower();
             vh.tvRepensatieve.Text = mRecervation[AntipostionPos].IsOwner ? mRecervation[AntipostionPos].OwnerName : mRecervation[AntipostionPos].AttendeeName;

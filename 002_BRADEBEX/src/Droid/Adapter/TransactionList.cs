@@ -85,6 +85,7 @@ namespace BRADEBEX.Droid.Adapter
             else
             {
                      vh.lbl.Visibility = ViewStates.Gone;
+                     vh.tvStatus.Text = "";
             }
 
 

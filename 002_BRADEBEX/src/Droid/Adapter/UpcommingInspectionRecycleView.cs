@@ -41,11 +41,14 @@ namespace BRADEBEX.Droid.Adapter
 
             myHolder.MainView.Clickable = true;
 
-            myHolder.MainView.Click += (object sender, EventArgs e) =>
+            if (!myHolder.MainView.HasOnClickListeners)
             {
-                if (OnclickAction != null)
-                    OnclickAction(item.TxId, item.TxDetailId);
-            };
+                myHolder.MainView.Click += (object sender, EventArgs e) =>
+                {
+                    if (OnclickAction != null)
+                        OnclickAction(mRecervation[myHolder.AdapterPosition].TxId, mRecervation[myHolder.AdapterPosition].TxDetailId);
+                };
+            }
 
             myHolder.MainView.FindViewById<TextView>(Resource.Id.item_ic_calender_tv_date).Text = string.IsNullOrEmpty(item.RegistrationNo) ? item.ChassisNo : item.RegistrationNo;
             myHolder.MainView.FindViewById<TextView>(Resource.Id.item_ic_calender_tv_time).Text = item.ReservationSlot.ToString("dd MMM yyyy (ddd)") + "  " +
