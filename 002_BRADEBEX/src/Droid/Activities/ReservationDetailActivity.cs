@@ -32,7 +32,7 @@ namespace BRADEBEX.Droid.Activities
         ListView InspectionListView;
         LinearLayout llInspection;
         ImageView ivBarcode;
-        Bitmap bitmap;
+        volatile Bitmap bitmap;
         string Activity = "ReservationDetailActivity";
         cTxReservationList reservationDetail;
         cBarCodeText Barcodetext;
@@ -81,6 +81,8 @@ namespace BRADEBEX.Droid.Activities
 
         private void IvBarcode_Click(object sender, EventArgs e)
         {
+            if (bitmap == null)
+                return;
 
             FragmentTransaction ft = FragmentManager.BeginTransaction();
             var prev = FragmentManager.FindFragmentByTag("dialog");

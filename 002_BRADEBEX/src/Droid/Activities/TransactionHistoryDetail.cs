@@ -121,8 +121,8 @@ namespace BRADEBEX.Droid.Activities
                 tGetInspectionDetail.Abort();
         }
         /// <summary>
-        /// Fetches the transaction detail and fills the totals and the list. Any exception is
-        /// swallowed, so on failure the user sees only the spinner close.
+        /// Fetches the transaction detail and fills the totals and the list. On any exception the
+        /// user sees the failure message as the spinner closes.
         /// </summary>
         void SetData(int txid)
         {
@@ -181,10 +181,11 @@ namespace BRADEBEX.Droid.Activities
             }
             catch (Exception)
             {
+                RunOnUiThread(()=> Toast.MakeText(this,Resource.String.failGetDetailMsg,ToastLength.Long).Show());
             }
             finally
             {
-            	// Runs on every path, including a swallowed exception, so the dialog never stays
+            	// Runs on every path, including an exception, so the dialog never stays
             	// stuck open.
             	RunOnUiThread(()=>_progressDialog.Hide());
             }
