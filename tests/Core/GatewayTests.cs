@@ -119,10 +119,10 @@ namespace BRADEBEX.Tests.Core
                     Assert.Contains("name='FR_SHIPPING_COST' value='5.00'", page);
                 }
 
-                var response = new PaymentWindowResponse(Account, Password, Answer("A", "0", "Approved", 99.9m));
+                var response = new PaymentDirectResponse(Answer("A", "0", "Approved", 99.9m));
+                response.Set(Account, Password);
                 Assert.Equal(12.5, response.FR_SCORE);
                 Assert.True(response.IsValidSignature2(99.9m));
-                Assert.Equal(12.5, new BRADEBEX.Droid.Helpers.PaymentWindowResponse(Account, Password, Answer("A", "0", "Approved", 99.9m)).FR_SCORE);
             }
             finally
             {
