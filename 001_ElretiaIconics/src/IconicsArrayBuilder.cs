@@ -7,8 +7,8 @@ namespace Elretia.Iconics {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.elretia.iconics']/class[@name='IconicsArrayBuilder']"
 	[global::Android.Runtime.RegisterAttribute ("com/elretia/iconics/IconicsArrayBuilder", DoNotGenerateAcw=true)]
 	public partial class IconicsArrayBuilder : global::Java.Lang.Object {
-		internal static new IntPtr java_class_handle;
-		internal static new IntPtr class_ref {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
 			get {
 				// FindClass fills java_class_handle on first use and returns the cached handle
 				// afterwards.
