@@ -9,7 +9,7 @@ using Elretia.Iconics.Typeface;
 namespace Elretia.Iconics.Utils
 {
 	
-	// Metadata.xml XPath clas reference: path="/api/package[@name='com.elretia.iconics.utils']/class[@name='IconicsUtils']"
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elretia.iconics.utils']/class[@name='IconicsUtils']"
 	[global::Android.Runtime.Register ("com/elretia/iconics/utils/IconicsUtils", DoNotGenerateAcw=true)]
 	public class IconicsUtils : global::Java.Lang.Object
 	{
