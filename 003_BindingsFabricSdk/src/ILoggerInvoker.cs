@@ -72,10 +72,10 @@ namespace Bindings.FabricSdk
 			return cb_setLogLevel_I;
 		}
 
-		static void n_SetLogLevel_I (IntPtr jnienv, IntPtr native__this, int intParam)
+		static void n_SetLogLevel_I (IntPtr jnienv, IntPtr native__this, int level)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.LogLevel = intParam;
+			__this.LogLevel = level;
 		}
 
 		IntPtr id_setLogLevel_I;
@@ -102,27 +102,27 @@ namespace Bindings.FabricSdk
 			return cb_d_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_D_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_D_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.D (stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.D (tag, message);
 		}
 
 		IntPtr id_d_Ljava_lang_String_Ljava_lang_String_;
-		public unsafe void D (string stringParam, string stringParam2)
+		public unsafe void D (string tag, string message)
 		{
 			if (id_d_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_d_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "d", "(Ljava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_d_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -133,29 +133,29 @@ namespace Bindings.FabricSdk
 			return cb_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static void n_D_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2, IntPtr native_throwable)
+		static void n_D_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message, IntPtr native_throwable)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
-			__this.D (stringParam, stringParam2, throwable);
+			__this.D (tag, message, throwable);
 		}
 
 		IntPtr id_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe void D (string stringParam, string stringParam2, global::Java.Lang.Throwable throwable)
+		public unsafe void D (string tag, string message, global::Java.Lang.Throwable throwable)
 		{
 			if (id_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "d", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			__args [2] = new JValue (throwable);
 			JNIEnv.CallVoidMethod (Handle, id_d_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_e_Ljava_lang_String_Ljava_lang_String_;
@@ -166,27 +166,27 @@ namespace Bindings.FabricSdk
 			return cb_e_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_E_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_E_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.E (stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.E (tag, message);
 		}
 
 		IntPtr id_e_Ljava_lang_String_Ljava_lang_String_;
-		public unsafe void E (string stringParam, string stringParam2)
+		public unsafe void E (string tag, string message)
 		{
 			if (id_e_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_e_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "e", "(Ljava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_e_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -197,29 +197,29 @@ namespace Bindings.FabricSdk
 			return cb_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static void n_E_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2, IntPtr native_throwable)
+		static void n_E_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message, IntPtr native_throwable)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
-			__this.E (stringParam, stringParam2, throwable);
+			__this.E (tag, message, throwable);
 		}
 
 		IntPtr id_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe void E (string stringParam, string stringParam2, global::Java.Lang.Throwable throwable)
+		public unsafe void E (string tag, string message, global::Java.Lang.Throwable throwable)
 		{
 			if (id_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "e", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			__args [2] = new JValue (throwable);
 			JNIEnv.CallVoidMethod (Handle, id_e_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_i_Ljava_lang_String_Ljava_lang_String_;
@@ -230,27 +230,27 @@ namespace Bindings.FabricSdk
 			return cb_i_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_I_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_I_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.I (stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.I (tag, message);
 		}
 
 		IntPtr id_i_Ljava_lang_String_Ljava_lang_String_;
-		public unsafe void I (string stringParam, string stringParam2)
+		public unsafe void I (string tag, string message)
 		{
 			if (id_i_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_i_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "i", "(Ljava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_i_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -261,29 +261,29 @@ namespace Bindings.FabricSdk
 			return cb_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static void n_I_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2, IntPtr native_throwable)
+		static void n_I_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message, IntPtr native_throwable)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
-			__this.I (stringParam, stringParam2, throwable);
+			__this.I (tag, message, throwable);
 		}
 
 		IntPtr id_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe void I (string stringParam, string stringParam2, global::Java.Lang.Throwable throwable)
+		public unsafe void I (string tag, string message, global::Java.Lang.Throwable throwable)
 		{
 			if (id_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "i", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			__args [2] = new JValue (throwable);
 			JNIEnv.CallVoidMethod (Handle, id_i_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_isLoggable_Ljava_lang_String_I;
@@ -294,24 +294,24 @@ namespace Bindings.FabricSdk
 			return cb_isLoggable_Ljava_lang_String_I;
 		}
 
-		static bool n_IsLoggable_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, int intParam)
+		static bool n_IsLoggable_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, int level)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			return __this.IsLoggable (stringParam, intParam);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			return __this.IsLoggable (tag, level);
 		}
 
 		IntPtr id_isLoggable_Ljava_lang_String_I;
-		public unsafe bool IsLoggable (string stringParam, int intParam)
+		public unsafe bool IsLoggable (string tag, int level)
 		{
 			if (id_isLoggable_Ljava_lang_String_I == IntPtr.Zero)
 				id_isLoggable_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "isLoggable", "(Ljava/lang/String;I)Z");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
+			IntPtr native_tag = JNIEnv.NewString (tag);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (intParam);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (level);
 			var __ret = JNIEnv.CallBooleanMethod (Handle, id_isLoggable_Ljava_lang_String_I, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
+			JNIEnv.DeleteLocalRef (native_tag);
 			return __ret;
 		}
 
@@ -323,28 +323,28 @@ namespace Bindings.FabricSdk
 			return cb_log_ILjava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_Log_ILjava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int intParam, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_Log_ILjava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, int priority, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.Log (intParam, stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.Log (priority, tag, message);
 		}
 
 		IntPtr id_log_ILjava_lang_String_Ljava_lang_String_;
-		public unsafe void Log (int intParam, string stringParam, string stringParam2)
+		public unsafe void Log (int priority, string tag, string message)
 		{
 			if (id_log_ILjava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_log_ILjava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "log", "(ILjava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (intParam);
-			__args [1] = new JValue (native_stringParam);
-			__args [2] = new JValue (native_stringParam2);
+			__args [0] = new JValue (priority);
+			__args [1] = new JValue (native_tag);
+			__args [2] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_log_ILjava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_log_ILjava_lang_String_Ljava_lang_String_Z;
@@ -355,29 +355,29 @@ namespace Bindings.FabricSdk
 			return cb_log_ILjava_lang_String_Ljava_lang_String_Z;
 		}
 
-		static void n_Log_ILjava_lang_String_Ljava_lang_String_Z (IntPtr jnienv, IntPtr native__this, int intParam, IntPtr native_stringParam, IntPtr native_stringParam2, bool boolean)
+		static void n_Log_ILjava_lang_String_Ljava_lang_String_Z (IntPtr jnienv, IntPtr native__this, int priority, IntPtr native_tag, IntPtr native_message, bool force)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.Log (intParam, stringParam, stringParam2, boolean);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.Log (priority, tag, message, force);
 		}
 
 		IntPtr id_log_ILjava_lang_String_Ljava_lang_String_Z;
-		public unsafe void Log (int intParam, string stringParam, string stringParam2, bool boolean)
+		public unsafe void Log (int priority, string tag, string message, bool force)
 		{
 			if (id_log_ILjava_lang_String_Ljava_lang_String_Z == IntPtr.Zero)
 				id_log_ILjava_lang_String_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "log", "(ILjava/lang/String;Ljava/lang/String;Z)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [4];
-			__args [0] = new JValue (intParam);
-			__args [1] = new JValue (native_stringParam);
-			__args [2] = new JValue (native_stringParam2);
-			__args [3] = new JValue (boolean);
+			__args [0] = new JValue (priority);
+			__args [1] = new JValue (native_tag);
+			__args [2] = new JValue (native_message);
+			__args [3] = new JValue (force);
 			JNIEnv.CallVoidMethod (Handle, id_log_ILjava_lang_String_Ljava_lang_String_Z, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_v_Ljava_lang_String_Ljava_lang_String_;
@@ -388,27 +388,27 @@ namespace Bindings.FabricSdk
 			return cb_v_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_V_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_V_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.V (stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.V (tag, message);
 		}
 
 		IntPtr id_v_Ljava_lang_String_Ljava_lang_String_;
-		public unsafe void V (string stringParam, string stringParam2)
+		public unsafe void V (string tag, string message)
 		{
 			if (id_v_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_v_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "v", "(Ljava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_v_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -419,29 +419,29 @@ namespace Bindings.FabricSdk
 			return cb_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static void n_V_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2, IntPtr native_throwable)
+		static void n_V_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message, IntPtr native_throwable)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
-			__this.V (stringParam, stringParam2, throwable);
+			__this.V (tag, message, throwable);
 		}
 
 		IntPtr id_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe void V (string stringParam, string stringParam2, global::Java.Lang.Throwable throwable)
+		public unsafe void V (string tag, string message, global::Java.Lang.Throwable throwable)
 		{
 			if (id_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "v", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			__args [2] = new JValue (throwable);
 			JNIEnv.CallVoidMethod (Handle, id_v_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_w_Ljava_lang_String_Ljava_lang_String_;
@@ -452,27 +452,27 @@ namespace Bindings.FabricSdk
 			return cb_w_Ljava_lang_String_Ljava_lang_String_;
 		}
 
-		static void n_W_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2)
+		static void n_W_Ljava_lang_String_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
-			__this.W (stringParam, stringParam2);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
+			__this.W (tag, message);
 		}
 
 		IntPtr id_w_Ljava_lang_String_Ljava_lang_String_;
-		public unsafe void W (string stringParam, string stringParam2)
+		public unsafe void W (string tag, string message)
 		{
 			if (id_w_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
 				id_w_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "w", "(Ljava/lang/String;Ljava/lang/String;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			JNIEnv.CallVoidMethod (Handle, id_w_Ljava_lang_String_Ljava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 
 		static Delegate cb_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
@@ -483,29 +483,29 @@ namespace Bindings.FabricSdk
 			return cb_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
 		}
 
-		static void n_W_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_stringParam, IntPtr native_stringParam2, IntPtr native_throwable)
+		static void n_W_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag, IntPtr native_message, IntPtr native_throwable)
 		{
 			ILogger __this = global::Java.Lang.Object.GetObject<ILogger> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string stringParam = JNIEnv.GetString (native_stringParam, JniHandleOwnership.DoNotTransfer);
-			string stringParam2 = JNIEnv.GetString (native_stringParam2, JniHandleOwnership.DoNotTransfer);
+			string tag = JNIEnv.GetString (native_tag, JniHandleOwnership.DoNotTransfer);
+			string message = JNIEnv.GetString (native_message, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Throwable throwable = global::Java.Lang.Object.GetObject<global::Java.Lang.Throwable> (native_throwable, JniHandleOwnership.DoNotTransfer);
-			__this.W (stringParam, stringParam2, throwable);
+			__this.W (tag, message, throwable);
 		}
 
 		IntPtr id_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_;
-		public unsafe void W (string stringParam, string stringParam2, global::Java.Lang.Throwable throwable)
+		public unsafe void W (string tag, string message, global::Java.Lang.Throwable throwable)
 		{
 			if (id_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ == IntPtr.Zero)
 				id_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "w", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V");
-			IntPtr native_stringParam = JNIEnv.NewString (stringParam);
-			IntPtr native_stringParam2 = JNIEnv.NewString (stringParam2);
+			IntPtr native_tag = JNIEnv.NewString (tag);
+			IntPtr native_message = JNIEnv.NewString (message);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (native_stringParam);
-			__args [1] = new JValue (native_stringParam2);
+			__args [0] = new JValue (native_tag);
+			__args [1] = new JValue (native_message);
 			__args [2] = new JValue (throwable);
 			JNIEnv.CallVoidMethod (Handle, id_w_Ljava_lang_String_Ljava_lang_String_Ljava_lang_Throwable_, __args);
-			JNIEnv.DeleteLocalRef (native_stringParam);
-			JNIEnv.DeleteLocalRef (native_stringParam2);
+			JNIEnv.DeleteLocalRef (native_tag);
+			JNIEnv.DeleteLocalRef (native_message);
 		}
 	}
 }
