@@ -180,10 +180,10 @@ namespace Bindings.FabricSdk.Services.Concurrency
 			return cb_setFinished_Z;
 		}
 
-		static void n_SetFinished_Z (IntPtr jnienv, IntPtr native__this, bool boolean)
+		static void n_SetFinished_Z (IntPtr jnienv, IntPtr native__this, bool finished)
 		{
 			ITask __this = global::Java.Lang.Object.GetObject<ITask> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.Finished = boolean;
+			__this.Finished = finished;
 		}
 
 		IntPtr id_setFinished_Z;
