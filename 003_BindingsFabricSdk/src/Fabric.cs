@@ -750,9 +750,8 @@ namespace Bindings.FabricSdk {
 			static IntPtr n_InitializationCallback_Lio_fabric_sdk_android_InitializationCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_initializationCallback)
 			{
 				global::Bindings.FabricSdk.Fabric.Builder __this = global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.Fabric.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				// The callback handle is borrowed and wrapped without taking ownership. The
-				// explicit cast matches the interface type the setter expects.
-				global::Bindings.FabricSdk.IInitializationCallback initializationCallback = (global::Bindings.FabricSdk.IInitializationCallback)global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.IInitializationCallback> (native_initializationCallback, JniHandleOwnership.DoNotTransfer);
+				// The callback handle is borrowed and wrapped without taking ownership.
+				global::Bindings.FabricSdk.IInitializationCallback initializationCallback = global::Java.Lang.Object.GetObject<global::Bindings.FabricSdk.IInitializationCallback> (native_initializationCallback, JniHandleOwnership.DoNotTransfer);
 				IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.InitializationCallback (initializationCallback));
 				return __ret;
 			}
