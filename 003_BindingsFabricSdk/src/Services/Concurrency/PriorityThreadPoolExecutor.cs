@@ -38,8 +38,8 @@ namespace Bindings.FabricSdk.Services.Concurrency
 
 		static IntPtr id_create;
 		/// <summary>
-		/// These two IDs are declared here, but only the parameterless Create uses an ID in the
-		/// code shown.
+		/// These two IDs are declared here, but only the parameterless Create is bound, so nothing
+		/// uses them.
 		/// </summary>
 		static IntPtr id_create_I;
 		static IntPtr id_create_II;
