@@ -2392,7 +2392,7 @@ namespace Ixnenia.MaterialEditText
 			static IntPtr n_AnnotationType (IntPtr jnienv, IntPtr native__this)
 			{
 				var instance = Java.Lang.Object.GetObject<MaterialEditText.IFloatingLabelType> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (((Java.Lang.Annotation.IAnnotation) instance).AnnotationType ());
+				return JNIEnv.ToLocalJniHandle (instance.AnnotationType ());
 			}
 
 			public Java.Lang.Class AnnotationType ()
@@ -2419,7 +2419,7 @@ namespace Ixnenia.MaterialEditText
 			{
 				var instance = Java.Lang.Object.GetObject<MaterialEditText.IFloatingLabelType> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				var obj = Java.Lang.Object.GetObject<Java.Lang.Object> (native_obj, JniHandleOwnership.DoNotTransfer);
-				return ((Java.Lang.Annotation.IAnnotation) instance).Equals (obj);
+				return instance.Equals (obj);
 			}
 
 			/// <summary>
@@ -2448,7 +2448,7 @@ namespace Ixnenia.MaterialEditText
 			static int n_GetHashCode (IntPtr jnienv, IntPtr native__this)
 			{
 				var instance = Java.Lang.Object.GetObject<MaterialEditText.IFloatingLabelType> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				return ((Java.Lang.Annotation.IAnnotation) instance).GetHashCode ();
+				return instance.GetHashCode ();
 			}
 
 			/// <summary>
@@ -2475,7 +2475,7 @@ namespace Ixnenia.MaterialEditText
 			static IntPtr n_ToString (IntPtr jnienv, IntPtr native__this)
 			{
 				var instance = Java.Lang.Object.GetObject<MaterialEditText.IFloatingLabelType> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.NewString (((Java.Lang.Annotation.IAnnotation) instance).ToString ());
+				return JNIEnv.NewString (instance.ToString ());
 			}
 
 			/// <summary>
