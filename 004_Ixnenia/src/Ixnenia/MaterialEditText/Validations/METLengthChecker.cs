@@ -120,8 +120,7 @@ namespace Ixnenia.MaterialEditText.Validations
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_text);
 				var __rm = JNIEnv.CallIntMethod (Handle, id_getLength_Ljava_lang_CharSequence_, __args);
-				var __v = __rm;
-				return __v;
+				return __rm;
 			} finally {
 				// The local reference from ToLocalJniHandle is released on every path, including
 				// when the Java call throws.
