@@ -274,15 +274,15 @@ namespace BRADEBEX.Droid.Class
             {
                 // Only an empty string means no alarms; a null stored value goes to the
                 // deserializer instead.
-                return BRADEBEX.Droid.Helpers.Settings.Some == "" ?
+                return BRADEBEX.Droid.Helpers.Settings.PendingNotifications == "" ?
                     new List<cPendingNotification>() :
-                    JsonConvert.DeserializeObject<List<cPendingNotification>>(BRADEBEX.Droid.Helpers.Settings.Some);
+                    JsonConvert.DeserializeObject<List<cPendingNotification>>(BRADEBEX.Droid.Helpers.Settings.PendingNotifications);
             }
             set
             {
                 // Replaces the whole stored list; to add one alarm, read the list, change it, then
                 // assign it back.
-                BRADEBEX.Droid.Helpers.Settings.Some = JsonConvert.SerializeObject(value);
+                BRADEBEX.Droid.Helpers.Settings.PendingNotifications = JsonConvert.SerializeObject(value);
             }
         }
 

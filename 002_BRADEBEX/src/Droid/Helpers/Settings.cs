@@ -17,7 +17,7 @@ namespace BRADEBEX.Droid.Helpers
         private static readonly string IsFirstTimeDefualt = "true";
         private static readonly bool IsDevelopModeDefualt = true;
         private static readonly int UserIdDefualt = 0;
-        private static readonly string Notification = "";
+        private static readonly string NotificationDefault = "";
         private static readonly string LanguageDefualt = "en";
         private static readonly bool OnlineBankingDefualt = false;
         private static readonly double sysProcessingFeeDefualt = 3.50;
@@ -151,11 +151,11 @@ namespace BRADEBEX.Droid.Helpers
             }
         }
 
-        public static string Some
+        public static string PendingNotifications
         {
             get
             {
-                return AppSettings.GetValueOrDefault(Notification_key, Notification);
+                return AppSettings.GetValueOrDefault(Notification_key, NotificationDefault);
             }
             set
             {
