@@ -197,9 +197,9 @@ namespace BRADEBEX.Core.PaymentGateway
         public static string ComputeSignature(this string key)
         {
             byte[] hash;
-            using (var sha512CryptoServiceProvider = new SHA512Managed())
+            using (var sha512 = new SHA512Managed())
             {
-                hash = sha512CryptoServiceProvider.ComputeHash(Encoding.UTF8.GetBytes(key));
+                hash = sha512.ComputeHash(Encoding.UTF8.GetBytes(key));
             }
 
             // BitConverter gives "AB-CD-..."; dashes are removed and the text lowercased to
