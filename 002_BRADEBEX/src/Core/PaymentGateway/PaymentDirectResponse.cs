@@ -143,7 +143,7 @@ namespace BRADEBEX.Core.PaymentGateway
             merchantTransactionPassword = merchantTransactionPassword.ToUpper();
             merchantTransactionId = merchantTransactionId.ToUpper();
             string strTransactionStatus = transactionStatus.ToUpper();
-            string TXN_S2 = GatewayExtension.ComputeSignature(
+            return GatewayExtension.ComputeSignature(
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
@@ -151,7 +151,6 @@ namespace BRADEBEX.Core.PaymentGateway
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();
-            return TXN_S2;
         }
     }
 }

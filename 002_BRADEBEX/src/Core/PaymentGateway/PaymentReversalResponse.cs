@@ -145,7 +145,7 @@ namespace BRADEBEX.Core.PaymentGateway
             merchantTransactionPassword = merchantTransactionPassword.ToUpper();
             merchantTransactionId = merchantTransactionId.ToUpper();
             string strTransactionStatus = transactionStatus.ToUpper();
-            string TXN_S2 = GatewayExtension.ComputeSignature(
+            return GatewayExtension.ComputeSignature(
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
@@ -153,7 +153,6 @@ namespace BRADEBEX.Core.PaymentGateway
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();
-            return TXN_S2;
         }
     }//END public class PaymentReversalResponse
 }

@@ -154,7 +154,7 @@ namespace BRADEBEX.Core.PaymentGateway
             merchantTransactionPassword = merchantTransactionPassword.ToUpper();
             merchantTransactionId = merchantTransactionId.ToUpper();
             string strTransactionStatus = transactionStatus.ToUpper();
-            string TXN_S2 = GatewayExtension.ComputeSignature(
+            return GatewayExtension.ComputeSignature(
                 merchantTransactionPassword +
                 merchantAccountNo +
                 merchantTransactionId +
@@ -162,7 +162,6 @@ namespace BRADEBEX.Core.PaymentGateway
                 transactionId +
                 strTransactionStatus +
                 responseCode).ToUpper();
-            return TXN_S2;
         }
     }//END public class PaymentWindowResponse
 }

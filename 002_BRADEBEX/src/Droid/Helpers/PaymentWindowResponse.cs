@@ -169,7 +169,7 @@ namespace BRADEBEX.Droid.Helpers
             merchantTransactionPassword = merchantTransactionPassword.ToUpper();
             merchantTransactionId = merchantTransactionId.ToUpper();
             string transactionStatusUpperCase = transactionStatus.ToUpper();
-            string signature =
+            return
                 (
                     merchantTransactionPassword +
                     merchantAccountNo +
@@ -180,7 +180,6 @@ namespace BRADEBEX.Droid.Helpers
                     responseCode
                 )
                 .ComputeSignature().ToUpper();
-            return signature;
         }
     }
 }
