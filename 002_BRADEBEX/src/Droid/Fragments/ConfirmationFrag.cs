@@ -27,10 +27,10 @@ namespace BRADEBEX.Droid.Fragments
         EventHandler evSubmit;
         Activity currentActivity;
 
-        public ConfirmationFrag(Activity at,EventHandler e)
+        public ConfirmationFrag(Activity activity,EventHandler submit)
         {
-            this.evSubmit = e;
-            this.currentActivity = at;
+            this.evSubmit = submit;
+            this.currentActivity = activity;
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -57,9 +57,9 @@ namespace BRADEBEX.Droid.Fragments
         public void setDetail(List<cListDetail> dtl,DateTime? DiskExpDate)
         {
 
-            ListDetailsAdapter la = new ListDetailsAdapter(currentActivity,dtl);
+            ListDetailsAdapter adapter = new ListDetailsAdapter(currentActivity,dtl);
             this.llInspectionDetail.LayoutParameters = getLayout(dtl.Count()+1);
-            this.lvInspectionDetail.Adapter = la;
+            this.lvInspectionDetail.Adapter = adapter;
             ListTodisplay = dtl;
             if(DiskExpDate != null)
                 if (DiskExpDate < DateTime.Now.Date)

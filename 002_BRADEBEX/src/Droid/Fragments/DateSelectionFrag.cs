@@ -99,21 +99,18 @@ namespace BRADEBEX.Droid.Fragments
             tvbusy.Visibility = ViewStates.Invisible;
             cvDate = view.FindViewById<MaterialCalendarView>(Resource.Id.cvDate);
 
-            Date date = new Date();
-
                 // Booking opens Settings.DelayInDay days after today. With a delay of 2 on 10
                 // March, the first open day is 12 March.
                 DateTime mindate = DateTime.Now.AddDays(Settings.DelayInDay);
-                Date minimumDate = new Date((long)mindate.Date.Millisecond);
                 // CalendarDay months are zero-based, so a March date is passed as month 2.
-                var maxDate = CalendarDay.From(mindate.Year, mindate.Month - 1, mindate.Day);
+                var firstDay = CalendarDay.From(mindate.Year, mindate.Month - 1, mindate.Day);
 
             // The minimum date also becomes the initial selection, so the first day shown selected
             // is the first day that can be booked.
-            cvDate.NewState().SetMinimumDate(maxDate).Commit();
+            cvDate.NewState().SetMinimumDate(firstDay).Commit();
 
-            cvDate.SelectionMode = (MaterialCalendarView.SelectionModeSingle);
-            cvDate.SetSelectedDate(maxDate.Calendar);
+            cvDate.SelectionMode = MaterialCalendarView.SelectionModeSingle;
+            cvDate.SetSelectedDate(firstDay.Calendar);
             cvDate.SetOnDateChangedListener(this);
             cvDate.SetOnMonthChangedListener(this);
         }
@@ -145,12 +142,12 @@ namespace BRADEBEX.Droid.Fragments
                 var Full = result.Where(x => x.isAvalable() == eAvailability.Full).Select(a => a.ReservationDate).ToList();
                 // This holds every date the service returned. The "weekend" decorator disables
                 // every day that is not in this list.
-                var NotAvalable = result.Select(x => x.ReservationDate).ToList();
+                var ReturnedDays = result.Select(x => x.ReservationDate).ToList();
 
                 // Each call is queued separately, so the selection is reset before the decorators
                 // are replaced and the spinner hidden.
                 Activity.RunOnUiThread(() => setSelectedDay());
-                Activity.RunOnUiThread(() => { if (dateFrom == inspectionDetail.DateFrom) SetCelanderDate(Busy, Full, NotAvalable); });
+                Activity.RunOnUiThread(() => { if (dateFrom == inspectionDetail.DateFrom) SetCelanderDate(Busy, Full, ReturnedDays); });
                 Activity.RunOnUiThread(() => progressDialog.Hide());
 
                 return true;
@@ -192,19 +189,17 @@ namespace BRADEBEX.Droid.Fragments
             cvDate.SetSelectedDate(day.Calendar);
         }
 
-        void SetCelanderDate(List<DateTime> Busy, List<DateTime> Full, List<DateTime> Holiday)
+        void SetCelanderDate(List<DateTime> Busy, List<DateTime> Full, List<DateTime> ReturnedDays)
         {
             // All earlier decorators are cleared, so only the current month's result is drawn.
             cvDate.RemoveDecorators();
             full = Full;
-            // The variable names are crossed: b holds bgFull and f holds bgbusy. Each drawable is
-            // still passed to the decorator it matches.
-            var b = Resources.GetDrawable(Resource.Drawable.bgFull);
-            var f = Resources.GetDrawable(Resource.Drawable.bgbusy);
+            var bgFull = Resources.GetDrawable(Resource.Drawable.bgFull);
+            var bgBusy = Resources.GetDrawable(Resource.Drawable.bgbusy);
 
-            cvDate.AddDecorator(new CalendarDayViewDecorator(Full, "full", b));
-            cvDate.AddDecorator(new CalendarDayViewDecorator(Busy, "busy", f));
-            cvDate.AddDecorator(new CalendarDayViewDecorator(Holiday, "weekend", null));
+            cvDate.AddDecorator(new CalendarDayViewDecorator(Full, "full", bgFull));
+            cvDate.AddDecorator(new CalendarDayViewDecorator(Busy, "busy", bgBusy));
+            cvDate.AddDecorator(new CalendarDayViewDecorator(ReturnedDays, "weekend", null));
 
 
         }

@@ -22,16 +22,16 @@ namespace BRADEBEX.Droid.Fragments
         Activity currentActivity;
         SampleScaleImage.ScaleImageView ivImage;
 
-        public ImageDialogFregment(Bitmap image, Activity a)
+        public ImageDialogFregment(Bitmap image, Activity activity)
         {
             Image = image;
-            currentActivity = a;
+            currentActivity = activity;
         }
 
-        public ImageDialogFregment(int image, Activity a)
+        public ImageDialogFregment(int image, Activity activity)
         {
             Imageid = image;
-            currentActivity = a;
+            currentActivity = activity;
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -57,7 +57,7 @@ namespace BRADEBEX.Droid.Fragments
             return view;
         }
 
-        public void exit(object a,object b)
+        public void exit(object sender,object e)
         {
             // The drawable is cleared before dismissal so the view lets go of the bitmap.
             ivImage.SetImageDrawable(null);
@@ -83,8 +83,8 @@ namespace BRADEBEX.Droid.Fragments
                     // The bitmap is scaled to a square 70% of the screen height. On a 1920 px
                     // screen that is 1344 × 1344. It is not stretched to keep its aspect ratio,
                     // and it cannot be zoomed.
-                    int weight = (int)Math.Round(metrics.HeightPixels * 0.7);
-                    currentActivity.RunOnUiThread(() => ivImage.SetImageBitmap(Bitmap.CreateScaledBitmap(Image, weight, weight, false)));
+                    int side = (int)Math.Round(metrics.HeightPixels * 0.7);
+                    currentActivity.RunOnUiThread(() => ivImage.SetImageBitmap(Bitmap.CreateScaledBitmap(Image, side, side, false)));
                     currentActivity.RunOnUiThread(() => ivImage.ZoomAble = false);
                 }
                 else
@@ -92,9 +92,9 @@ namespace BRADEBEX.Droid.Fragments
                     DisplayMetrics metrics = Resources.DisplayMetrics;
                     // A resource image gets a box 90% of the screen wide and 800 px high, then is
                     // fitted inside it.
-                    int weight = (int)Math.Round(metrics.WidthPixels * 0.9);
+                    int width = (int)Math.Round(metrics.WidthPixels * 0.9);
 
-                    currentActivity.RunOnUiThread(() => ivImage.LayoutParameters = new LinearLayout.LayoutParams(weight, 800));
+                    currentActivity.RunOnUiThread(() => ivImage.LayoutParameters = new LinearLayout.LayoutParams(width, 800));
                     currentActivity.RunOnUiThread(() =>
                     {
                         ivImage.SetImageResource(Imageid);

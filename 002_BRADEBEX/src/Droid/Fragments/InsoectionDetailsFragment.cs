@@ -16,10 +16,10 @@ namespace BRADEBEX.Droid.Fragments
     {
         List<cListDetail> details;
         Activity CurrentActivity;
-        public InsoectionDetailsFragment(List<cListDetail> dtl, Activity a)
+        public InsoectionDetailsFragment(List<cListDetail> dtl, Activity activity)
         {
             details = dtl;
-            CurrentActivity = a;
+            CurrentActivity = activity;
         }
 
         public override void OnCreate(Bundle savedInstanceState)

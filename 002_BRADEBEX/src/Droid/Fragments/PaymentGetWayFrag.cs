@@ -47,9 +47,6 @@ namespace BRADEBEX.Droid.Fragments
         /// </summary>
         private void OnListItemClick(object sender, ListView.ItemClickEventArgs e)
         {
-            ListView listView = sender as ListView;
-          
-
         }
     }
 }

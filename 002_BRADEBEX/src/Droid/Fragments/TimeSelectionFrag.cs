@@ -58,9 +58,9 @@ namespace BRADEBEX.Droid.Fragments
         /// A constructor with arguments: if the system recreates this fragment from saved state, it
         /// needs a parameterless constructor.
         /// </summary>
-        public TimeSelectionFrag(Activity a, EventHandler<DateTime> changeTimeSlot,EventHandler changeBranch)
+        public TimeSelectionFrag(Activity activity, EventHandler<DateTime> changeTimeSlot,EventHandler changeBranch)
         {
-            currentActivity = a;
+            currentActivity = activity;
             ChangeTimeSlot = changeTimeSlot;
             ChangeBranch = changeBranch;
         }
@@ -101,7 +101,7 @@ namespace BRADEBEX.Droid.Fragments
                     if (btnPrevDay != null)
                     {
                         btnPrevDay.Enabled = false;
-                        btnPrevDay.SetColor((int)Android.Graphics.Color.LightGray);
+                        btnPrevDay.SetColor(Android.Graphics.Color.LightGray);
                     }
                 }
                 else
@@ -110,7 +110,7 @@ namespace BRADEBEX.Droid.Fragments
                     if (btnPrevDay != null)
                     {
                         btnPrevDay.Enabled = true;
-                        btnPrevDay.SetColor((int)Android.Graphics.Color.ParseColor("#99cc00"));
+                        btnPrevDay.SetColor(Android.Graphics.Color.ParseColor("#99cc00"));
                     }
                 }
             }
@@ -218,9 +218,6 @@ namespace BRADEBEX.Droid.Fragments
             // Hides extended slots that nobody has booked yet (OccupyPerc 0). Regular slots are
             // always kept.
             timeSlots = timeslot.Where(x => x.IsExtended == false || x.OccupyPerc > 0).ToList();
-
-            // Not used below; the same count is worked out again in the condition that follows.
-            var statusFull = timeslot.Where(x => x.OccupyPerc == 100 || x.CapacityQty == 0).Count();
 
             if (timeslot.Count != 0)
             {
