@@ -22,14 +22,14 @@ namespace BRADEBEX.Droid.Adapter
     /// </summary>
     public class DetailRecyclerView : Android.Support.V7.Widget.RecyclerView.Adapter
     {
-        List<cListDetail> mRecervation;
+        List<cListDetail> mDetails;
         RecyclerView mRecyclerView;
         public event EventHandler<int> click;
 
-        public DetailRecyclerView(List<cListDetail> reservation,RecyclerView recyclerView)
+        public DetailRecyclerView(List<cListDetail> details,RecyclerView recyclerView)
         {
 
-            mRecervation = reservation;
+            mDetails = details;
             this.mRecyclerView = recyclerView;
         }
 
@@ -66,8 +66,7 @@ namespace BRADEBEX.Droid.Adapter
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             MyView vh = holder as MyView;
-            var detail = mRecervation[position];
-            var AntipostionPos = mRecervation.Count - 1 - position;
+            var detail = mDetails[position];
 
             if (!detail.IsHeader)
             {
@@ -109,7 +108,7 @@ namespace BRADEBEX.Droid.Adapter
         {
             get
             {
-                return mRecervation.Count;
+                return mDetails.Count;
             }
         }
         private void View_Click(object sender, EventArgs e)
@@ -124,7 +123,7 @@ namespace BRADEBEX.Droid.Adapter
         /// </summary>
         public override int GetItemViewType(int position)
         {
-           var detail = mRecervation[position];
+           var detail = mDetails[position];
             if (detail.IsHeader)
                 return 0;
 

@@ -19,11 +19,11 @@ namespace BRADEBEX.Droid.Adapter
     /// </summary>
     class FaQdetailAdapter : Android.Support.V7.Widget.RecyclerView.Adapter
     {
-        List<cFandQDetail> mRecervation;
+        List<cFandQDetail> mDetails;
 
-        public FaQdetailAdapter(List<cFandQDetail> reservation)
+        public FaQdetailAdapter(List<cFandQDetail> details)
         {
-            mRecervation = reservation;
+            mDetails = details;
         }
 
         public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -37,8 +37,7 @@ namespace BRADEBEX.Droid.Adapter
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             MyView vh = holder as MyView;
-            var Item = mRecervation[position];
-            var AntipostionPos = mRecervation.Count - 1 - position;
+            var Item = mDetails[position];
             // Title holds the question and Detail holds the answer; the Title property of the item
             // is not shown.
             vh.MainView.FindViewById<TextView>(Resource.Id.tvTitle).Text =  Item.Question;
@@ -48,7 +47,7 @@ namespace BRADEBEX.Droid.Adapter
         {
             get
             {
-                return mRecervation.Count;
+                return mDetails.Count;
             }
         }
         public class MyView : Android.Support.V7.Widget.RecyclerView.ViewHolder

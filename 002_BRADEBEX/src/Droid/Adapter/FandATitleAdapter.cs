@@ -20,13 +20,13 @@ namespace BRADEBEX.Droid.Adapter
     /// </summary>
     class FandATitleAdapter : Android.Support.V7.Widget.RecyclerView.Adapter
     {
-        List<cFandQHeader> mRecervation;
+        List<cFandQHeader> mTopics;
         EventHandler<List<cFandQDetail>> clickView;
 
-        public FandATitleAdapter(List<cFandQHeader> reservation, EventHandler<List<cFandQDetail>> clickView)
+        public FandATitleAdapter(List<cFandQHeader> topics, EventHandler<List<cFandQDetail>> clickView)
         {
 
-            mRecervation = reservation;
+            mTopics = topics;
             this.clickView = clickView;
         }
 
@@ -44,8 +44,7 @@ namespace BRADEBEX.Droid.Adapter
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             MyView vh = holder as MyView;
-            var Item = mRecervation[position];
-            var AntipostionPos = mRecervation.Count - 1 - position;
+            var Item = mTopics[position];
             vh.MainView.FindViewById<TextView>(Resource.Id.tvTitle).Text = Item.Title;
 
             // The arrow is drawn from the Google Material icon font at 12dp instead of coming from
@@ -57,15 +56,15 @@ namespace BRADEBEX.Droid.Adapter
 
             vh.MainView.FindViewById<ImageView>(Resource.Id.ivMore).SetImageDrawable(ArrowIcon);
 
-            var Ll = vh.MainView.FindViewById<LinearLayout>(Resource.Id.llMainLayout);
+            var llMainLayout = vh.MainView.FindViewById<LinearLayout>(Resource.Id.llMainLayout);
 
 
-            if (!Ll.HasOnClickListeners)
+            if (!llMainLayout.HasOnClickListeners)
             {
-                (Ll).Click += (object sender, EventArgs e) =>
+                llMainLayout.Click += (object sender, EventArgs e) =>
                 {
                     if (clickView != null)
-                        clickView(null, mRecervation[vh.AdapterPosition].Item);
+                        clickView(null, mTopics[vh.AdapterPosition].Item);
                 };
             }
         }
@@ -73,7 +72,7 @@ namespace BRADEBEX.Droid.Adapter
         {
             get
             {
-                return mRecervation.Count;
+                return mTopics.Count;
             }
         }
         public class MyView : Android.Support.V7.Widget.RecyclerView.ViewHolder
