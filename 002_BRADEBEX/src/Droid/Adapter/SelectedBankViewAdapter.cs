@@ -52,39 +52,39 @@ namespace BRADEBEX.Droid.Adapter
         {
             var item = items[position];
 
-            LinearLayout Ll = new LinearLayout(this.context);
-            Ll.Orientation = Orientation.Horizontal;
-            // -1 and -2 are MATCH_PARENT and WRAP_CONTENT; rows are a fixed 120 pixels high.
-            Ll.LayoutParameters = new LinearLayout.LayoutParams(-1, -2);
+            LinearLayout llRow = new LinearLayout(this.context);
+            llRow.Orientation = Orientation.Horizontal;
+            // Rows are a fixed 120 pixels high.
+            llRow.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, LinearLayout.LayoutParams.WrapContent);
 
-            TextView test = new TextView(this.context);
-            test.Text = item;
-            test.TextSize = 18;
-            test.SetTextColor(Color.Black);
-            test.LayoutParameters = new LinearLayout.LayoutParams(-2, 120);
-            test.Gravity = GravityFlags.Left;
-            test.SetPadding(28,8,0,8);
-            TextView test2 = new TextView(this.context);
-            test2.Text = ">";
-            test2.TextSize = 18;
-            test2.SetTextColor(Color.Black);
-            test2.SetTypeface(null, Android.Graphics.TypefaceStyle.Bold);
+            TextView tvName = new TextView(this.context);
+            tvName.Text = item;
+            tvName.TextSize = 18;
+            tvName.SetTextColor(Color.Black);
+            tvName.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, 120);
+            tvName.Gravity = GravityFlags.Left;
+            tvName.SetPadding(28,8,0,8);
+            TextView tvArrow = new TextView(this.context);
+            tvArrow.Text = ">";
+            tvArrow.TextSize = 18;
+            tvArrow.SetTextColor(Color.Black);
+            tvArrow.SetTypeface(null, Android.Graphics.TypefaceStyle.Bold);
             // The arrow fills the rest of the row so that right gravity puts it against the right
             // edge.
-            test2.LayoutParameters = new LinearLayout.LayoutParams(-1, 120);
-            test2.Gravity = GravityFlags.Right | GravityFlags.CenterVertical;
-            test2.SetPadding(0,8,20,8);
-            Ll.AddView(test);
-            Ll.AddView(test2);
+            tvArrow.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.MatchParent, 120);
+            tvArrow.Gravity = GravityFlags.Right | GravityFlags.CenterVertical;
+            tvArrow.SetPadding(0,8,20,8);
+            llRow.AddView(tvName);
+            llRow.AddView(tvArrow);
 
             // Each call builds a new layout, so a single click handler per view is kept.
-            Ll.Click+= (object e, EventArgs dasd) =>
+            llRow.Click+= (object sender, EventArgs args) =>
             {
                 if (click != null)
-                    click(e, item);
+                    click(sender, item);
             };
 
-            return Ll;
+            return llRow;
         }
     }
 }

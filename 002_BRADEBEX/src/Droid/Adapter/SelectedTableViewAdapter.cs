@@ -50,25 +50,23 @@ namespace BRADEBEX.Droid.Adapter
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var item = items[position];
-            View view = context.LayoutInflater.Inflate(Resource.Layout.OutstandingResult, null);
-            View _view = convertView;
             // A new view is inflated on every call and convertView is never reused, so handlers
             // from earlier views do not carry over.
-            _view = context.LayoutInflater.Inflate(Resource.Layout.OutstandingResult, null);
+            View view = context.LayoutInflater.Inflate(Resource.Layout.OutstandingResult, null);
             //Handle For Header
             if (position == 0)
             {
-                _view.FindViewById<TextView>(Resource.Id.vehicle).SetText(Resource.String.RoadtaxExpiry);
-                _view.FindViewById<TextView>(Resource.Id.tvDate).TextSize = 14;
-                _view.FindViewById<TextView>(Resource.Id.tvDate).SetTextColor(Android.Graphics.Color.Black);
-                _view.FindViewById<TextView>(Resource.Id.tvDate).SetText(Resource.String.LoginPage_RoadTax);
+                view.FindViewById<TextView>(Resource.Id.vehicle).SetText(Resource.String.RoadtaxExpiry);
+                view.FindViewById<TextView>(Resource.Id.tvDate).TextSize = 14;
+                view.FindViewById<TextView>(Resource.Id.tvDate).SetTextColor(Android.Graphics.Color.Black);
+                view.FindViewById<TextView>(Resource.Id.tvDate).SetText(Resource.String.LoginPage_RoadTax);
             }
             else
             {
 
-                _view.FindViewById<TextView>(Resource.Id.vehicle).Text = item.RegistrationNo;
+                view.FindViewById<TextView>(Resource.Id.vehicle).Text = item.RegistrationNo;
                 // An empty date cell means the vehicle has no disc expiry date.
-                _view.FindViewById<TextView>(Resource.Id.tvDate).Text = item.DiscExpiryDate.HasValue ? item.DiscExpiryDate.Value.ToString("dd-MM-yy") : "";
+                view.FindViewById<TextView>(Resource.Id.tvDate).Text = item.DiscExpiryDate.HasValue ? item.DiscExpiryDate.Value.ToString("dd-MM-yy") : "";
 
                 if (item.DiscExpiryDate.HasValue)
                 {
@@ -76,26 +74,26 @@ namespace BRADEBEX.Droid.Adapter
                     // red label.
                     if (item.DiscExpiryDate.Value < DateTime.Now.Date)
                     {
-                        _view.FindViewById<TextView>(Resource.Id.lblExpired).Visibility = ViewStates.Visible;
-                        _view.FindViewById<TextView>(Resource.Id.lblExpired).SetBackgroundColor(Android.Graphics.Color.Red);
-                        _view.FindViewById<TextView>(Resource.Id.lblExpired).SetText(Resource.String.Common_ExpiredALL);
+                        view.FindViewById<TextView>(Resource.Id.lblExpired).Visibility = ViewStates.Visible;
+                        view.FindViewById<TextView>(Resource.Id.lblExpired).SetBackgroundColor(Android.Graphics.Color.Red);
+                        view.FindViewById<TextView>(Resource.Id.lblExpired).SetText(Resource.String.Common_ExpiredALL);
                     }
                 }
 
                 if (position != 0)
                 {
 
-                    _view.Click += (object e, EventArgs dasd) =>
+                    view.Click += (object sender, EventArgs args) =>
                     {
                         if (click != null)
-                            click(e, item);
+                            click(sender, item);
                     };
 
                 }
 
             }
 
-            return _view;
+            return view;
         }
     }
 }

@@ -104,13 +104,13 @@ namespace BRADEBEX.Droid.Adapter
             // not show it open.
             if (vh.Sml.IsMenuOpen)
             vh.Sml.SmoothCloseEndMenu();
-            vh.btnView.LayoutParameters = new LinearLayout.LayoutParams(-2, -1);
+            vh.btnView.LayoutParameters = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.MatchParent);
 
             // The share/remove button is always hidden here, so only the view button can be
             // tapped.
             vh.btnShare.Visibility = ViewStates.Gone;
 
-            (vh.btnShare as ImageView).SetImageResource(Resource.Drawable.ic_remove_red_24dp);
+            vh.btnShare.SetImageResource(Resource.Drawable.ic_remove_red_24dp);
             // Handlers are attached once per holder; they read AdapterPosition when tapped, so a
             // recycled holder still reports its current item.
             if (!vh.btnShare.HasOnClickListeners)

@@ -55,17 +55,6 @@ namespace BRADEBEX.Droid.Adapter
             MyView vh = holder as MyView;
             var AntipostionPos = mRecervation.Count - 1 - position; //Items are shown newest first
 
-
-            var Colors = new List<Color>
-            {
-                Color.White,
-                Color.Rgb(244,244,244)
-            };
-
-            // The stripe parity is taken from the data index, not the row, but Colors is never
-            // applied below.
-            int i = AntipostionPos%2==0 ? 0 : 1;
-
             // Both markers are shown again first, because a recycled holder may still have them
             // hidden from its last item.
             vh.tvStatus.Visibility = ViewStates.Visible;

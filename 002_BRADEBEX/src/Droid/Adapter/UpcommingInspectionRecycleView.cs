@@ -57,8 +57,8 @@ namespace BRADEBEX.Droid.Adapter
 
             int daysleft = (int)Math.Round((item.ReservationSlot.Date - DateTime.Now.Date).TotalDays);
 
-            var numbers = DaysLeft(myHolder.MainView, daysleft);
-            myHolder.MainView.FindViewById<TextView>(Resource.Id.item_ic_calender_tv_date_left).Text = numbers;
+            var text = DaysLeft(myHolder.MainView, daysleft);
+            myHolder.MainView.FindViewById<TextView>(Resource.Id.item_ic_calender_tv_date_left).Text = text;
         }
 
         public string DaysLeft(View resource, int count)
