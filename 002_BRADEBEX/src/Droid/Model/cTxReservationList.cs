@@ -157,11 +157,10 @@ namespace BRADEBEX.Droid.Model
         /// </summary>
         public List<cList> ListDocument(List<cList> Inspection)
         {
-            var whr = GlobalVariable.lInspectionCategory.Where(x => Inspection.Any(c => c.ParentId == x.ListId)).ToList();
+            var categories = GlobalVariable.lInspectionCategory.Where(x => Inspection.Any(c => c.ParentId == x.ListId)).ToList();
             // Distinct compares by reference unless cList defines equality, so duplicate entries
             // may still appear.
-            List<cList> item = GlobalVariable.lInspectionDocument.Where(x => whr.Any(c => c.ListId == x.ParentId)).Distinct().ToList();
-            return item;
+            return GlobalVariable.lInspectionDocument.Where(x => categories.Any(c => c.ListId == x.ParentId)).Distinct().ToList();
         }
 
     }
