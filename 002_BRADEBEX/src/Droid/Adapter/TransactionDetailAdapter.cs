@@ -69,23 +69,23 @@ namespace BRADEBEX.Droid.Adapter
             MyView vh = holder as MyView;
             // Row 0 shows the last item, e.g. with 5 items row 0 maps to index 4 and row 4 maps to
             // index 0.
-            var AntipostionPos = mRecervation.Count - 1 - position; //Items are shown newest first
+            var index = mRecervation.Count - 1 - position; //Items are shown newest first
             string SelectInspection = "";
-            foreach (var tp in mRecervation[AntipostionPos].ReservationInspections)
+            foreach (var tp in mRecervation[index].ReservationInspections)
             {
                 // Each name is written with a leading comma, and Substring(1) strips it below;
                 // with no inspections the string stays empty.
                 SelectInspection = SelectInspection + "," + tp.InspectionTypeName;
             }
-            if (!string.IsNullOrEmpty(mRecervation[AntipostionPos].RegistrationNo))
+            if (!string.IsNullOrEmpty(mRecervation[index].RegistrationNo))
             {
                 vh.llRegNo.Visibility = ViewStates.Visible;
                 vh.llChassicNo.Visibility = ViewStates.Gone;
-                vh.tvVecRegNo.Text = mRecervation[AntipostionPos].RegistrationNo;
+                vh.tvVecRegNo.Text = mRecervation[index].RegistrationNo;
             }
             else
             {
-                vh.tvChassicNo.Text = mRecervation[AntipostionPos].ChassisNo;
+                vh.tvChassicNo.Text = mRecervation[index].ChassisNo;
                 vh.llChassicNo.Visibility = ViewStates.Visible ;
                 vh.llRegNo.Visibility = ViewStates.Gone;
             }
@@ -93,12 +93,12 @@ namespace BRADEBEX.Droid.Adapter
 
             // The price is the sum of all selected inspection prices, e.g. 30 + 25.5 shows "RM
             // 55.50".
-            vh.tvPrice.Text = mRecervation[AntipostionPos].ReservationInspections.Sum(x => x.InspectionPrice).ToString("RM 0.00")  ;
-            vh.tvBranch.Text = mRecervation[AntipostionPos].BranchName;
+            vh.tvPrice.Text = mRecervation[index].ReservationInspections.Sum(x => x.InspectionPrice).ToString("RM 0.00")  ;
+            vh.tvBranch.Text = mRecervation[index].BranchName;
             vh.tvInspectionSelected.Text = SelectInspection == "" ? "" : SelectInspection.Substring(1);
-            vh.tvDate.Text = mRecervation[AntipostionPos].ReservationSlot.ToString("dd MMM yyyy (ddd)");
-            vh.tvTime.Text = mRecervation[AntipostionPos].ReservationSlot.ToString("hh:mmtt").ToLower();
-            vh.tvRepensatieve.Text = mRecervation[AntipostionPos].IsOwner ? mRecervation[AntipostionPos].OwnerName : mRecervation[AntipostionPos].AttendeeName;
+            vh.tvDate.Text = mRecervation[index].ReservationSlot.ToString("dd MMM yyyy (ddd)");
+            vh.tvTime.Text = mRecervation[index].ReservationSlot.ToString("hh:mmtt").ToLower();
+            vh.tvRepensatieve.Text = mRecervation[index].IsOwner ? mRecervation[index].OwnerName : mRecervation[index].AttendeeName;
 
             // Closes a swipe menu left open when this holder was last used, so a reused row does
             // not show it open.

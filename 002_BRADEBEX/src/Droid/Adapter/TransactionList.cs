@@ -53,7 +53,7 @@ namespace BRADEBEX.Droid.Adapter
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             MyView vh = holder as MyView;
-            var AntipostionPos = mRecervation.Count - 1 - position; //Items are shown newest first
+            var index = mRecervation.Count - 1 - position; //Items are shown newest first
 
             // Both markers are shown again first, because a recycled holder may still have them
             // hidden from its last item.
@@ -62,11 +62,11 @@ namespace BRADEBEX.Droid.Adapter
 
             // "U" hides the status text, "C" hides the label and shows the cancel text, and any
             // other status hides the label only.
-            if (mRecervation[AntipostionPos].TxnStatus == "U")
+            if (mRecervation[index].TxnStatus == "U")
             {
                 vh.tvStatus.Visibility = ViewStates.Gone;
             }
-            else if (mRecervation[AntipostionPos].TxnStatus == "C")
+            else if (mRecervation[index].TxnStatus == "C")
             {
                 vh.lbl.Visibility = ViewStates.Gone;
                 vh.tvStatus.SetText(Resource.String.TransactionList_TransactionCancel);
@@ -81,20 +81,20 @@ namespace BRADEBEX.Droid.Adapter
 
             // With "###.00" an amount below 1 has no leading zero, e.g. 0.5 shows "RM .50", while
             // 120 shows "RM 120.00".
-            vh.tvPrice.Text = mRecervation[AntipostionPos].TotalAmount.ToString("RM ###.00");
+            vh.tvPrice.Text = mRecervation[index].TotalAmount.ToString("RM ###.00");
 
            
             //Add event View Detaul
             vh.rlLayout.Clickable = true;
             // The row's tag holds the JSON of its transaction, so OnClick needs no position lookup
             // and stays right after recycling.
-            vh.rlLayout.Tag = JsonConvert.SerializeObject(mRecervation[AntipostionPos]);
+            vh.rlLayout.Tag = JsonConvert.SerializeObject(mRecervation[index]);
             vh.rlLayout.SetOnClickListener(this);
 
-            vh.tvResevationCode.Text = vh.ItemView.Resources.GetString(Resource.String.Transaction_TransactionID, mRecervation[AntipostionPos].ReservationNo.ToUpper());
+            vh.tvResevationCode.Text = vh.ItemView.Resources.GetString(Resource.String.Transaction_TransactionID, mRecervation[index].ReservationNo.ToUpper());
             // The date keeps its month case while only the time is lowercased, e.g. "05 Mar 2019
             // 02:30pm".
-            vh.tvDate.Text = mRecervation[AntipostionPos].TxDate.ToString("dd MMM yyyy")+ mRecervation[AntipostionPos].TxDate.ToString(" hh:mmtt").ToLower();
+            vh.tvDate.Text = mRecervation[index].TxDate.ToString("dd MMM yyyy")+ mRecervation[index].TxDate.ToString(" hh:mmtt").ToLower();
 
 
         }
