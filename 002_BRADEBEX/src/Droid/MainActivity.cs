@@ -27,9 +27,6 @@ using BRADEBEX.Droid.Adapter;
 using BRADEBEX.Droid.Model;
 using System.Linq;
 
-using BRADEBEX.Droid.Helpers;
-using BRADEBEX.Droid.Activities;
-using BRADEBEX.Droid.Adapter;
 using static BRADEBEX.Droid.Model.eNum;
 using BRADEBEX.Core.PaymentGateway;
 using Android.Icu.Util;

@@ -12,7 +12,6 @@ using BRADEBEX.Droid.Api;
 using Android.Support.V4.App;
 using Java.Lang;
 using BRADEBEX.Droid;
-using BRADEBEX.Droid.Class;
 using BRADEBEX.Droid.Helpers;
 using Android.Support.V4.Content;
 using static Android.Support.V4.Content.ContextCompat;

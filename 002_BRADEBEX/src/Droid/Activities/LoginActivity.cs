@@ -8,7 +8,6 @@ using BRADEBEX.Droid.Activities;
 using BRADEBEX.Droid.Class;
 using BRADEBEX.Droid.Helpers;
 using BRADEBEX.Droid.Model;
-using BRADEBEX.Droid.Activities;
 using Ixnenia.MaterialEditText;
 using System;
 using System.Threading;

@@ -20,7 +20,6 @@ using BRADEBEX.Droid.Activities;
 using BRADEBEX.Droid.Adapter;
 using BRADEBEX.Droid.Class;
 using BRADEBEX.Droid.Model;
-using BRADEBEX.Droid.Adapter;
 using BRADEBEX.Droid.Helpers;
 using Elretia.Iconics;
 using Elretia.Iconics.Typeface;
