@@ -70,13 +70,13 @@ namespace BRADEBEX.Droid.Activities
             wb = new LocalWeb();
 
             // Every tap starts a new thread, and LoginThread then points only at the latest one.
-            btnLogin.Click += (e, dasd) => {
+            btnLogin.Click += (sender, e) => {
                 LoginThread = new Thread(Login);
                 LoginThread.Start();
                
             };
 
-            btnRegister.Click += (e, dasd) => {
+            btnRegister.Click += (sender, e) => {
                 Intent register = new Intent(this, typeof(RegisterActivity));
                 StartActivityForResult(register, 0);
             };
@@ -89,11 +89,11 @@ namespace BRADEBEX.Droid.Activities
 
         void linkForgotPassword_click(object sender, EventArgs e)
         {
-            Intent Pendingetask = new Intent(this, typeof(activity_ResetPassword));
+            Intent resetPassword = new Intent(this, typeof(activity_ResetPassword));
             
             
 
-            this.StartActivity(Pendingetask);
+            this.StartActivity(resetPassword);
         }
 
         /// <summary>
@@ -115,19 +115,17 @@ namespace BRADEBEX.Droid.Activities
                 };
 
                 
-                cUserLoginRespond respond = new cUserLoginRespond();
-
-                Task<cUserLoginRespond> _value = wb.Login(newLogin);
+                Task<cUserLoginRespond> loginTask = wb.Login(newLogin);
 
                 // A faulted task still falls through to the Result read below, which then throws
                 // and is caught and logged.
-                if (_value.IsFaulted)
+                if (loginTask.IsFaulted)
                 {
                     RunOnUiThread(() => Toast.MakeText(this, Resource.String.Err_ServerConnection, ToastLength.Long).Show());
 
                 }
 
-                if (_value.Result.IsSuccess)
+                if (loginTask.Result.IsSuccess)
                 {
                     Task<BRADEBEX.Droid.Models.cTokenRespond> _tokenRespond = wb.GetAccessToken(etEmail.Text, etPassword.Text);
 
@@ -139,8 +137,8 @@ namespace BRADEBEX.Droid.Activities
                         GlobalVariable.Token = new BRADEBEX.Droid.Models.cToken(_tokenRespond.Result);
                         Settings.UserName = etEmail.Text;
 
-                        GlobalVariable.UserInfo = _value.Result;
-                        result = _value.Result;
+                        GlobalVariable.UserInfo = loginTask.Result;
+                        result = loginTask.Result;
 
                         Intent main = new Intent(this, typeof(MainActivity));
 
@@ -155,7 +153,7 @@ namespace BRADEBEX.Droid.Activities
 
                 }
                 else
-                    RunOnUiThread(() => Toast.MakeText(this, _value.Result.ErrMessage, ToastLength.Long).Show());
+                    RunOnUiThread(() => Toast.MakeText(this, loginTask.Result.ErrMessage, ToastLength.Long).Show());
 
             }
             catch (Exception ex)
