@@ -73,22 +73,22 @@ namespace BRADEBEX.Droid.Activities
         {
             RunOnUiThread(() => _progressDialog.Show());
 
-            TransactionHistoryInput input1   = new TransactionHistoryInput { UserId = GlobalVariable.UserID, StartIndex = 1, EndIndex = 10 };
-            TransactionCountInput input2     = new TransactionCountInput { UserId = GlobalVariable.UserID };
+            TransactionHistoryInput historyInput = new TransactionHistoryInput { UserId = GlobalVariable.UserID, StartIndex = 1, EndIndex = 10 };
+            TransactionCountInput countInput     = new TransactionCountInput { UserId = GlobalVariable.UserID };
 
-            var t2 = wb.FetchTransactionHistory(input1);
-            var t1 = wb.FetchTransactionCount(input2);
-            if (t2.Exception != null || t1.Exception != null)
+            var historyTask = wb.FetchTransactionHistory(historyInput);
+            var countTask = wb.FetchTransactionCount(countInput);
+            if (historyTask.Exception != null || countTask.Exception != null)
             {
                 RunOnUiThread(() => Toast.MakeText(this, Resource.String.URLNOACCESS, ToastLength.Long).Show());
                 Finish();
             }
             else
             {
-                TotalRow     = t1.Result;
-                if (t2.IsCompleted)
+                TotalRow     = countTask.Result;
+                if (historyTask.IsCompleted)
                 {
-                    mhistory     = new List<TransactionHistoryResult>(t2.Result);
+                    mhistory     = new List<TransactionHistoryResult>(historyTask.Result);
                     mhistory.Sort((x, y) => x.TxDate.CompareTo(y.TxDate));
                     RunOnUiThread(() => setupData());
                 }
@@ -112,15 +112,15 @@ namespace BRADEBEX.Droid.Activities
 
                     isGettingData = true;
 
-                    TransactionHistoryInput input1   = new TransactionHistoryInput { UserId = GlobalVariable.UserID, StartIndex = mhistory.Count + 1, EndIndex = mhistory.Count + 10 };
-                    var t2  = wb.FetchTransactionHistory(input1);
-                    if (t2.IsCompleted && t2.Exception == null)
+                    TransactionHistoryInput historyInput = new TransactionHistoryInput { UserId = GlobalVariable.UserID, StartIndex = mhistory.Count + 1, EndIndex = mhistory.Count + 10 };
+                    var historyTask = wb.FetchTransactionHistory(historyInput);
+                    if (historyTask.IsCompleted && historyTask.Exception == null)
                     {
-                        if (t2 != null)
+                        if (historyTask != null)
                         {
                             RunOnUiThread(() =>
                             {
-                                foreach (TransactionHistoryResult item in t2.Result)
+                                foreach (TransactionHistoryResult item in historyTask.Result)
                                 {
                                     mhistory.Add(item);
                                 }
