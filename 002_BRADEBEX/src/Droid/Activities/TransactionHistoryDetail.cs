@@ -234,17 +234,17 @@ namespace BRADEBEX.Droid.Activities
             {
                 Intent intent = new Intent(this,typeof(ReservationDetailActivity));
 
-                var val = result.Result;
+                var reservation = result.Result;
 
-                if(val == null)
+                if(reservation == null)
                 {
                     RunOnUiThread(()=>Toast.MakeText(this,Resource.String.failGetDetailMsg,ToastLength.Long).Show());
                     return;
                 }
 
-                string sValue = JsonConvert.SerializeObject(val);
+                string reservationInfo = JsonConvert.SerializeObject(reservation);
 
-                intent.PutExtra("ReservationInfo",sValue);
+                intent.PutExtra("ReservationInfo",reservationInfo);
                 StartActivity(intent);
 
             }
@@ -288,7 +288,7 @@ namespace BRADEBEX.Droid.Activities
                         // The checksum covers "ReservationNo$TxId#0". The 0 must match the fourth
                         // path segment of the URL below, which is also 0, so the server can verify
                         // the request.
-                        ushort usValue = generator.ComputeChecksum(string.Format("{0}${1}#{2}", 
+                        ushort checksum = generator.ComputeChecksum(string.Format("{0}${1}#{2}", 
                                 txInfo.ReservationNo, 
                                 txInfo.TxId,
                                 0));
@@ -302,7 +302,7 @@ namespace BRADEBEX.Droid.Activities
                             txInfo.TxId,
                             0.ToString("0"),
                             txInfo.ReservationNo,
-                            usValue));
+                            checksum));
 
                         string fileName= string.Format("TaxInvoice-{0}.pdf",txInfo.TxId);
 
@@ -337,7 +337,7 @@ namespace BRADEBEX.Droid.Activities
         {
             // API 23 introduced runtime permissions. Below that, the manifest grant at install is
             // enough.
-            if((int)Android.OS.Build.VERSION.SdkInt >= 23)
+            if(Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
                 if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage)== Android.Content.PM.Permission.Granted)
                 {
@@ -387,14 +387,14 @@ namespace BRADEBEX.Droid.Activities
     /// Holds the download id it was built with. OnReceive reads the completed download's id but
     /// does nothing with it yet.
     /// </summary>
-    public class br : BroadcastReceiver
+    public class DownloadReceiver : BroadcastReceiver
     {
         long downloadReference;
 
         // This works when the activity constructs the Broadcast Receiver
-        public br(long a)
+        public DownloadReceiver(long reference)
         {
-            downloadReference = a;
+            downloadReference = reference;
         }
 
         public override void OnReceive(Context context, Android.Content.Intent intent)
