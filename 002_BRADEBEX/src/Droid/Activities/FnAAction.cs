@@ -88,7 +88,7 @@ namespace BRADEBEX.Droid.Activities
             Android.Net.Uri link = Android.Net.Uri.Parse(linkLocation);
 
             // b. Save file as - File's name 
-            string fileName = string.Format("ChineseFQA.pdf");
+            string fileName = "ChineseFQA.pdf";
 
             // Without permission nothing is queued, and no message is shown; the download is
             // simply skipped.
@@ -129,12 +129,10 @@ namespace BRADEBEX.Droid.Activities
         /// </summary>
         public bool haveStoragePermission()
         {
-            int checkExternalStorageWritePermission;
             if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
 
-                checkExternalStorageWritePermission = (int)CheckSelfPermission(Manifest.Permission.WriteExternalStorage);
-                if (checkExternalStorageWritePermission == (int)Permission.Granted)
+                if (CheckSelfPermission(Manifest.Permission.WriteExternalStorage) == Permission.Granted)
                 {
                     return true;
                 }
