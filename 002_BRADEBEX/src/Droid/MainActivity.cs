@@ -320,21 +320,21 @@ namespace BRADEBEX.Droid
 				#region Updated List Content if has
 				// Each entry carries the locally stored checksum of one reference list, which lets
 				// the server return only the lists that changed.
-				List<GetListsInput> GetListsInput = new List<GetListsInput>();
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Branch));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleCategory));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.BodyType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionCategory));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionDocument));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.UsageClass));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionReason));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.PaymentType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.FuelType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Maker));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Subdivision));
-				Task<List<GetListResult>> task = db.FetchList(GetListsInput);
+				List<GetListsInput> checkSums = new List<GetListsInput>();
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Branch));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleCategory));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.BodyType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionCategory));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionDocument));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.UsageClass));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionReason));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.PaymentType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.FuelType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Maker));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Subdivision));
+				Task<List<GetListResult>> task = db.FetchList(checkSums);
 
 				if (task.IsCompleted)
 				{
@@ -386,15 +386,15 @@ namespace BRADEBEX.Droid
 				{
 					Intent i = new Intent(this, typeof(ReservationDetailActivity));
 
-					cTxReservationList newTask = task.Result;
-					if (newTask == null)
+					cTxReservationList reservation = task.Result;
+					if (reservation == null)
 					{
 						RunOnUiThread(() => Toast.MakeText(this, Resource.String.exception_when_fetch_inspection, ToastLength.Long).Show());
 					}					
 					else
 					{
-						string str = JsonConvert.SerializeObject(newTask);
-						i.PutExtra("ReservationInfo", str);
+						string reservationInfo = JsonConvert.SerializeObject(reservation);
+						i.PutExtra("ReservationInfo", reservationInfo);
 						StartActivity(i);
 					}
 				}
@@ -630,18 +630,18 @@ namespace BRADEBEX.Droid
 			FPXPayment_BE_RequestHandler payment_BE_RequestHandler = new FPXPayment_BE_RequestHandler(request, FpxCert);
 			// The checksum has to be computed before Post so that the request goes out signed.
 			payment_BE_RequestHandler.ComputeCheckSum();
-			var FPXStatusResponse = payment_BE_RequestHandler.Post(GlobalVariable.FPX_PaymentGatewayLive ? "https://www.mepsfpx.com.my/FPXMain/RetrieveBankList" : "https://uat.mepsfpx.com.my/FPXMain/RetrieveBankList");
+			var bankListFields = payment_BE_RequestHandler.Post(GlobalVariable.FPX_PaymentGatewayLive ? "https://www.mepsfpx.com.my/FPXMain/RetrieveBankList" : "https://uat.mepsfpx.com.my/FPXMain/RetrieveBankList");
 
-			var bankWeb = new FPX_BE_Response(FPXStatusResponse);
-			byte[] FpxProductionPublicKeyCer = GlobalVariable.GetFPXCert(this.Assets, "fpxuat.cer");
+			var bankListResponse = new FPX_BE_Response(bankListFields);
+			byte[] FpxPublicKeyCer = GlobalVariable.GetFPXCert(this.Assets, "fpxuat.cer");
 			// The response is used only after its checksum checks out against the certificate
 			// loaded from assets; if it fails, BankList is left as it was.
-			if (!bankWeb.IsValidChecksum(GlobalVariable.FPX_SellerExId, 0, FpxProductionPublicKeyCer))
+			if (!bankListResponse.IsValidChecksum(GlobalVariable.FPX_SellerExId, 0, FpxPublicKeyCer))
 			{
 				Log.Error("MainActivity:GetBankList", "Bank list checksum verification failed");
 				return;
 			}
-			GlobalVariable.BankList = bankWeb.GetBankList(GlobalVariable.FPX_PaymentGatewayLive ? GlobalVariable.FPX_Registered_ProductionBanks : GlobalVariable.FPX_Registered_StagingBanks);
+			GlobalVariable.BankList = bankListResponse.GetBankList(GlobalVariable.FPX_PaymentGatewayLive ? GlobalVariable.FPX_Registered_ProductionBanks : GlobalVariable.FPX_Registered_StagingBanks);
 
 		}
 	}
