@@ -33,7 +33,7 @@ namespace BRADEBEX.Droid.Activities
         LinearLayout llInspection;
         ImageView ivBarcode;
         volatile Bitmap bitmap;
-        string Activity = "ReservationDetailActivity";
+        string LogTag = "ReservationDetailActivity";
         cTxReservationList reservationDetail;
         cBarCodeText Barcodetext;
         string key = Helpers.Settings.BarcodeKey;
@@ -63,14 +63,14 @@ namespace BRADEBEX.Droid.Activities
             catch (Exception ex)
             {
 
-                Log.Error(Activity, ex.Message);
+                Log.Error(LogTag, ex.Message);
             }
         }
 
 
-        public void ClickOnTap(object a, string b)
+        public void ClickOnTap(object sender, string e)
         {
-            if (b == "a")
+            if (e == "a")
             {
                 string latitude = reservationDetail.BranchLatitude, longitude = reservationDetail.BranchLongtitude;
                 var geoUri = Android.Net.Uri.Parse(string.Format(CultureInfo.InvariantCulture, "http://maps.google.com/maps?daddr={0},{1}", latitude, longitude));

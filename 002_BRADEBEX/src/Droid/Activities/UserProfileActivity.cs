@@ -21,7 +21,7 @@ namespace BRADEBEX.Droid.Activities
     [Activity(Label = "@string/Activity_Profile",ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class UserProfileActivity : BaseActivity
     {
-        readonly string Activity = "UserProfileActivity";
+        readonly string LogTag = "UserProfileActivity";
 
         protected override int LayoutResource
         {
@@ -50,7 +50,7 @@ namespace BRADEBEX.Droid.Activities
             }
             catch (Exception e)
             {
-                Log.Error(string.Format("{0}:{1}",Activity,"OnCreate"),e.Message);
+                Log.Error(string.Format("{0}:{1}",LogTag,"OnCreate"),e.Message);
                 this.Finish();
             }
         }
