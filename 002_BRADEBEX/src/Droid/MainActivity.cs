@@ -195,10 +195,6 @@ namespace BRADEBEX.Droid
 
 					if (Uncomming.Count > 0)
 					{
-						// This height is worked out but not used; for 2 items it comes to
-						// DpToPx(150) * 2.
-						int height = new GlobalVariable().DpToPx(150) * Uncomming.ToList().Count;
-						var _adapter = new UpcommingInspectionAdapter(this, Uncomming.ToList());
 						RunOnUiThread(() => base.FindViewById<LinearLayout>(Resource.Id.llList).Visibility = ViewStates.Gone);
 						RunOnUiThread(() =>
 						{

@@ -44,7 +44,6 @@ namespace BRADEBEX.Droid.Activities
                 var adapter = new ListDetailsAdapter(this, GlobalVariable.UserInfo.toDisplayList());
 
                 ListView list = FindViewById<ListView>(Resource.Id.lvUser);
-                LinearLayout lay = FindViewById<LinearLayout>(Resource.Id.lvUserLay);
                 list.Adapter = adapter;
 
             }
