@@ -433,14 +433,13 @@ namespace BRADEBEX.Droid.Class
         /// </summary>
         public static byte[] GetFPXCert(AssetManager asset, string Name)
         {
-            var a = new StreamReader(asset.Open(Name));
-            var b = a.BaseStream;
+            var reader = new StreamReader(asset.Open(Name));
             byte[] buffer;
-            using (a)
-            using (var c = asset.Open(Name))
+            using (reader)
+            using (var reopened = asset.Open(Name))
             using (var ms = new MemoryStream())
             {
-                a.BaseStream.CopyTo(ms);
+                reader.BaseStream.CopyTo(ms);
 
                 buffer = ms.ToArray();
             }
