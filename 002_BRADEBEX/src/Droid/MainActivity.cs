@@ -162,7 +162,7 @@ namespace BRADEBEX.Droid
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
-				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
+				LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
 				var param = new cTxReservationGetListInput
 				{
 					UserId = GlobalVariable.UserID,
@@ -173,7 +173,7 @@ namespace BRADEBEX.Droid
 				};
 				// GetUpcommingSumarry is read through IsCompleted and Result right after the call,
 				// so this method blocks its pool thread and must never run on the UI thread.
-				var task = db.GetUpcommingSumarry(param);
+				var task = web.GetUpcommingSumarry(param);
 				RunOnUiThread(() => _progressDialog.Hide());
 				if (task.IsCompleted)
 				{
@@ -271,12 +271,12 @@ namespace BRADEBEX.Droid
 		
 		public void FetchList()
 		{
-			LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
+			LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
 				////Validate MB Version First
-				Task<List<cSystemValueRespond>> systemValue = db.FetchSystemValue();
+				Task<List<cSystemValueRespond>> systemValue = web.FetchSystemValue();
 
 				if (systemValue.IsCompleted)
 				{
@@ -330,7 +330,7 @@ namespace BRADEBEX.Droid
 				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.FuelType));
 				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Maker));
 				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Subdivision));
-				Task<List<GetListResult>> task = db.FetchList(checkSums);
+				Task<List<GetListResult>> task = web.FetchList(checkSums);
 
 				if (task.IsCompleted)
 				{
@@ -339,7 +339,7 @@ namespace BRADEBEX.Droid
 
 					// Vehicle classes use their own call and checksum, and they are fetched only
 					// when the main list request has completed.
-					Task<GetVehicleClassResult> vehicleClass = db.FetchVehicleClass(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleClass));
+					Task<GetVehicleClassResult> vehicleClass = web.FetchVehicleClass(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleClass));
 
 					if (vehicleClass.IsCompleted)
 					{
@@ -369,8 +369,8 @@ namespace BRADEBEX.Droid
 		{
 			RunOnUiThread(() => _progressDialog.Show());
 
-			LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
-			var task = db.GetUpcommingDetails(param);
+			LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
+			var task = web.GetUpcommingDetails(param);
 			RunOnUiThread(() => _progressDialog.Hide());
 			if (task.IsCompleted)
 			{
@@ -485,8 +485,8 @@ namespace BRADEBEX.Droid
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
-				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
-				Task<cUserinfoRespond> task = db.FetchUserInfo(GlobalVariable.Email);
+				LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
+				Task<cUserinfoRespond> task = web.FetchUserInfo(GlobalVariable.Email);
 				RunOnUiThread(() => _progressDialog.Hide());
 				if (task.Exception == null && task.Result != null)
 				{
