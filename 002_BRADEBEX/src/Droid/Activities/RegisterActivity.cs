@@ -75,13 +75,13 @@ namespace BRADEBEX.Droid.Activities
 
           });
 
-            var d = builder.Create();
-            d.Show();
+            var dialog = builder.Create();
+            dialog.Show();
 
             
             // Lets links in the message text respond to taps; the message view exists only after
             // Show.
-            TextView textView = (TextView)d.FindViewById(Android.Resource.Id.Message);
+            TextView textView = (TextView)dialog.FindViewById(Android.Resource.Id.Message);
             textView.MovementMethod = LinkMovementMethod.Instance;
         }
         private void BtnSignup_Click(object sender, EventArgs e)
