@@ -551,7 +551,7 @@ namespace BRADEBEX.Droid
 			{
 				PackageManager pm = PackageManager;
 				PackageInfo pi = pm.GetPackageInfo(PackageName, 0);
-				return string.Format(pi.VersionName);
+				return pi.VersionName;
 			}
 		}
 
