@@ -27,9 +27,6 @@ using BRADEBEX.Droid.Adapter;
 using BRADEBEX.Droid.Model;
 using System.Linq;
 
-using BRADEBEX.Droid.Helpers;
-using BRADEBEX.Droid.Activities;
-using BRADEBEX.Droid.Adapter;
 using static BRADEBEX.Droid.Model.eNum;
 using BRADEBEX.Core.PaymentGateway;
 using Android.Icu.Util;
@@ -165,7 +162,7 @@ namespace BRADEBEX.Droid
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
-				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
+				LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
 				var param = new cTxReservationGetListInput
 				{
 					UserId = GlobalVariable.UserID,
@@ -176,7 +173,7 @@ namespace BRADEBEX.Droid
 				};
 				// GetUpcommingSumarry is read through IsCompleted and Result right after the call,
 				// so this method blocks its pool thread and must never run on the UI thread.
-				var task = db.GetUpcommingSumarry(param);
+				var task = web.GetUpcommingSumarry(param);
 				RunOnUiThread(() => _progressDialog.Hide());
 				if (task.IsCompleted)
 				{
@@ -198,10 +195,6 @@ namespace BRADEBEX.Droid
 
 					if (Uncomming.Count > 0)
 					{
-						// This height is worked out but not used; for 2 items it comes to
-						// DpToPx(150) * 2.
-						int height = new GlobalVariable().DpToPx(150) * Uncomming.ToList().Count;
-						var _adapter = new UpcommingInspectionAdapter(this, Uncomming.ToList());
 						RunOnUiThread(() => base.FindViewById<LinearLayout>(Resource.Id.llList).Visibility = ViewStates.Gone);
 						RunOnUiThread(() =>
 						{
@@ -278,12 +271,12 @@ namespace BRADEBEX.Droid
 		
 		public void FetchList()
 		{
-			LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
+			LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
 				////Validate MB Version First
-				Task<List<cSystemValueRespond>> systemValue = db.FetchSystemValue();
+				Task<List<cSystemValueRespond>> systemValue = web.FetchSystemValue();
 
 				if (systemValue.IsCompleted)
 				{
@@ -323,21 +316,21 @@ namespace BRADEBEX.Droid
 				#region Updated List Content if has
 				// Each entry carries the locally stored checksum of one reference list, which lets
 				// the server return only the lists that changed.
-				List<GetListsInput> GetListsInput = new List<GetListsInput>();
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Branch));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleCategory));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.BodyType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionCategory));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionDocument));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.UsageClass));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionReason));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.PaymentType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.FuelType));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Maker));
-				GetListsInput.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Subdivision));
-				Task<List<GetListResult>> task = db.FetchList(GetListsInput);
+				List<GetListsInput> checkSums = new List<GetListsInput>();
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Branch));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleCategory));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.BodyType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionCategory));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionDocument));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.UsageClass));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.InspectionReason));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.PaymentType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.FuelType));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Maker));
+				checkSums.Add(GlobalVariable.Db.GetCheckSumValue(eListName.Subdivision));
+				Task<List<GetListResult>> task = web.FetchList(checkSums);
 
 				if (task.IsCompleted)
 				{
@@ -346,7 +339,7 @@ namespace BRADEBEX.Droid
 
 					// Vehicle classes use their own call and checksum, and they are fetched only
 					// when the main list request has completed.
-					Task<GetVehicleClassResult> vehicleClass = db.FetchVehicleClass(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleClass));
+					Task<GetVehicleClassResult> vehicleClass = web.FetchVehicleClass(GlobalVariable.Db.GetCheckSumValue(eListName.VehicleClass));
 
 					if (vehicleClass.IsCompleted)
 					{
@@ -376,8 +369,8 @@ namespace BRADEBEX.Droid
 		{
 			RunOnUiThread(() => _progressDialog.Show());
 
-			LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
-			var task = db.GetUpcommingDetails(param);
+			LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
+			var task = web.GetUpcommingDetails(param);
 			RunOnUiThread(() => _progressDialog.Hide());
 			if (task.IsCompleted)
 			{
@@ -389,15 +382,15 @@ namespace BRADEBEX.Droid
 				{
 					Intent i = new Intent(this, typeof(ReservationDetailActivity));
 
-					cTxReservationList newTask = task.Result;
-					if (newTask == null)
+					cTxReservationList reservation = task.Result;
+					if (reservation == null)
 					{
 						RunOnUiThread(() => Toast.MakeText(this, Resource.String.exception_when_fetch_inspection, ToastLength.Long).Show());
 					}					
 					else
 					{
-						string str = JsonConvert.SerializeObject(newTask);
-						i.PutExtra("ReservationInfo", str);
+						string reservationInfo = JsonConvert.SerializeObject(reservation);
+						i.PutExtra("ReservationInfo", reservationInfo);
 						StartActivity(i);
 					}
 				}
@@ -492,8 +485,8 @@ namespace BRADEBEX.Droid
 			try
 			{
 				RunOnUiThread(() => _progressDialog.Show());
-				LocalWeb db = new LocalWeb(GlobalVariable.Token.AccessToken);
-				Task<cUserinfoRespond> task = db.FetchUserInfo(GlobalVariable.Email);
+				LocalWeb web = new LocalWeb(GlobalVariable.Token.AccessToken);
+				Task<cUserinfoRespond> task = web.FetchUserInfo(GlobalVariable.Email);
 				RunOnUiThread(() => _progressDialog.Hide());
 				if (task.Exception == null && task.Result != null)
 				{
@@ -558,7 +551,7 @@ namespace BRADEBEX.Droid
 			{
 				PackageManager pm = PackageManager;
 				PackageInfo pi = pm.GetPackageInfo(PackageName, 0);
-				return string.Format(pi.VersionName);
+				return pi.VersionName;
 			}
 		}
 
@@ -633,18 +626,18 @@ namespace BRADEBEX.Droid
 			FPXPayment_BE_RequestHandler payment_BE_RequestHandler = new FPXPayment_BE_RequestHandler(request, FpxCert);
 			// The checksum has to be computed before Post so that the request goes out signed.
 			payment_BE_RequestHandler.ComputeCheckSum();
-			var FPXStatusResponse = payment_BE_RequestHandler.Post(GlobalVariable.FPX_PaymentGatewayLive ? "https://www.mepsfpx.com.my/FPXMain/RetrieveBankList" : "https://uat.mepsfpx.com.my/FPXMain/RetrieveBankList");
+			var bankListFields = payment_BE_RequestHandler.Post(GlobalVariable.FPX_PaymentGatewayLive ? "https://www.mepsfpx.com.my/FPXMain/RetrieveBankList" : "https://uat.mepsfpx.com.my/FPXMain/RetrieveBankList");
 
-			var bankWeb = new FPX_BE_Response(FPXStatusResponse);
-			byte[] FpxProductionPublicKeyCer = GlobalVariable.GetFPXCert(this.Assets, "fpxuat.cer");
+			var bankListResponse = new FPX_BE_Response(bankListFields);
+			byte[] FpxPublicKeyCer = GlobalVariable.GetFPXCert(this.Assets, "fpxuat.cer");
 			// The response is used only after its checksum checks out against the certificate
 			// loaded from assets; if it fails, BankList is left as it was.
-			if (!bankWeb.IsValidChecksum(GlobalVariable.FPX_SellerExId, 0, FpxProductionPublicKeyCer))
+			if (!bankListResponse.IsValidChecksum(GlobalVariable.FPX_SellerExId, 0, FpxPublicKeyCer))
 			{
 				Log.Error("MainActivity:GetBankList", "Bank list checksum verification failed");
 				return;
 			}
-			GlobalVariable.BankList = bankWeb.GetBankList(GlobalVariable.FPX_PaymentGatewayLive ? GlobalVariable.FPX_Registered_ProductionBanks : GlobalVariable.FPX_Registered_StagingBanks);
+			GlobalVariable.BankList = bankListResponse.GetBankList(GlobalVariable.FPX_PaymentGatewayLive ? GlobalVariable.FPX_Registered_ProductionBanks : GlobalVariable.FPX_Registered_StagingBanks);
 
 		}
 	}
