@@ -69,7 +69,7 @@ namespace BRADEBEX.Droid.Activities
             wvWebPage.SetWebViewClient(webViewClient);
         }
 
-        private void PaymentRespond(NameValueCollection obj)
+        private void PaymentRespond(NameValueCollection responseFields)
         {
             RunOnUiThread(() => {
                 ProgressDialogG.Show();
@@ -80,7 +80,7 @@ namespace BRADEBEX.Droid.Activities
                 var MerchantAccNo = GtetMerchatAccNo(request.CARD_TYPE, GlobalVariable.PaymentGatewayLive);
                 var MerchantTranPw = GetPassword(request.CARD_TYPE, GlobalVariable.PaymentGatewayLive);
 
-                PWR = new PaymentWindowResponse( MerchantAccNo, MerchantTranPw, obj);
+                PWR = new PaymentWindowResponse( MerchantAccNo, MerchantTranPw, responseFields);
 
                 var isValid = PWR.IsValidSignature2(Convert.ToDecimal(info.Total));
                 var respCodeChecked = PWR.RESPONSE_CODE == "0";
@@ -136,26 +136,26 @@ namespace BRADEBEX.Droid.Activities
             }
         }
 
-        private string GtetMerchatAccNo(eCardType masterCard , bool paymentGatewayLive)
+        private string GtetMerchatAccNo(eCardType cardType , bool paymentGatewayLive)
         {
             if (paymentGatewayLive)
             {
-                return  masterCard == eCardType.Amex ? "YOUR_AMEX_MERCHANT_ACCOUNT_NO": "YOUR_MERCHANT_ACCOUNT_NO";
+                return  cardType == eCardType.Amex ? "YOUR_AMEX_MERCHANT_ACCOUNT_NO": "YOUR_MERCHANT_ACCOUNT_NO";
             }
             else
             {
-                return masterCard == eCardType.Amex ? "YOUR_AMEX_MERCHANT_ACCOUNT_NO" : "YOUR_MERCHANT_ACCOUNT_NO";
+                return cardType == eCardType.Amex ? "YOUR_AMEX_MERCHANT_ACCOUNT_NO" : "YOUR_MERCHANT_ACCOUNT_NO";
             }
         }
-        private string GetPassword(eCardType masterCard, bool paymentGatewayLive)
+        private string GetPassword(eCardType cardType, bool paymentGatewayLive)
         {
             if (paymentGatewayLive)
             {
-                return masterCard == eCardType.Amex ? "YOUR_AMEX_LIVE_PASSWORD" : "YOUR_LIVE_PASSWORD";
+                return cardType == eCardType.Amex ? "YOUR_AMEX_LIVE_PASSWORD" : "YOUR_LIVE_PASSWORD";
             }
             else
             {
-                return masterCard == eCardType.Amex ? "YOUR_AMEX_TEST_PASSWORD" : "YOUR_TEST_PASSWORD";
+                return cardType == eCardType.Amex ? "YOUR_AMEX_TEST_PASSWORD" : "YOUR_TEST_PASSWORD";
             }
         }
 
@@ -278,12 +278,12 @@ namespace BRADEBEX.Droid.Activities
         Action IsReturnUrlAction;
         public Action Finished;
 
-        public MyWebViewClient(ProgressDialog g  , string r , Action a)
+        public MyWebViewClient(ProgressDialog progressDialog  , string returnUrl , Action returnUrlAction)
         {
-            ProgressDialog  = g;
+            ProgressDialog  = progressDialog;
             IsLoading       = false;
-            ReturnUrl       = r;
-            IsReturnUrlAction = a;
+            ReturnUrl       = returnUrl;
+            IsReturnUrlAction = returnUrlAction;
 
         }
 
@@ -328,10 +328,10 @@ namespace BRADEBEX.Droid.Activities
 
         Action<NameValueCollection> PaymentRespondAction;
 
-        public PaymantJavaScriptInterface(Context c, Action<NameValueCollection> a)
+        public PaymantJavaScriptInterface(Context context, Action<NameValueCollection> paymentRespondAction)
         {
-            mContext = c;
-            PaymentRespondAction = a;
+            mContext = context;
+            PaymentRespondAction = paymentRespondAction;
 
         }
 
@@ -370,21 +370,21 @@ namespace BRADEBEX.Droid.Activities
         public NameValueCollection convertNameValue(string param)
         {
             NameValueCollection result = new NameValueCollection();
-            string[] param2 = param.Replace("&quot;", "").Split(',');
+            string[] pairs = param.Replace("&quot;", "").Split(',');
 
-            foreach (var item in param2)
+            foreach (var item in pairs)
             {
                 if (item.Contains("_DATE"))
                 {
                     int position = item.IndexOf(':');
-                    var gg = item.Substring(0, position) + "|" + item.Substring(position + 1);
-                    var gg2 = gg.Split('|');
-                    result.Add(gg2[0], gg2[1]);
+                    var keyValue = item.Substring(0, position) + "|" + item.Substring(position + 1);
+                    var parts = keyValue.Split('|');
+                    result.Add(parts[0], parts[1]);
                 }
                 else
                 {
-                    var gg2 = item.Split(':');
-                    result.Add(gg2[0], gg2[1]);
+                    var parts = item.Split(':');
+                    result.Add(parts[0], parts[1]);
                 }
             }
 
@@ -395,21 +395,21 @@ namespace BRADEBEX.Droid.Activities
         public NameValueCollection convertNameValue2(string param)
         {
             NameValueCollection result = new NameValueCollection();
-            string[] param2 = param.Replace("&quot;", "").Split('|');
+            string[] pairs = param.Replace("&quot;", "").Split('|');
 
-            foreach (var item in param2)
+            foreach (var item in pairs)
             {
                 if (item.Contains("_DATE"))
                 {
                     int position = item.IndexOf(':');
-                    var gg = item.Substring(0, position) + "|" + item.Substring(position + 1);
-                    var gg2 = gg.Split('|');
-                    result.Add(gg2[0], gg2[1]);
+                    var keyValue = item.Substring(0, position) + "|" + item.Substring(position + 1);
+                    var parts = keyValue.Split('|');
+                    result.Add(parts[0], parts[1]);
                 }
                 else
                 {
-                    var gg2 = item.Split(':');
-                    result.Add(gg2[0], gg2[1]);
+                    var parts = item.Split(':');
+                    result.Add(parts[0], parts[1]);
                 }
             }
 
@@ -446,7 +446,7 @@ namespace BRADEBEX.Droid.Activities
         {
             wvWebPage.Settings.JavaScriptEnabled = true;
             wvWebPage.Settings.SetSupportZoom(false);
-            wvWebPage.SetWebChromeClient(new text(this));
+            wvWebPage.SetWebChromeClient(new ProgressChromeClient(this));
             wvWebPage.Settings.DomStorageEnabled = true;
             wvWebPage.Settings.LoadWithOverviewMode = true;
             wvWebPage.Settings.CacheMode = CacheModes.Normal;
@@ -477,12 +477,12 @@ namespace BRADEBEX.Droid.Activities
         }
     }
 
-    class text : WebChromeClient
+    class ProgressChromeClient : WebChromeClient
     {
         Activity activity;
-        public text(Activity a)
+        public ProgressChromeClient(Activity activity)
         {
-            activity = a;
+            this.activity = activity;
         }
         public override void OnProgressChanged(WebView view, int newProgress)
         {
