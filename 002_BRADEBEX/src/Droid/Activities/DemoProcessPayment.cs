@@ -17,7 +17,7 @@ using Newtonsoft.Json;
 
 namespace BRADEBEX.Droid.Activities
 {
-    using Helpers = BRADEBEX.Core.PaymentGateway;
+    using PaymentGateway = BRADEBEX.Core.PaymentGateway;
     [Activity(Label = "DemoProcessPayment")]
     public class DemoProcessPayment : BRADEBEX.Droid.BaseActivity
     {
@@ -32,13 +32,13 @@ namespace BRADEBEX.Droid.Activities
         string returnURL = "https://payments.example:4431/api_uat/rallevia/api/rallevia/bind/paymentresponse";
 
 
-        private Helpers.PaymentDirectRequest request;
+        private PaymentGateway.PaymentDirectRequest request;
 
         private MyWebViewClient webViewClient;
 
         private cTxReservationPaymentInput param;
 
-        private Helpers.PaymentWindowResponse PWR;
+        private PaymentGateway.PaymentWindowResponse PWR;
 
         protected override int LayoutResource
         {
@@ -76,7 +76,7 @@ namespace BRADEBEX.Droid.Activities
             wvWebPage.SetWebViewClient(webViewClient);
         }
 
-        private void PaymentRespond(NameValueCollection obj)
+        private void PaymentRespond(NameValueCollection responseFields)
         {
             RunOnUiThread(() => {
                 ProgressDialogG.Show();
@@ -87,7 +87,7 @@ namespace BRADEBEX.Droid.Activities
                 string merchatAccNo = GtetMerchatAccNo(request.CARD_TYPE, GlobalVariable.PaymentGatewayLive);
                 string merchantPassword = GetPassword(request.CARD_TYPE, GlobalVariable.PaymentGatewayLive);
 
-                PWR = new Helpers.PaymentWindowResponse(merchatAccNo, merchantPassword, obj);
+                PWR = new PaymentGateway.PaymentWindowResponse(merchatAccNo, merchantPassword, responseFields);
 
                 // 1) Validate 'HASH_VALUE' matching.
                 var IsValid = PWR.IsValidSignature2((decimal)info.Total);
@@ -96,14 +96,14 @@ namespace BRADEBEX.Droid.Activities
                 var IsPaymentSuccess = PWR.RESPONSE_CODE == "0";
 
                 // 3) Check transaction status is captured or authorized
-                var isTransactionApproved = PWR.TXN_STATUS == Helpers.eStatus.Captured
-                    || PWR.TXN_STATUS == Helpers.eStatus.Authorized;
+                var isTransactionApproved = PWR.TXN_STATUS == PaymentGateway.eStatus.Captured
+                    || PWR.TXN_STATUS == PaymentGateway.eStatus.Authorized;
 
                 // 4) Check AUTH_ID is NOT null or empty
                 var hasAuthID = !string.IsNullOrEmpty(PWR.AUTH_ID);
 
                 var ReferenceName = string.Format("CardNo={0}|ExpiryDate={1}|CardHolderName={2}|RespCode={3}|AuthID={4}|AuthDate={5}|MerchantTranID={6}|TranID={7}|TranDate={8}|Status={9}",
-                    Helpers.GatewayExtension.MaskedCardPAN(request.CARD_NO),
+                    PaymentGateway.GatewayExtension.MaskedCardPAN(request.CARD_NO),
                     request.CARD_EXP_MM + "/" + request.CARD_EXP_YY,
                     request.CARD_HOLDER_NAME,
                     PWR.RESPONSE_CODE,
@@ -122,7 +122,7 @@ namespace BRADEBEX.Droid.Activities
                     ReferenceName = ReferenceName
                 };
 
-                info.MaskedCardNumber = Helpers.GatewayExtension.MaskedCardPAN(request.CARD_NO);
+                info.MaskedCardNumber = PaymentGateway.GatewayExtension.MaskedCardPAN(request.CARD_NO);
                 info.AuthID = PWR.AUTH_ID;
                 info.SuccessDate = PWR.AUTH_DATE.ToString("dd MMM yyyy HH:mm:ss");
 
@@ -155,31 +155,31 @@ namespace BRADEBEX.Droid.Activities
             }
         }
 
-        private string GtetMerchatAccNo(Helpers.eCardType masterCard, bool paymentGatewayLive)
+        private string GtetMerchatAccNo(PaymentGateway.eCardType cardType, bool paymentGatewayLive)
         {
             // login id
             if (paymentGatewayLive)
             {
-                return masterCard == Helpers.eCardType.Amex ?
+                return cardType == PaymentGateway.eCardType.Amex ?
                     "YOUR_AMEX_MERCHANT_ACCOUNT_NO" : "YOUR_MERCHANT_ACCOUNT_NO";
             }
             else
             {
-                return masterCard == Helpers.eCardType.Amex ?
+                return cardType == PaymentGateway.eCardType.Amex ?
                     "YOUR_AMEX_MERCHANT_ACCOUNT_NO" : "YOUR_MERCHANT_ACCOUNT_NO";
             }
         }
 
-        private string GetPassword(Helpers.eCardType masterCard, bool paymentGatewayLive)
+        private string GetPassword(PaymentGateway.eCardType cardType, bool paymentGatewayLive)
         {
             if (paymentGatewayLive)
             {
-                return masterCard == Helpers.eCardType.Amex ?
+                return cardType == PaymentGateway.eCardType.Amex ?
                 "YOUR_LIVE_AMEX_MERCHANT_PASSWORD" : "YOUR_LIVE_MERCHANT_PASSWORD";
             }
             else
             {
-                return masterCard == Helpers.eCardType.Amex ?
+                return cardType == PaymentGateway.eCardType.Amex ?
                 "YOUR_TEST_AMEX_MERCHANT_PASSWORD" : "YOUR_TEST_MERCHANT_PASSWORD";
             }
         }
@@ -199,7 +199,7 @@ namespace BRADEBEX.Droid.Activities
             string merchatAccNo = GtetMerchatAccNo(info.cardType, GlobalVariable.PaymentGatewayLive);
             string merchantPassword = GetPassword(info.cardType, GlobalVariable.PaymentGatewayLive);
 
-            request = new Helpers.PaymentDirectRequest(merchatAccNo, merchantPassword)
+            request = new PaymentGateway.PaymentDirectRequest(merchatAccNo, merchantPassword)
                 .Set(MerchantTranID,
                      (decimal)info.Total,
                      info.Cardnumber,
@@ -213,7 +213,7 @@ namespace BRADEBEX.Droid.Activities
                      "Dorlavo Reservation Payment",
                      info.txId.ToString());
 
-            string postData = Helpers.GatewayExtension.Post_PaymentDirect(request, GlobalVariable.PaymentGatewayLive
+            string postData = PaymentGateway.GatewayExtension.Post_PaymentDirect(request, GlobalVariable.PaymentGatewayLive
                 ? "https://ebpg.maybank.com/BPG/admin/payment/PaymentInterface.jsp"
                 : "https://ebpgcards.maybank.com/BPG/admin/payment/PaymentInterfaceSimulator.jsp");
 
