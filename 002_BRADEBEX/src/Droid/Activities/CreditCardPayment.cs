@@ -124,7 +124,6 @@ Label = "@string/Activity_CreditCardPayment")]
             Countsecond = TimeOut * 60;
             FindViewById<LinearLayout>(Resource.Id.layoutCardDetail).Visibility = Android.Views.ViewStates.Visible;
             FindViewById<LinearLayout>(Resource.Id.layoutFPXBank).Visibility = Android.Views.ViewStates.Gone;
-            TabLayout tab = FindViewById<TabLayout>(Resource.Id.tab);
 
 
             info = new cTransactionRecord();
@@ -147,8 +146,8 @@ Label = "@string/Activity_CreditCardPayment")]
             GlobalVariable.isFromPayment = true;
             Inizalize();
 
-            var Sub = (int)GlobalVariable.TimeToEnd.Subtract(System.DateTime.Now).TotalSeconds;
-            CountDownTime.Text = toTimerString(Sub);
+            var secondsLeft = (int)GlobalVariable.TimeToEnd.Subtract(System.DateTime.Now).TotalSeconds;
+            CountDownTime.Text = toTimerString(secondsLeft);
 
             // The total is formatted with a literal "RM " prefix and two decimals, so 12.5 shows
             // as "RM 12.50".
@@ -167,9 +166,9 @@ Label = "@string/Activity_CreditCardPayment")]
         {
             // Seconds left come from the shared GlobalVariable.TimeToEnd rather than Countsecond,
             // so the deadline is shared with other screens.
-            var Sub = (int)GlobalVariable.TimeToEnd.Subtract(System.DateTime.Now).TotalSeconds;
+            var secondsLeft = (int)GlobalVariable.TimeToEnd.Subtract(System.DateTime.Now).TotalSeconds;
             // Once the deadline passes, the screen reports Canceled to its caller and closes.
-            if (Sub <= 0)
+            if (secondsLeft <= 0)
             {
                 RunOnUiThread(() =>
                 {
@@ -185,7 +184,7 @@ Label = "@string/Activity_CreditCardPayment")]
 
             // Under a minute left, the warning is shown once; showAsking stops it from reopening
             // on every one-second tick until the user extends the time.
-            if (Sub < 60)
+            if (secondsLeft < 60)
             {
                 if (!showAsking)
                     RunOnUiThread(() =>
@@ -195,16 +194,16 @@ Label = "@string/Activity_CreditCardPayment")]
                 showAsking = true;
             }
 
-            RunOnUiThread(() => CountDownTime.Text = toTimerString(Sub));
+            RunOnUiThread(() => CountDownTime.Text = toTimerString(secondsLeft));
         }
 
         /// <summary>
         /// Formats seconds as minutes and seconds, for example 125 gives "02:05"; whole hours are
         /// not part of the format.
         /// </summary>
-        string toTimerString(int a)
+        string toTimerString(int seconds)
         {
-            return TimeSpan.FromSeconds(a).ToString(@"mm\:ss");
+            return TimeSpan.FromSeconds(seconds).ToString(@"mm\:ss");
         }
 
         public override void OnBackPressed()
@@ -283,7 +282,7 @@ Label = "@string/Activity_CreditCardPayment")]
             etNameOnCard = FindViewById<Ixnenia.MaterialEditText.MaterialEditText>(Resource.Id.etNameOnCard);
             etCardNumber = FindViewById<Ixnenia.MaterialEditText.MaterialEditText>(Resource.Id.etCardNumber);
 
-            etCardNumber.TextChanged += EtCardNumber_TextChanged;;
+            etCardNumber.TextChanged += EtCardNumber_TextChanged;
             // SetCompoundDrawables uses the drawable's existing bounds, which the icon getters set
             // through SizeDp.
             etCardNumber.SetCompoundDrawables(iconCreditCard, null, null, null);
@@ -313,10 +312,10 @@ Label = "@string/Activity_CreditCardPayment")]
                 // Payment uses.
                 CreditCardDetector ccDetector = new CreditCardDetector(e.Text.ToString());
 
-                var t = toCardType(ccDetector.Brand);
+                var cardType = toCardType(ccDetector.Brand);
                 // While the number is incomplete the detector may throw; the catch below keeps
                 // whatever icon was shown before.
-                switch (t)
+                switch (cardType)
                 {
                     case eCardType.Amex:
                         etCardNumber.SetCompoundDrawables(iconAmex, null, null, null);
@@ -380,11 +379,6 @@ Label = "@string/Activity_CreditCardPayment")]
                 // it again when this screen comes back.
                 timer.Stop();
 
-                   // i refers to the same object as info, so the card fields assigned below are
-                   // part of what gets serialized into the extra.
-                   cTransactionRecord i = info;
-
-
                 info.CardHolderName = etNameOnCard.Text;
 
                 info.Cardnumber = etCardNumber.Text;
@@ -402,7 +396,7 @@ Label = "@string/Activity_CreditCardPayment")]
                 info.PaymentType = toPaymentType(ccDetector.Brand);
                 
                 Intent viewResult = new Intent(this, typeof(BRADEBEX.Droid.Activities.ProcessPayment));
-                viewResult.PutExtra("PaymentDetail", JsonConvert.SerializeObject(i));
+                viewResult.PutExtra("PaymentDetail", JsonConvert.SerializeObject(info));
                 StartActivityForResult(viewResult, 0);
                 
 
@@ -463,9 +457,9 @@ Label = "@string/Activity_CreditCardPayment")]
         /// <summary>
         /// Any issuer other than the three listed counts as Unsupported.
         /// </summary>
-        eCardType toCardType(CardIssuer c)
+        eCardType toCardType(CardIssuer issuer)
         {
-            switch (c)
+            switch (issuer)
             {
                 case CardIssuer.AmericanExpress: return eCardType.Amex;
                 case CardIssuer.Visa: return eCardType.Visa;
@@ -509,9 +503,8 @@ Label = "@string/Activity_CreditCardPayment")]
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            // -1 is the value of Result.Ok; in that case the child's "ErrDes" text is shown in a
-            // warning dialog.
-            if((int)resultCode == -1)
+            // On Result.Ok the child's "ErrDes" text is shown in a warning dialog.
+            if(resultCode == Result.Ok)
             {
                 string err = data.GetStringExtra("ErrDes");
 
@@ -589,7 +582,7 @@ Label = "@string/Activity_CreditCardPayment")]
                     if (etCVV.Text.Length != 3 && etCVV.Text.Length != 4)
                         throw new Exception();
 
-                    int x = int.Parse(etCVV.Text);
+                    int.Parse(etCVV.Text);
                 }
                 catch(Exception)
                 {
@@ -693,7 +686,7 @@ Label = "@string/Activity_CreditCardPayment")]
 
             var adapter = new SelectedBankViewAdapter(this, bList, onBankselected);
 
-            MyListView.Adapter = (IListAdapter)adapter;
+            MyListView.Adapter = adapter;
 
 
         }
