@@ -105,7 +105,7 @@ namespace BRADEBEX.Droid.Activities
         {
             get
             {
-                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcVisa).Color((int)Android.Graphics.Color.Black).SizeDp(24);
+                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcVisa).Color(Android.Graphics.Color.Black).SizeDp(24);
             }
         }
 
@@ -113,7 +113,7 @@ namespace BRADEBEX.Droid.Activities
         {
             get
             {
-                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcMastercard).Color((int)Android.Graphics.Color.Black).SizeDp(24);
+                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcMastercard).Color(Android.Graphics.Color.Black).SizeDp(24);
             }
         }
 
@@ -121,7 +121,7 @@ namespace BRADEBEX.Droid.Activities
         {
             get
             {
-                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcAmex).Color((int)Android.Graphics.Color.Black).SizeDp(24);
+                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCcAmex).Color(Android.Graphics.Color.Black).SizeDp(24);
             }
         }
 
@@ -129,7 +129,7 @@ namespace BRADEBEX.Droid.Activities
         {
             get
             {
-                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCreditCard).Color((int)Android.Graphics.Color.Black).SizeDp(24);
+                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCreditCard).Color(Android.Graphics.Color.Black).SizeDp(24);
             }
         }
 
@@ -137,7 +137,7 @@ namespace BRADEBEX.Droid.Activities
         {
             get
             {
-                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCreditCardAlt).Color((int)Android.Graphics.Color.Black).SizeDp(24);
+                return new IconicsDrawable(this).InvokeIcon(FontAwesome.Icon.FawCreditCardAlt).Color(Android.Graphics.Color.Black).SizeDp(24);
             }
         }
 
@@ -205,7 +205,6 @@ namespace BRADEBEX.Droid.Activities
 
         public void Payment()
         {
-            var request = info;
             info.CardHolderName = etNameOnCard.Text;
             info.Cardnumber = etCardNumber.Text;
             info.Cvv = etCVV.Text;
@@ -214,7 +213,7 @@ namespace BRADEBEX.Droid.Activities
             info.cardType = (BRADEBEX.Core.PaymentGateway.eCardType)toCardType(ccDetector.Brand);
 
             var intent = new Intent(this, typeof(ProcessPayment));
-            intent.PutExtra("PaymentDetail", JsonConvert.SerializeObject(request));
+            intent.PutExtra("PaymentDetail", JsonConvert.SerializeObject(info));
             StartActivityForResult(intent, 0);
         }
 
@@ -223,9 +222,9 @@ namespace BRADEBEX.Droid.Activities
             DisplayDialog(Resource.Mipmap.CVV);
         }
 
-        private BRADEBEX.Droid.Helpers.eCardType toCardType(CardIssuer c)
+        private BRADEBEX.Droid.Helpers.eCardType toCardType(CardIssuer issuer)
         {
-            switch (c)
+            switch (issuer)
             {
                 case CardIssuer.AmericanExpress:
                     return BRADEBEX.Droid.Helpers.eCardType.Amex;
@@ -331,20 +330,20 @@ namespace BRADEBEX.Droid.Activities
         {
             try
             {
-                string expirYM = MonthList[spnMM.SelectedItemPosition];
-                string expirYY = YearList[spnYY.SelectedItemPosition];
+                string expiryMonth = MonthList[spnMM.SelectedItemPosition];
+                string expiryYear = YearList[spnYY.SelectedItemPosition];
 
-                if (int.Parse(expirYM) <= 0 || int.Parse(expirYM) > 12)
+                if (int.Parse(expiryMonth) <= 0 || int.Parse(expiryMonth) > 12)
                 {
                     throw new Exception();
                 }
 
-                if (int.Parse(expirYY) < DateTime.Now.Year - 2000)
+                if (int.Parse(expiryYear) < DateTime.Now.Year - 2000)
                 {
                     throw new Exception();
                 }
 
-                if (int.Parse(expirYY) == DateTime.Now.Year - 2000 && int.Parse(expirYM) < DateTime.Now.Month)
+                if (int.Parse(expiryYear) == DateTime.Now.Year - 2000 && int.Parse(expiryMonth) < DateTime.Now.Month)
                 {
                     throw new Exception();
                 }
