@@ -177,11 +177,9 @@ namespace BRADEBEX.Droid.Activities
                 }
             }
 
-            var tnc = result;
-
             var builder = new AlertDialog.Builder(this);
             builder.SetTitle(Resource.String.Alert_Title_TAndC)
-                .SetMessage(tnc)
+                .SetMessage(result)
                 .SetPositiveButton(Resource.String.General_Button_Agree, (a, b) =>
                 {
                    
@@ -222,7 +220,7 @@ namespace BRADEBEX.Droid.Activities
 
             StartActivityForResult(intent, 0);
         }
-        void RA_DetailClick(object sender, int e)
+        void RA_DetailClick(object sender, int position)
         {
             // A dialog fragment with the same tag is removed first, so that a second tap does not
             // add it twice.
@@ -238,7 +236,7 @@ namespace BRADEBEX.Droid.Activities
             transaction.AddToBackStack(null);
 
             //passing item
-            InsoectionDetailsFragment fragment = new InsoectionDetailsFragment(mReservations[e].toDisplayList(), this);
+            InsoectionDetailsFragment fragment = new InsoectionDetailsFragment(mReservations[position].toDisplayList(), this);
             fragment.Show(transaction, "dialog");
         }
         void navigationClick(object sender, Android.Support.V7.Widget.Toolbar.NavigationClickEventArgs e)
@@ -257,25 +255,25 @@ namespace BRADEBEX.Droid.Activities
             builder.Create().Show();
         }
 
-        public void DeleteItem(object a, int b)
+        public void DeleteItem(object sender, int position)
         {
             var builder = new AlertDialog.Builder(this);
             // The item is captured now so the callback deletes the vehicle the user saw, even if
             // the list changes before confirmation.
-            var itemTobeDelete = mReservations[b];
+            var itemTobeDelete = mReservations[position];
             builder.SetTitle(Resource.String.Alert_Title_Warning)
                 .SetMessage(Resource.String.Alert_Delete_VEC)
-                .SetPositiveButton(Resource.String.General_Button_Confirm, (e, c) =>
+                .SetPositiveButton(Resource.String.General_Button_Confirm, (a, b) =>
                 {
                     // Deleting the last vehicle goes through the back prompt instead of the
                     // server, because an empty reservation has nothing left to keep.
                     if (mReservations.Count == 1)
                         OnBackPressed();
                     else
-                        System.Threading.ThreadPool.QueueUserWorkItem(o => deleteReservation(itemTobeDelete, b));
+                        System.Threading.ThreadPool.QueueUserWorkItem(o => deleteReservation(itemTobeDelete, position));
 
                 })
-                .SetNegativeButton(Resource.String.General_Button_Cancel, (g, i) =>
+                .SetNegativeButton(Resource.String.General_Button_Cancel, (a, b) =>
                 {
 
                 });
@@ -475,11 +473,11 @@ namespace BRADEBEX.Droid.Activities
         {
             // The remaining time comes from the shared deadline, not from Countsecond, so
             // extending TimeToEnd elsewhere is picked up on the next tick.
-            var Sub = (int)GlobalVariable.TimeToEnd.Subtract(DateTime.Now).TotalSeconds;
+            var secondsLeft = (int)GlobalVariable.TimeToEnd.Subtract(DateTime.Now).TotalSeconds;
 
             // Once the deadline has passed, the timer stops and the screen finishes with Canceled.
             // Finish closes the timer as well.
-            if (Sub <= 0)
+            if (secondsLeft <= 0)
             {
                 RunOnUiThread(() => TimeOutAlert.Show());
                 timer.Stop();
@@ -492,7 +490,7 @@ namespace BRADEBEX.Droid.Activities
 
             // In the last minute the warning is shown only once. showAsking is cleared only when
             // the user extends the deadline from that dialog.
-            if(Sub < 60)
+            if(secondsLeft < 60)
             {
                 if(!showAsking)
                 RunOnUiThread(() => BeforeTimeoutAlert.Show());
@@ -501,11 +499,11 @@ namespace BRADEBEX.Droid.Activities
 
             // When the deadline has passed, the value is negative or zero. Any time of an hour or
             // more shows only minutes mod 60, because the format is mm:ss.
-            RunOnUiThread(() => CountDownTime.Text = toTimeerString(Sub));
+            RunOnUiThread(() => CountDownTime.Text = toTimeerString(secondsLeft));
         }
 
-        string toTimeerString(int a)
-            => TimeSpan.FromSeconds(a).ToString(@"mm\:ss");
+        string toTimeerString(int seconds)
+            => TimeSpan.FromSeconds(seconds).ToString(@"mm\:ss");
         /// <summary>
         /// The timer is disposed here because Finish is also reached from the timer thread on
         /// timeout.
