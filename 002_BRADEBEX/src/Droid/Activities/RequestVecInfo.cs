@@ -279,12 +279,12 @@ namespace BRADEBEX.Droid.Activities
             // Remaining seconds are recomputed from TimeToStop on every tick rather than counted
             // down, so extending TimeToStop from the warning dialog takes effect on the next tick
             // without touching the timer.
-            var Sub = (int)TimeToStop.Subtract(DateTime.Now).TotalSeconds;
+            var secondsLeft = (int)TimeToStop.Subtract(DateTime.Now).TotalSeconds;
 
             // At zero or below the session ends: the alert is shown, the timer stops, and the
             // activity finishes with a Canceled result. This block does not return, so the warning
             // check and the label update below still run on the same tick.
-            if (Sub <= 0)
+            if (secondsLeft <= 0)
             {
                 RunOnUiThread(() => {
                     TimeOutAlert.Show();
@@ -292,14 +292,14 @@ namespace BRADEBEX.Droid.Activities
                 });
                 timer.Stop();
 
-                Intent ys = new Intent(this, typeof(ReserveAction));
-                SetResult(Result.Canceled, ys);
+                Intent resultIntent = new Intent(this, typeof(ReserveAction));
+                SetResult(Result.Canceled, resultIntent);
 
                 Finish();
             }
 
             //Display Warning
-            if (Sub < 60)
+            if (secondsLeft < 60)
             {
                 if(showAsking == false) RunOnUiThread(() => {
                     BeforeTimeoutAlert.Show();
@@ -307,9 +307,9 @@ namespace BRADEBEX.Droid.Activities
                 });
                 showAsking = true;
             }
-            // Each tick posts a label update to the UI thread. A negative Sub on the final tick is
-            // still passed to toTimerString.
-            RunOnUiThread(() => CountDownTime.Text = toTimerString(Sub));
+            // Each tick posts a label update to the UI thread. A negative secondsLeft on the final
+            // tick is still passed to toTimerString.
+            RunOnUiThread(() => CountDownTime.Text = toTimerString(secondsLeft));
         }
 
         /// <summary>
@@ -504,7 +504,6 @@ namespace BRADEBEX.Droid.Activities
                         foreach (cBranchByRegion bn in GlobalVariable.lBranch)
                         {
                             bool isExist = false;
-                            cBranchByRegion tmp = new cBranchByRegion();
                             List<cBranch> lb = new List<cBranch>();
 
                             foreach (cBranch b in bn.Branches)
@@ -518,12 +517,11 @@ namespace BRADEBEX.Droid.Activities
 
                             if(isExist)
                             {
-                                // tmp refers to the same region object, so its Branches list is
+                                // The region object itself is changed, so its Branches list is
                                 // replaced in GlobalVariable.lBranch before that list is itself
                                 // swapped out.
-                                tmp = bn;
-                                tmp.Branches = lb;
-                                tmpLB.Add(tmp);
+                                bn.Branches = lb;
+                                tmpLB.Add(bn);
                             }
                         }
 
@@ -880,11 +878,11 @@ namespace BRADEBEX.Droid.Activities
                         OwnerStateName = fragVecInfo.State.ListText
                     };
 
-                    Intent yid = new Intent(this, typeof(ReserveAction));
-                    yid.PutExtra("reservation", JsonConvert.SerializeObject(reservation));
+                    Intent resultIntent = new Intent(this, typeof(ReserveAction));
+                    resultIntent.PutExtra("reservation", JsonConvert.SerializeObject(reservation));
                     // On success the serialized summary is returned to the caller as the activity
                     // result. On failure the activity stays open so the user can retry.
-                    SetResult(Result.Ok, yid);
+                    SetResult(Result.Ok, resultIntent);
                     Finish();
                 }
                 else
