@@ -126,8 +126,8 @@ namespace BRADEBEX.Droid.Activities
             if (nvc.Count > 0)
             {
                 paymentResponse = new FPX_AR_Response(nvc);
-                byte[] cerC = GlobalVariable.GetFPXCert(Assets, "fpxuat.cer");
-                if (!paymentResponse.IsValidChecksum(GlobalVariable.FPX_SellerId, GlobalVariable.FPX_SellerExId, (decimal)info.Total, cerC))
+                byte[] fpxCert = GlobalVariable.GetFPXCert(Assets, "fpxuat.cer");
+                if (!paymentResponse.IsValidChecksum(GlobalVariable.FPX_SellerId, GlobalVariable.FPX_SellerExId, (decimal)info.Total, fpxCert))
                     throw new Exception("[Direct FPX_AR_Response] invalid checksum");
 
                 //validate tx id
@@ -143,23 +143,23 @@ namespace BRADEBEX.Droid.Activities
                 if (IsApproved)
                 {
                     GetStatus();
-                    API_SubmitFPXPayment_Request d = new API_SubmitFPXPayment_Request();
-                    d.TxId = info.txId;
-                    d.IsApproved = true;
-                    d.ReservationPayments = new List<FPXPaymentDetails>();
-                    FPXPaymentDetails TPD = new FPXPaymentDetails();
-                    TPD.PaymentAmount = paymentResponse.fpx_txnAmount;
-                    TPD.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
-                    TPD.ReferenceCode = paymentResponse.fpx_debitAuthCode;
-                    TPD.ReferenceName = string.Format("debitAuthCode={0}|debitAuthNo={1}|buyerId={2}|buyerName={3}|sellerExOrderNo={4}|makerName={5}|buyerBankBranch={6}|buyerBankId={7}|msgType={8}|msgToken={9}|fpxTxnId={10}|currency={11}",
+                    API_SubmitFPXPayment_Request submitRequest = new API_SubmitFPXPayment_Request();
+                    submitRequest.TxId = info.txId;
+                    submitRequest.IsApproved = true;
+                    submitRequest.ReservationPayments = new List<FPXPaymentDetails>();
+                    FPXPaymentDetails paymentDetail = new FPXPaymentDetails();
+                    paymentDetail.PaymentAmount = paymentResponse.fpx_txnAmount;
+                    paymentDetail.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
+                    paymentDetail.ReferenceCode = paymentResponse.fpx_debitAuthCode;
+                    paymentDetail.ReferenceName = string.Format("debitAuthCode={0}|debitAuthNo={1}|buyerId={2}|buyerName={3}|sellerExOrderNo={4}|makerName={5}|buyerBankBranch={6}|buyerBankId={7}|msgType={8}|msgToken={9}|fpxTxnId={10}|currency={11}",
                         paymentResponse.fpx_debitAuthCode, paymentResponse.fpx_debitAuthNo, paymentResponse.fpx_buyerId, paymentResponse.fpx_buyerName, paymentResponse.fpx_sellerExOrderNo,
                         paymentResponse.fpx_makerName, paymentResponse.fpx_buyerBankBranch, paymentResponse.fpx_buyerBankId, paymentResponse.fpx_msgType, paymentResponse.fpx_msgToken,
                         paymentResponse.fpx_fpxTxnId, paymentResponse.fpx_txnCurrency
                         
                         );
-                    d.ReservationPayments.Add(TPD);
+                    submitRequest.ReservationPayments.Add(paymentDetail);
                     Log.Info("PPK", " request.fpx_fpxTxnId :" + paymentResponse.fpx_fpxTxnId);
-                    API_PerformFPXPayment_Respond r = wb.SubmitFPXPayment(d).Result;
+                    API_PerformFPXPayment_Respond submitRespond = wb.SubmitFPXPayment(submitRequest).Result;
                 }
                
                 cTxReservationPaymentItemInput cInfo = new cTxReservationPaymentItemInput
@@ -236,9 +236,9 @@ namespace BRADEBEX.Droid.Activities
                 RunOnUiThread(() => ProgressDialogG.Show());
                 
                 LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
-                var task1 = wb.MakePayment(param);
+                var task = wb.MakePayment(param);
                 
-                if (task1.Exception != null || !task1.Result.IsSuccess)
+                if (task.Exception != null || !task.Result.IsSuccess)
                 {
                     throw new Exception("No Complete");
                 }
@@ -308,20 +308,20 @@ namespace BRADEBEX.Droid.Activities
 
             //Save FPX Payment Information
             LocalWeb wb = new LocalWeb(GlobalVariable.Token.AccessToken);
-            API_PerformFPXPayment_Request d = new API_PerformFPXPayment_Request();
-            d.BuyerBankId = AR_Request.fpx_buyerBankId;
-            d.PaymentAmount = (decimal)info.Total;
-            d.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
-            d.SellerBankCode = GlobalVariable.FPX_SellerBankCode;
-            d.SellerExId = GlobalVariable.FPX_SellerExId;
-            d.SellerExOrderNo = AR_Request.fpx_sellerExOrderNo;
-            d.SellerId = GlobalVariable.FPX_SellerId;
-            d.SellerOrderNo = AR_Request.fpx_sellerOrderNo;
-            d.TxId = info.txId;
+            API_PerformFPXPayment_Request performRequest = new API_PerformFPXPayment_Request();
+            performRequest.BuyerBankId = AR_Request.fpx_buyerBankId;
+            performRequest.PaymentAmount = (decimal)info.Total;
+            performRequest.PaymentTypeId = GlobalVariable.lPaymentType.FirstOrDefault(x => x.ListValue == "FPX").ListId;
+            performRequest.SellerBankCode = GlobalVariable.FPX_SellerBankCode;
+            performRequest.SellerExId = GlobalVariable.FPX_SellerExId;
+            performRequest.SellerExOrderNo = AR_Request.fpx_sellerExOrderNo;
+            performRequest.SellerId = GlobalVariable.FPX_SellerId;
+            performRequest.SellerOrderNo = AR_Request.fpx_sellerOrderNo;
+            performRequest.TxId = info.txId;
             Log.Info("PPK", " request.fpx_sellerOrderNo :" + AR_Request.fpx_sellerOrderNo);
-            API_PerformFPXPayment_Respond r = wb.PerformFPXPayment(d).Result;
-            if (!r.IsSuccess)
-                throw new Exception(r.ErrMessage);
+            API_PerformFPXPayment_Respond performRespond = wb.PerformFPXPayment(performRequest).Result;
+            if (!performRespond.IsSuccess)
+                throw new Exception(performRespond.ErrMessage);
 
             //Send request object to genrate FPX Checcksum
             byte[] sellerCert = GlobalVariable.GetFPXCert(Assets, GlobalVariable.FPX_SellerExId + ".key");
