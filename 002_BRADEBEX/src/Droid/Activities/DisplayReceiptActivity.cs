@@ -137,8 +137,7 @@ namespace BRADEBEX.Droid.Activities
 
             // The list keeps a reference to the adapter, so changes to mReservations can be pushed
             // to the RecyclerView.
-            var receiptAdapter = new ReceiptApadterNoSwap(mReservations, mRecyclerView);
-            mAdapter = receiptAdapter;
+            mAdapter = new ReceiptApadterNoSwap(mReservations, mRecyclerView);
             mReservations.Adapter = mAdapter;
             mRecyclerView.SetAdapter(mAdapter);
             mRecyclerView.SetLayoutManager(new LinearLayoutManager(this));
