@@ -617,7 +617,8 @@ namespace BRADEBEX.Droid
 			//FPX
 			var sBankCodesLive = "ABB0233|ABMB0212|AMBB0209|BIMB0340|BMMB0341|BSN0601|BCBB0235|HLB0224|HSBC0223|KFH0346|MB2U0227|MBB0228|OCBC0229|PBB0233|RHB0218|SCB0216|UOB0226";
 			var sBankCodesUAT = "TEST0021|TEST0022|TEST0023|ABB0233|ABMB0212|AMBB0209|BIMB0340|BMMB0341|BSN0601|BCBB0235|HLB0224|HSBC0223|KFH0346|MB2U0227|MBB0228|OCBC0229|PBB0233|RHB0218|SCB0216|UOB0226";
-			// The test bank codes are sent only when the live gateway flag is off.
+			// The test bank codes are in this list only when the live gateway flag is off; the request
+			// does not send it.
 			var banks = GlobalVariable.FPX_PaymentGatewayLive ? sBankCodesLive.Split('|') : sBankCodesUAT.Split('|');
 
 			var request = new FPX_BE_Request(GlobalVariable.FPX_SellerExId, Assets);
